@@ -1,0 +1,13 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no click handler, so clicking it does nothing.
+/// </summary>
+public class btnZakup3 : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+
+}

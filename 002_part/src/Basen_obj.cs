@@ -1,0 +1,11 @@
+using UnityEngine;
+[System.Serializable]
+public class Basen_obj : MonoBehaviour {
+    public TresRybek Treser;
+
+		public void Start () {
+	}
+
+	public void Update () {
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Kolizje : MonoBehaviour {
+
+	public Kolizje () {
+	}
+	
+	public void Start () {
+		
+	}
+	
+	public void Update () {}
+}  

@@ -1,0 +1,14 @@
+using UnityEngine;
+using Boo.Lang;
+
+/// <summary>
+/// Empty behaviour; Start and Update do nothing.
+/// </summary>
+public class Mis1 : MonoBehaviour {
+	
+	public virtual void Start (){
+	}
+	
+	public virtual void Update (){
+	}
+}

@@ -1,0 +1,21 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Empty behaviour with no fields or logic.
+/// </summary>
+[Serializable]
+public class UfoKiller : MonoBehaviour
+{
+	// Use this for initialization
+	public virtual void Start ()
+	{
+	
+	}
+	
+	// Update is called once per frame
+	public virtual void Update ()
+	{
+	
+	}
+}

@@ -1,0 +1,246 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Electric-shock flash: it flickers colours, grows the sprites and pauses the player until done;
+/// id 0 lasts half as long as other ids.
+/// </summary>
+[System.Serializable]
+public class por1 : MonoBehaviour { public Color Color1;
+ public Color Color2;
+ public Color Color3;
+ public tk2dSprite kontur;
+ public tk2dSprite szielet;
+ public tk2dSprite cialo;
+ public float skalaF;
+ public float skalaK;
+ public float skala;
+ public float speed;
+ public float skalaP1;
+ public float skalaP2;
+ public bool dawaj;
+ public float czest;
+ public GameObject Asource4;
+ public AudioClip Audio1;
+ public AudioClip Audio2;
+ public GameObject partikle;
+ public You skrYou;
+ public Rigidbody You;
+ public int id;
+ public por1 (){
+    speed = 1;
+    skalaP1 = 1;
+    czest = 0.1f;
+}
+ public void Start (){
+      Asource4 = GameObject.Find("ASource4");
+    }
+
+ public void  Update (){
+	var prawda = true;
+ // Setting dawaj starts one run: the scale is reset, the flicker coroutine starts, and the player
+ // is paused.
+ if(dawaj == prawda){
+			dawaj = false;
+   skala = 0;
+		
+		if(id == 0)
+        StartCoroutine(KolorZmiana());
+  else    StartCoroutine(KolorZmiana2());
+ 
+        Asource4.GetComponent<AudioSource>().clip = Audio1;
+        Asource4.GetComponent<AudioSource>().Play();
+        skrYou.pauza = true;
+		}
+    // skala goes up at speed per second; with speed 1 the growth takes 1 second and it stops at
+    // skala just over 1.
+    if(dawaj == false && skala <= 1)
+   {
+       
+        skala += speed * Time.deltaTime;
+        // The outline grows to 1.5 times skalaP2, so it stays larger than the body.
+        skalaF = Mathf.Lerp(skalaP1, skalaP2, skala);        skalaK = Mathf.Lerp(skalaP1, skalaP2 * 1.5f, skala);
+        float szieletX;
+        szieletX = skalaF;
+        var skalaSzieletu = szielet.scale;
+        float tmpSzX;
+        skalaSzieletu.x = tmpSzX = szieletX;
+        Vector3 tmpSkalaSzX;
+        szielet.scale = tmpSkalaSzX = skalaSzieletu;
+        float szieletY;
+        szieletY = skalaF;
+        var skalaSzieletu2 = szielet.scale;
+        float tmpSzY;
+        skalaSzieletu2.y = tmpSzY = szieletY;
+        Vector3 tmpSkalaSzY;
+        szielet.scale = tmpSkalaSzY = skalaSzieletu2;
+        float cialoX;
+        cialoX = skalaF;
+        var skalaCiala = cialo.scale;
+        float tmpCX;
+        skalaCiala.x = tmpCX = cialoX;
+        Vector3 tmpSkalaCX;
+        cialo.scale = tmpSkalaCX = skalaCiala;
+        float cialoY;
+        cialoY = skalaF;
+        var skalaCiala2 = cialo.scale;
+        float tmpCY;
+        skalaCiala2.y = tmpCY = cialoY;
+        Vector3 tmpSkalaCY;
+        cialo.scale = tmpSkalaCY = skalaCiala2;
+        float konturX;
+        konturX = skalaK;
+        var skalaKonturu = kontur.scale;
+        float tmpKX;
+        skalaKonturu.x = tmpKX = konturX;
+        Vector3 tmpSkalaKX;
+        kontur.scale = tmpSkalaKX = skalaKonturu;
+        float konturY;
+        konturY = skalaK;
+        var skalaKonturu2 = kontur.scale;
+        float tmpKY;
+        skalaKonturu2.y = tmpKY = konturY;
+        Vector3 tmpSkalaKY;
+        kontur.scale = tmpSkalaKY = skalaKonturu2;
+    }
+    // With id other than 0, skala must reach 2, but the growth above stops near 1, so that end
+    // only comes if skala is set elsewhere.
+    if(skala >= 1 && id == 0)
+    {
+        gameObject.SetActive(false);
+        Asource4.GetComponent<AudioSource>().clip = Audio2;
+        Asource4.GetComponent<AudioSource>().Play();
+        Instantiate(partikle,transform.position, transform.rotation);
+        skrYou.pauza = false;
+        // Making the player Rigidbody dynamic again returns it to physics after the shock.
+        You.isKinematic = false;
+    }
+	else if(skala >= 2 && id != 0)
+	{
+		gameObject.SetActive(false);
+		Asource4.GetComponent<AudioSource>().clip = Audio2;
+        Asource4.GetComponent<AudioSource>().Play();
+        Instantiate(partikle,transform.position, transform.rotation);
+        skrYou.pauza = false;
+        You.isKinematic = false;
+    }
+    }
+ /// <summary>
+ /// Alternates two colour sets, mostly czest seconds apart, and finishes on the first set.
+ /// </summary>
+ public IEnumerator KolorZmiana(){
+	kontur.color = Color1;
+	cialo.color = Color2;
+	szielet.color = Color3;
+    yield return new WaitForSeconds(czest);	
+	kontur.color = Color2;
+	cialo.color = Color3;
+	szielet.color = Color2;
+	yield return new WaitForSeconds(czest);
+    kontur.color = Color1;
+	cialo.color = Color2;
+	szielet.color = Color3;
+	yield return new WaitForSeconds(0.05f);
+	kontur.color = Color2;
+	cialo.color = Color3;
+	szielet.color = Color2;
+	yield return new WaitForSeconds(czest);
+	kontur.color = Color1;
+	cialo.color = Color2;
+	szielet.color = Color3;
+	yield return new WaitForSeconds(czest);
+	kontur.color = Color2;
+	cialo.color = Color3;
+	szielet.color = Color2;
+	yield return new WaitForSeconds(czest);
+	kontur.color = Color1;
+	cialo.color = Color2;
+	szielet.color = Color3;
+	yield return new WaitForSeconds(czest);
+	kontur.color = Color2;
+	cialo.color = Color3;
+	szielet.color = Color2;
+	yield return new WaitForSeconds(czest);
+	kontur.color = Color1;
+	cialo.color = Color2;
+	szielet.color = Color3;
+	}
+
+ public IEnumerator KolorZmiana2(){
+	kontur.color = Color1;
+	cialo.color = Color2;
+	szielet.color = Color3;
+	yield return new WaitForSeconds(czest);	
+	kontur.color = Color2;
+	cialo.color = Color3;
+	szielet.color = Color2;
+	yield return new WaitForSeconds(czest);
+    kontur.color = Color1;
+	cialo.color = Color2;
+	szielet.color = Color3;
+	yield return new WaitForSeconds(0.05f);
+	kontur.color = Color2;
+	cialo.color = Color3;
+	szielet.color = Color2;
+	yield return new WaitForSeconds(czest);
+	kontur.color = Color1;
+	cialo.color = Color2;
+	szielet.color = Color3;
+	yield return new WaitForSeconds(czest);
+	kontur.color = Color2;
+	cialo.color = Color3;
+	szielet.color = Color2;
+	yield return new WaitForSeconds(czest);
+	kontur.color = Color1;
+	cialo.color = Color2;
+	szielet.color = Color3;
+	yield return new WaitForSeconds(czest);
+	kontur.color = Color2;
+	cialo.color = Color3;
+	szielet.color = Color2;
+	yield return new WaitForSeconds(czest);
+	kontur.color = Color1;
+	cialo.color = Color2;
+	szielet.color = Color3;
+	yield return new WaitForSeconds(0.05f);
+	kontur.color = Color2;
+	cialo.color = Color3;
+	szielet.color = Color2;
+	yield return new WaitForSeconds(czest);
+	kontur.color = Color1;
+	cialo.color = Color2;
+	szielet.color = Color3;
+	yield return new WaitForSeconds(czest);
+	kontur.color = Color2;
+	cialo.color = Color3;
+	szielet.color = Color2;
+	yield return new WaitForSeconds(czest);
+	kontur.color = Color1;
+	cialo.color = Color2;
+	szielet.color = Color3;
+	yield return new WaitForSeconds(czest);
+	kontur.color = Color2;
+	cialo.color = Color3;
+	szielet.color = Color2;
+	yield return new WaitForSeconds(czest);
+	kontur.color = Color1;
+	cialo.color = Color2;
+	szielet.color = Color3;
+	}
+
+    /// <summary>
+    /// Porazenie1 and Porazenie2 differ only in the flash colour Color1.
+    /// </summary>
+    public void Porazenie1()
+    {
+        dawaj = true;
+        Color1 = Color.cyan;
+    }
+    public void Porazenie2()
+    {
+        dawaj = true;
+        Color1 = Color.green;
+    }
+
+    public void Main(){}
+}
