@@ -274,7 +274,7 @@ public class EnemyNew : MonoBehaviour
 		{
 			Org.IDMMonKont = (sbyte)(Org.IDMMonKont + 1);
 		}
-		monKont[Org.IDMMonKont].SendMessage("Rozbij", (Vector3)trans.position);
+		monKont[(int)Org.IDMMonKont].SendMessage("Rozbij", (Vector3)trans.position);
 		// These resets run after deactivation, so a reactivated enemy starts clean.
 		GetComponent<Rigidbody>().useGravity = true;
 		uciekl = false;

@@ -78,8 +78,8 @@ public class HitCombo : MonoBehaviour {
         if (Org.hiyPolic == 3)
             OrgS.PolicTrzy = true;
 
-        if (OrgS.PolicPiec == 5)
-            OrgS.PolicTrzy = true;
+        if (Org.hiyPolic == 5)
+            OrgS.PolicPiec = true;
 
         // Cycles czapPolicId through 0, 1, 2, so CzapPolic needs at least three entries.
         if (OrgS.czapPolicId <= 1)

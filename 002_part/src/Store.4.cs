@@ -3,8 +3,7 @@ using System.Collections;
 using Boo.Lang;
 using UnityEngine;
 
-[Serializable]
-public class Store : MonoBehaviour
+public partial class Store : MonoBehaviour
 {
 	public virtual IEnumerator BankF()
 	{
@@ -512,73 +511,4 @@ public class Store : MonoBehaviour
 	public virtual void Main()
 	{
 	}
-	
-	public Org OrgS;
-	
-	public int PodstrId;
-	
-	public int PlaIdW;
-	
-	public int PlayerId;
-	
-	public GameObject BankIos;
-	
-	public GameObject BankAndroid;
-	
-	public GameObject infoBtn;
-	
-	public GameObject ASource;
-	
-	public AudioClip CashSound;
-	
-	public AudioClip Error;
-	
-	public GameObject OpisObj;
-	
-	public string[] ObjOpis;
-	
-	public string[] ObjTytul;
-	
-	public float[] PlayerCenaObj;
-	
-	public float[] CenaUnlockLevelsTab;
-	
-	public float[] CenaAndroidUnlockLevelsTab;
-	
-	public int[] PlayerLevelObj;
-	
-	public GameObject BtnKupObj;
-	
-	public GameObject BtnSelectObj;
-	
-	public GameObject GotIt;
-	
-	public GameObject KupLebel;
-	
-	public UILabel KupCena;
-	
-	public GameObject UnlockEarly;
-	
-	public GameObject UnlockErlAndroid;
-	
-	public UILabel cenaUnlockEarly;
-	
-	public GameObject UnlockMision;
-	
-	public GameObject LExpLock;
-	
-	public UILabel LExpLoxkLebel;
-	
-	public UILabel OpisLabel;
-	
-	public UILabel TytulLabel;
-	
-	public GameObject[] Gwiazdki;
-	
-	public GameObject panel1;
-
-	public GameObject panel2;
-
-	public GameObject panel3;
-	
 }

@@ -375,6 +375,25 @@ public partial class Store : MonoBehaviour
                 // 3 happens only after the slide has settled.
                 return Yield(3, new WaitForSeconds(0.23f));
             }
+
+            internal float aot;
+            internal Vector3 aou;
+            internal float aov;
+            internal Vector3 aow;
+            internal Store aox;
+
+            public oc(Store self_)
+            {
+                aox = self_;
+            }
+        }
+
+        internal Store aos;
+        public ob(Store self_) => aos = self_;
+
+        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+        {
+            return new Store.ob.oc(aos);
         }
     }
 

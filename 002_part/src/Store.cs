@@ -187,4 +187,12 @@ public partial class Store : MonoBehaviour {
 		// field must keep this exact spelling to read back the same value.
 		this.kliknietyYoutube = Load.LoadBool("kliknietyYoutube");
 	}
+
+	/// <summary>
+	/// The item texts above exist in English only, so a language change just redraws the item
+	/// shown.
+	/// </summary>
+	public virtual void Jezyk(int id) {
+		Odswiez = true;
+	}
 }

@@ -1,0 +1,33 @@
+// Stand-in for UnityEngine.Debug: the log goes to standard output; the debug lines are not drawn.
+using System;
+
+namespace UnityEngine
+{
+	public static class Debug
+	{
+		public static bool isDebugBuild { get { return true; } }
+		public static void Log(object message) { Write("", message); }
+		public static void Log(object message, Object context) { Write("", message); }
+		public static void LogWarning(object message) { Write("Warning: ", message); }
+		public static void LogWarning(object message, Object context) { Write("Warning: ", message); }
+		public static void LogError(object message) { Write("Error: ", message); }
+		public static void LogError(object message, Object context) { Write("Error: ", message); }
+		public static void LogException(Exception e) { Write("Exception: ", e); }
+		public static void LogException(Exception e, Object context)
+		{
+			Write("Exception: ", (ReferenceEquals(context, null) ? "" : "[" + context.GetType().Name + "] ") + e);
+		}
+		public static void DrawRay(Vector3 start, Vector3 dir) { }
+		public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
+		public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration) { }
+		public static void DrawLine(Vector3 start, Vector3 end) { }
+		public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
+		public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
+		public static void Break() { }
+
+		static void Write(string prefix, object message)
+		{
+			Console.Out.WriteLine(prefix + (message == null ? "Null" : message.ToString()));
+		}
+	}
+}

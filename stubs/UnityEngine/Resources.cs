@@ -1,0 +1,68 @@
+// Stand-in for UnityEngine.Resources: Load gives a blank placeholder asset named as asked. A load that names no type takes it from
+// the list Resources/assets.txt beside the program ("name<TAB>Type" lines); an unlisted name loads as null, as a missing asset does.
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace UnityEngine
+{
+	public class AsyncOperation : YieldInstruction
+	{
+		public bool isDone { get { return true; } }
+	}
+
+	public static class Resources
+	{
+		static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
+		static Dictionary<string, string> listed;
+
+		public static Object Load(string path)
+		{
+			string type;
+			if (!Listed().TryGetValue(path, out type))
+			{
+				Debug.LogWarning("Resources.Load: no asset " + path);
+				return null;
+			}
+			return Load(path, EngineLoop.TypeByName("UnityEngine." + type) ?? EngineLoop.TypeByName(type));
+		}
+
+		public static Object Load(string path, Type systemTypeInstance)
+		{
+			Object o;
+			string key = systemTypeInstance.FullName + ":" + path;
+			if (loaded.TryGetValue(key, out o) && o) return o;
+			string name = Path.GetFileName(path);
+			if (systemTypeInstance == typeof(GameObject) || systemTypeInstance == typeof(Object)) o = EngineLoop.NewPrefab(name);
+			else
+			{
+				o = (Object)Activator.CreateInstance(systemTypeInstance, true);
+				o.name = name;
+			}
+			loaded[key] = o;
+			return o;
+		}
+		public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
+
+		public static void UnloadAsset(Object assetToUnload)
+		{
+			foreach (var kv in new List<KeyValuePair<string, Object>>(loaded))
+				if (ReferenceEquals(kv.Value, assetToUnload)) loaded.Remove(kv.Key);
+		}
+		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
+
+		static Dictionary<string, string> Listed()
+		{
+			if (listed != null) return listed;
+			listed = new Dictionary<string, string>();
+			string file = Path.Combine(AppContext.BaseDirectory, "Resources", "assets.txt");
+			if (File.Exists(file))
+				foreach (string line in File.ReadAllLines(file))
+				{
+					string[] p = line.Split('\t');
+					if (p.Length == 2 && !line.StartsWith("#")) listed[p[0]] = p[1];
+				}
+			return listed;
+		}
+	}
+}
