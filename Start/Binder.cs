@@ -7,12 +7,12 @@ using System.Reflection;
 using UnityEngine;
 using Object = UnityEngine.Object;
 
-static class Binder
+public static class Binder
 {
 	static readonly Assembly game = typeof(Org).Assembly;
 
 	/// <summary>Fills the empty references of every game script under the roots; placeholders made on the way join the roots.</summary>
-	public static void Bind(List<GameObject> roots, Func<FieldInfo, int> size, Func<FieldInfo, bool> leave)
+	public static void Bind(List<GameObject> roots, Func<FieldInfo, int> size, Func<FieldInfo, bool> leave, Func<FieldInfo, Type[]> parts)
 	{
 		for (int pass = 0; pass < 4; pass++)
 		{
@@ -29,7 +29,7 @@ static class Binder
 					if (typeof(Object).IsAssignableFrom(t))
 					{
 						if (!ReferenceEquals(f.GetValue(c), null)) continue;
-						object v = Value(t, f.Name, all, roots);
+						object v = Value(t, f.Name, all, roots, parts(f));
 						if (v != null) { f.SetValue(c, v); changed = true; }
 					}
 					else if (t.IsArray && t.GetArrayRank() == 1 && f.GetValue(c) == null)
@@ -38,7 +38,7 @@ static class Binder
 						if (!typeof(Object).IsAssignableFrom(e) && !e.IsValueType && e != typeof(string)) continue;
 						var a = Array.CreateInstance(e, size(f));
 						for (int i = 0; i < a.Length; i++)
-							a.SetValue(e == typeof(string) ? "" : typeof(Object).IsAssignableFrom(e) ? Value(e, f.Name + i, all, roots) : null, i);
+							a.SetValue(e == typeof(string) ? "" : typeof(Object).IsAssignableFrom(e) ? Value(e, f.Name + i, all, roots, parts(f)) : null, i);
 						f.SetValue(c, a);
 						changed = true;
 					}
@@ -48,10 +48,14 @@ static class Binder
 		}
 	}
 
-	static object Value(Type t, string name, List<Component> all, List<GameObject> roots)
+	static object Value(Type t, string name, List<Component> all, List<GameObject> roots, Type[] parts)
 	{
-		if (t == typeof(GameObject)) return Placeholder(name, roots);
-		if (t == typeof(Transform)) return Placeholder(name, roots).transform;
+		if (t == typeof(GameObject) || t == typeof(Transform))
+		{
+			GameObject go = Placeholder(name, roots);
+			foreach (Type p in parts) go.AddComponent(p);
+			return t == typeof(GameObject) ? (object)go : go.transform;
+		}
 		if (typeof(Component).IsAssignableFrom(t))
 		{
 			Component only = null; int n = 0;

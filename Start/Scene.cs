@@ -1,5 +1,7 @@
 // The first scene, built from the game's own classes as the scene file would hold them: the launch objects, the named objects
-// the scripts find, and the values the scene gives them. Art and prefabs are blank placeholders.
+// the scripts find, one object for each menu, store, pause and dialog button (named so that "tap" reaches it), the player prefab
+// and the intro's animation clips with their events. The values are the scene's own (page numbers, item ids, prices); art and
+// other prefabs are blank placeholders, and any other empty reference is filled by Binder.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -13,27 +15,44 @@ public static class Scene
 	static readonly Dictionary<string, int> sizes = new Dictionary<string, int>
 	{
 		{ "Org.kosci", 3 }, { "Org.Asound", 4 }, { "Org.StorePlayerObj", 45 }, { "Org.WybranySPlayerObj", 45 },
-		{ "Org.Obj1ExUnLock", 45 }, { "Org.ObjExLvlMision", 45 }, { "Org.ObjOdbloNaStale", 3 },
-		{ "Achiv.AchivTytul", 14 }, { "Achiv.AchivOpis", 14 }, { "Achiv.MisjeTytuly", 37 }, { "Achiv.MisjeID", 37 },
-		{ "Achiv.KoncowePaski", 3 },
-		{ "Store.ObjOpis", 45 }, { "Store.ObjTytul", 45 }, { "Store.PlayerCenaObj", 45 }, { "Store.CenaUnlockLevelsTab", 45 },
-		{ "Store.CenaAndroidUnlockLevelsTab", 45 }, { "Store.PlayerLevelObj", 45 }, { "Store.Gwiazdki", 5 },
-		{ "MisjeTabl.Gwiazdka", 5 }, { "End.lewelExpVal", 92 },
+		{ "Org.Obj1ExUnLock", 45 }, { "Org.monKont", 3 }, { "Org.MonKont1", 5 }, { "Org.MonKont3", 3 }, { "Org.MonKont6", 3 },
+		{ "Org.Boom3Obj", 4 }, { "Org.skrawki", 4 }, { "Achiv.AchivTytul", 14 }, { "Achiv.AchivOpis", 14 },
+		{ "Achiv.MisjeTytuly", 37 }, { "Achiv.MisjeID", 37 }, { "Achiv.KoncowePaski", 3 },
+		{ "Store.ObjOpis", 45 }, { "Store.ObjTytul", 45 }, { "Store.Gwiazdki", 5 }, { "MisjeTabl.Gwiazdka", 5 },
+		{ "End.lewelExpVal", 92 }, { "resetCheck.kolcki", 3 },
 	};
 
 	/// <summary>References the game sets itself while it runs; the scene leaves them empty.</summary>
 	static readonly HashSet<string> runtime = new HashSet<string>
 	{
-		"Org.PlayerWgrze", "Org.PlayerInG", "Org.YouSkr", "Org.UfoKontGame", "Org.JetPuckObj", "Org.prelJetPuck",
-		"Org.NowyDom", "Org.StaryDom", "Org.AtlasUfoText", "Org.BasenWodaSkr", "AndrObsluga.PauzaB",
-		"TouchNew.Player", "Org.DomyZestaw1S", "Org.skrCos", "Org.BobmATab", "Org.BobmASkr",
+		"Org.PlayerWgrze", "Org.PlayerInG", "Org.UfoKontGame", "Org.JetPuckObj", "Org.prelJetPuck", "Org.NowyDom",
+		"Org.StaryDom", "Org.AtlasUfoText", "Org.DomyZestaw1S", "Org.skrCos", "AndrObsluga.PauzaB", "ObslMenu.MuzaMenu",
+		"camGlob.music", "LangSkr.AnchorSrodek", "LangSkr.LangSkrCC", "AchivShow.napis1", "AchivShow.napis2", "AchivShow.napis3",
+		"You.OrgObj", "You.KamHolder", "You.KamHolder0", "You.cam", "You.SkrKostka", "You.ASource3", "You.ASource4",
+		"You.AsSourceB", "You.kol", "You.trans",
 	};
+
+	/// <summary>The components a scene object has where the scripts ask it for one ("Class.field").</summary>
+	static readonly Dictionary<string, Type[]> parts = new Dictionary<string, Type[]>
+	{
+		{ "ObslMenu.SMSource", new[] { typeof(AudioSource) } }, { "camGlob.ASourceM", new[] { typeof(AudioSource) } },
+		{ "Org.heliS", new[] { typeof(AudioSource) } }, { "End.DestrKont", new[] { typeof(AudioSource) } },
+		{ "MisjeTabl.adObiekt", new[] { typeof(AudioSource) } }, { "AchivSkr.ASource", new[] { typeof(AudioSource) } },
+		{ "btnPlayP.sourceA", new[] { typeof(AudioSource) } }, { "HitCombo.sourceA", new[] { typeof(AudioSource) } },
+		{ "MegaDestr.sourceA", new[] { typeof(AudioSource) } }, { "bonusP.sourceA", new[] { typeof(AudioSource) } },
+		{ "touchSklep.SSource", new[] { typeof(AudioSource) } }, { "bombBank.ASurce2", new[] { typeof(AudioSource) } },
+		{ "Store.ASource", new[] { typeof(AudioSource) } }, { "End.AusioS", new[] { typeof(AudioSource) } },
+	};
+
+	/// <summary>The objects made so far, by name.</summary>
+	static Dictionary<string, GameObject> named;
 
 	static GameObject Root(string name, params Type[] components)
 	{
 		GameObject go = EngineLoop.NewPrefab(name);
 		foreach (Type t in components) go.AddComponent(t);
 		roots.Add(go);
+		named[name] = go;
 		return go;
 	}
 
@@ -42,24 +61,43 @@ public static class Scene
 		GameObject go = EngineLoop.NewPrefab(name);
 		foreach (Type t in components) go.AddComponent(t);
 		go.transform.parent = parent.transform;
+		named[name] = go;
 		return go;
+	}
+
+	static GameObject Obj(string name) { return named[name]; }
+	static T Get<T>(string name) where T : Component { return named[name].GetComponent<T>(); }
+
+	/// <summary>A button: an object under the parent with the script whose OnClick or OnPress does the job.</summary>
+	static T Button<T>(GameObject parent, string name) where T : Component
+	{
+		return Child(parent, name, typeof(T), typeof(BoxCollider)).GetComponent<T>();
 	}
 
 	/// <summary>Builds the first scene and wakes it.</summary>
 	public static void Build()
 	{
 		roots = new List<GameObject>();
+		named = new Dictionary<string, GameObject>();
+		Launch();
+		Menu();
+		StoreScreen();
+		Game();
+		Cameras();
+		Binder.Bind(roots, Size, f => runtime.Contains(f.DeclaringType.Name + "." + f.Name), Parts);
+		EngineLoop.AddToScene(roots.ToArray());
+	}
 
-		GameObject org = Root("Org", typeof(Org), typeof(AudioSource));
-		Root("kKmm");
-		Root("BombCos", typeof(bombCos));
-		foreach (string n in new[] { "skrCos_DSzka", "skrCos_Fotel", "skrCos_Gaz", "skrCos_Kosz", "skrCos_mszfka", "skrCos_Pralka", "skrCos_Stolek", "skrCos_Sejf", "skrCos_W", "skrCos_Lod" })
-			Root(n, typeof(skr));
-
+	/// <summary>The launch objects and the objects the scripts find by name.</summary>
+	static void Launch()
+	{
+		Root("Org", typeof(Org));
 		Root("Achivmenty", typeof(Achiv));
+		Root("AchivPopup", typeof(AchivSkr));
 		Root("LangObj", typeof(LangSkrC));
 		Root("ObslMenu", typeof(ObslMenu));
-		Root("AndrObsluga", typeof(AndrObsluga), typeof(Prime31.GoogleIABEventListener), typeof(Prime31.AdMobAndroidEventListener), typeof(myUnityAds), typeof(ReklamaC));
+		Root("AndrObsluga", typeof(AndrObsluga), typeof(Prime31.GoogleIABEventListener), typeof(Prime31.AdMobAndroidEventListener),
+			typeof(myUnityAds), typeof(ReklamaC));
 		Root("Store", typeof(Store), typeof(ObslugaStoreCS));
 		Root("MisjeTabl", typeof(MisjeTabl));
 		for (int i = 0; i < 3; i++) Root("MisjePasek" + (i + 1), typeof(MisjePasek)).GetComponent<MisjePasek>().Id = i;
@@ -68,17 +106,309 @@ public static class Scene
 		Root("camGlob", typeof(camGlob));
 		Root("TouchObj", typeof(TouchNew));
 		Root("EasyTouch", typeof(EasyTouch));
-		Root("Cam", typeof(Camera), typeof(SmoothFollow));
+
+		Root("kKmm");
+		Root("kamHolder00");
+		Root("BombCos", typeof(bombCos));
+		foreach (string n in new[] { "skrCos_DSzka", "skrCos_Fotel", "skrCos_Gaz", "skrCos_Kosz", "skrCos_mszfka", "skrCos_Pralka",
+			"skrCos_Stolek", "skrCos_Sejf", "skrCos_W", "skrCos_Lod" })
+			Root(n, typeof(skr));
+		foreach (string n in new[] { "ASource1", "ASource4", "ASource5_bonusy" }) Root(n, typeof(AudioSource));
+		Root("AnchorDolSrodek");
+		Root("PanelSrodekG");
+
+		Org org = Get<Org>("Org");
+		org.ObslMenuS = Get<ObslMenu>("ObslMenu");
+		org.AchivSkryp = Get<Achiv>("Achivmenty");
+		org.AchivObj = Obj("Achivmenty");
+		org.EndS = Get<End>("End");
+		org.EndObj = Obj("End");
+		org.touch = Get<TouchNew>("TouchObj");
+		org.TouchObj = Obj("TouchObj");
+		org.CamGlob = Obj("camGlob");
+		org.kamHolder = Obj("kKmm").transform;
+		org.kam00 = Obj("kamHolder00");
+		org.StoreAppSkryp = Get<ObslugaStoreCS>("Store");
+		Get<Achiv>("Achivmenty").AchivObj = Obj("AchivPopup");
+		Get<End>("End").gameCentObj = Obj("mojGameCenter");
+		Get<End>("End").AndrObj = Obj("AndrObsluga");
+	}
+
+	/// <summary>The menu dial with its pages, the language panel, sound and music, pause, exit and the links.</summary>
+	static void Menu()
+	{
+		GameObject menu = Root("MainMenu");
+		GameObject ui = Root("UI");
+		ObslMenu om = Get<ObslMenu>("ObslMenu");
+		om.MainMenu = menu;
+		om.MainMenuT = menu.transform;
+		om.OrgS = Get<Org>("Org");
+		om.Gra = Root("Gra");
+		Get<Org>("Org").GraKont = om.Gra;
+		om.StoreS = om.StoreSkr = Get<Store>("Store");
+		om.AchivSkr = Get<Achiv>("Achivmenty");
+		om.tabMisSkr = Get<MisjeTabl>("MisjeTabl");
+		om.AndroidSkd = Get<AndrObsluga>("AndrObsluga");
+		om.SkrLangSkrC = Get<LangSkrC>("LangObj");
+		om.CamObsSkr = Get<camGlob>("camGlob");
+		om.EasyT = Get<EasyTouch>("EasyTouch");
+		om.MisPasek1 = Get<MisjePasek>("MisjePasek1");
+		om.MisPasek2 = Get<MisjePasek>("MisjePasek2");
+		om.MisPasek3 = Get<MisjePasek>("MisjePasek3");
+		om.TouchG = Child(ui, "TouchG");
+		om.PanelJ = Child(ui, "PanelJ").transform;
+		om.jezykPanel = LanguagePanel();
+
+		// The dial's pages: a tap turns to the page its button names.
+		foreach (int page in new[] { -1, 0, 1, 2, 3, 4, 5 })
+			Button<btnClickMenu>(menu, "btnClickMenu" + page).przeniesDo = page;
+		Child(Button<btnDzwiek>(menu, "btnDzwiek").gameObject, "BelkaDzwiek");
+		Get<btnDzwiek>("btnDzwiek").Belka = Obj("BelkaDzwiek");
+		Child(Button<btmMusic>(menu, "btmMusic").gameObject, "BelkaMusic");
+		Get<btmMusic>("btmMusic").Belka = Obj("BelkaMusic");
+		Button<btnLangg>(menu, "btnLangg").InstLang = om.jezykPanel;
+		Get<btnLangg>("btnLangg").Panel = om.PanelJ;
+		Button<btnFacebook>(menu, "btnFacebook");
+		Button<btnTwitter>(menu, "btnTwitter");
+		Button<btnOtherGames>(menu, "BtnMoreGames");
+		Button<btnRateApp>(menu, "BtnRate");
+		Child(menu, "BtnStats");
+		Button<btnLead>(menu, "btnLead");
+		Button<btn_achiv>(menu, "btn_achiv");
+		Button<btnReset>(menu, "btnReset");
+		Child(menu, "resetCheck", typeof(resetCheck));
+		Button<btnKupRemovAd>(menu, "btnKupRemovAd").idZakupu = 4;
+		Get<btnKupRemovAd>("btnKupRemovAd").AndrObj = Obj("AndrObsluga");
+		Child(menu, "Reklama", typeof(Reklama), typeof(BoxCollider));
+		om.ReklamaDh2 = Child(menu, "ReklamaDh2", typeof(ReklamaDh2), typeof(BoxCollider));
+		Get<ReklamaDh2>("ReklamaDh2").Anim = Child(om.ReklamaDh2, "AnimDH2", typeof(Animator)).GetComponent<Animator>();
+
+		// The exit dialog, opened by Escape on the home page.
+		GameObject exit = Child(ui, "PanelExit", typeof(panExir));
+		exit.SetActive(false);
+		Get<panExir>("PanelExit").karta = Child(exit, "karta");
+		Button<btn_exitTotal>(Obj("karta"), "btn_exitTotal").panExit = exit;
+		Button<btn_yesExit>(Obj("karta"), "btn_yesExit");
+		AndrObsluga andr = Get<AndrObsluga>("AndrObsluga");
+		andr.PanelExit = exit;
+		andr.PExitSk = Get<panExir>("PanelExit");
+		andr.OrgSkr = Get<Org>("Org");
+		andr.MenuSkr = om;
+		andr.SklepSkrEven = Get<Prime31.GoogleIABEventListener>("AndrObsluga");
+		andr.AdMobList = Get<Prime31.AdMobAndroidEventListener>("AndrObsluga");
+		andr.MyUnityAdsSkr = Get<myUnityAds>("AndrObsluga");
+		andr.ReklamaCSkrr = Get<ReklamaC>("AndrObsluga");
+
+		// The in-game bar: pause, resume, end of the run, and the end screen's restart.
+		GameObject bar = Child(ui, "PasekSrodekGr");
+		om.PasekSrodekGr = bar;
+		btnpauza pause = Button<btnpauza>(bar, "btnPauza");
+		btnPlayP play = Button<btnPlayP>(bar, "btnPlayP");
+		btnKoniecG end = Button<btnKoniecG>(bar, "btnKoniecG");
+		om.btnPauzGr = pause.gameObject; om.btnPlayGr = play.gameObject; om.btnKonWGr = end.gameObject;
+		GameObject missions = Child(ui, "MisionObj");
+		pause.KoniecBtn = end.gameObject; pause.Playbtn = play.gameObject; pause.MisionObj = missions;
+		pause.PasekM1 = Obj("MisjePasek1"); pause.PasekM2 = Obj("MisjePasek2"); pause.PasekM3 = Obj("MisjePasek3");
+		play.PauzaBtn = pause.gameObject; play.KoniecBtn = end.gameObject; play.MisionObj = missions;
+		end.OrgObj = Obj("Org"); end.OrgS = Get<Org>("Org"); end.MisionObj = missions;
+		play.gameObject.SetActive(false);
+		end.gameObject.SetActive(false);
+		Button<btn5restart>(Obj("End"), "btn5restart");
+	}
+
+	/// <summary>The language panel prefab that ObslMenu makes on the first launch: a button for each language and OK.</summary>
+	static GameObject LanguagePanel()
+	{
+		GameObject panel = EngineLoop.NewPrefab("jezykPanel");
+		LangSkr lang = panel.AddComponent<LangSkr>();
+		lang.kolorZaz = Color.green;
+		lang.kolorOdzn = Color.white;
+		UISprite[] tla = new UISprite[5];
+		for (int id = 0; id < 5; id++)
+		{
+			GameObject b = EngineLoop.NewPrefab("BtnLeng" + id);
+			b.transform.parent = panel.transform;
+			BtnLeng btn = b.AddComponent<BtnLeng>();
+			btn.id = id;
+			btn.SkrMatka = lang;
+			tla[id] = b.AddComponent<UISprite>();
+		}
+		lang.BtnTlo1 = tla[0]; lang.BtnTlo2 = tla[1]; lang.BtnTlo3 = tla[2]; lang.BtnTlo4 = tla[3]; lang.BtnTlo5 = tla[4];
+		GameObject ok = EngineLoop.NewPrefab("btnOkLeng");
+		ok.transform.parent = panel.transform;
+		ok.AddComponent<btnOkLeng>().SkrMatka = lang;
+		return panel;
+	}
+
+	/// <summary>The store page: tabs, arrows, the item strip, info, buy and select, the bank and the free-coins buttons.</summary>
+	static void StoreScreen()
+	{
+		GameObject page = Root("StorePage");
+		Store store = Get<Store>("Store");
+		store.OrgS = Get<Org>("Org");
+		store.OpisObj = Child(page, "OpisObj");
+		store.OpisObj.SetActive(false);
+		for (int tab = 1; tab <= 4; tab++)
+		{
+			BtnStore b = Button<BtnStore>(page, "BtnStore" + tab);
+			b.MyId = tab;
+			b.StoreS = store;
+			b.Tlo = b.gameObject.AddComponent<UISprite>();
+		}
+		store.Tlo1 = Get<UISprite>("BtnStore1"); store.Tlo2 = Get<UISprite>("BtnStore2");
+		store.Tlo3 = Get<UISprite>("BtnStore3"); store.Tlo4 = Get<UISprite>("BtnStore4");
+		store.btnLight = Button<BTNstLeft>(page, "BTNstLeft").gameObject;
+		store.btnRight = Button<BTNstRight>(page, "BTNstRight").gameObject;
+		store.infoBtn = Button<btnInfoStore>(page, "btnInfoStore").gameObject;
+		Button<BtnZamykOpis>(store.OpisObj, "BtnZamykOpis").storeObj = Obj("Store");
+		store.BtnKupObj = Button<btnKup>(page, "btnKup").gameObject;
+		store.BtnSelectObj = Button<btnSelectStore>(page, "btnSelectStore").gameObject;
+		Button<btnGetFree>(page, "btnGetFree");
+		// The swipe area in front of the UI camera, where a drag turns the strip.
+		GameObject swipe = Child(page, "touchSklep", typeof(touchSklep), typeof(BoxCollider));
+		swipe.GetComponent<BoxCollider>().size = new Vector3(20, 20, 1);
+		swipe.transform.position = new Vector3(0, 0, 5);
+		store.BankAndroid = Child(page, "BankAndroid");
+		for (int id = 1; id <= 3; id++)
+		{
+			btnZakupAndr1 b = Button<btnZakupAndr1>(store.BankAndroid, "btnZakupAndr" + id);
+			b.idZakupu = id;
+			b.AndrObj = Obj("AndrObsluga");
+		}
+		store.BankIos = Child(page, "BankIos");
+		GameObject free = Child(store.BankIos, "FreeCoins");
+		Child(free, "FaceLikeKont", typeof(FaceLikeKont));
+		Child(free, "TwiterKont", typeof(TwiterKont));
+		Child(free, "youtubeKont", typeof(youtubeKont));
+		Button<getFaceBookLike>(Obj("FaceLikeKont"), "getFaceBookLike").matka = Obj("FaceLikeKont");
+		Button<GetTwiterLike>(Obj("TwiterKont"), "GetTwiterLike").matka = Obj("TwiterKont");
+		Button<GetYoutubeLike>(Obj("youtubeKont"), "GetYoutubeLike").matka = Obj("youtubeKont");
+		Get<AndrObsluga>("AndrObsluga").PanelZakuObj = Child(page, "PanelZakupow", typeof(PanelZakupow));
+		Obj("PanelZakupow").SetActive(false);
+		Child(page, "PlayerKont");
+		store.PlayerKont = Obj("PlayerKont");
+		Child(page, "lebExpLewel", typeof(lebExpLewel));
+
+		// The scene's prices and locks: slots 1-10 heads, 11-19 single-use items, 21-27 upgrades (20 is unused).
+		var price = new float[45]; var early = new float[45]; var level = new int[45]; var missionLevel = new int[45];
+		float[] heads = { 0, 0, 1000, 1500, 2000, 2500, 3000, 4000, 5000, 6000, 8000 };
+		float[] single = { 500, 1200, 2000, 1000, 1500, 800, 800, 1000, 1000 };
+		float[] upgrades = { 5000, 7000, 12000, 9000, 15000, 20000, 25000 };
+		for (int i = 1; i <= 10; i++) { price[i] = heads[i]; level[i] = i <= 2 ? 0 : i; }
+		for (int i = 11; i <= 19; i++) price[i] = single[i - 11];
+		for (int i = 21; i <= 27; i++) { price[i] = upgrades[i - 21]; level[i] = 3 + 2 * (i - 21); }
+		for (int i = 0; i < 45; i++) early[i] = price[i] * 2;
+		int[] mission = { 7, 1, 8, 2, 9, 3, 10, 4, 18, 1, 19, 2, 26, 3, 27, 4 };
+		for (int i = 0; i < mission.Length; i += 2) missionLevel[mission[i]] = mission[i + 1];
+		store.PlayerCenaObj = price;
+		store.CenaUnlockLevelsTab = early;
+		store.CenaAndroidUnlockLevelsTab = (float[])early.Clone();
+		store.PlayerLevelObj = level;
+		Get<Org>("Org").ObjExLvlMision = missionLevel;
+		Get<Org>("Org").ObjOdbloNaStale = new[] { 21, 22, 23, 24, 25, 26, 27 };
+	}
+
+	/// <summary>The game side: the run's container, the intro with its clips, the camera holder and the player prefab.</summary>
+	static void Game()
+	{
+		Org org = Get<Org>("Org");
+		camGlob glob = Get<camGlob>("camGlob");
+		GameObject gra = Obj("Gra");
+		org.spawner = Child(gra, "spawnerStart").transform;
+		org.spawner.position = new Vector3(0, 2, 0);
+		org.DomPierwszy = Child(gra, "DomPierwszy", typeof(BoxCollider));
+		org.DomPierwszy.transform.position = new Vector3(0, -0.5f, 0);
+		org.DomPierwszy.GetComponent<BoxCollider>().size = new Vector3(12, 1, 4);
+		org.DomPierwszy.layer = 8;
+
+		// The camera holder: SmoothFollow follows the player; its clip "cam1" reaches camH.Boom and Koniec.
+		GameObject holder = Root("camHolder", typeof(SmoothFollow), typeof(Animation), typeof(camH));
+		holder.GetComponent<camH>().CamHG = glob.gameObject;
+		holder.GetComponent<Animation>().AddClip(Clip("cam1", 3f, "Boom", 1.5f, "Koniec", 3f), "cam1");
+		org.KamSkr = holder.GetComponent<SmoothFollow>();
+		org.KamGO = holder;
+		glob.camHolder = org.KamSkr;
+		glob.CamHolderGObj = holder;
+		glob.CamHolderObj = holder.transform;
+		glob.bombaGO = Root("bombBank", typeof(bombBank));
+		glob.bomb = glob.bombaGO.GetComponent<bombBank>();
+		glob.OrgS = org;
+		glob.OblsMenuSkr = Get<ObslMenu>("ObslMenu");
+		glob.graKont = gra.transform;
+		glob.spawner = glob.Spawner = org.spawner;
+		glob.kamH00 = Obj("kamHolder00").transform;
+		glob.TouchNeww = Get<TouchNew>("TouchObj");
+		glob.Touchh = Obj("TouchObj");
+
+		// The intro figure: its clip "jaInt" reaches jaIntro.Spamuj, which puts the player in.
+		GameObject ja = Child(gra, "intrPlayr", typeof(Animation), typeof(jaIntro));
+		ja.GetComponent<Animation>().AddClip(Clip("jaInt", 1f, "Spamuj", 1f), "jaInt");
+		glob.intrPlayr = glob.intrPlayerobj = ja;
+		glob.intrPlayerAnim = ja.GetComponent<Animation>();
+		jaIntro intro = ja.GetComponent<jaIntro>();
+		intro.OrgS = org;
+		intro.Spawner = org.spawner;
+		intro.Touchh = Obj("TouchObj");
+		intro.TouchNeww = Get<TouchNew>("TouchObj");
+		intro.ja = ja;
+		intro.kamH = org.KamSkr;
+		org.Player = intro.Player = glob.Player = PlayerPrefab();
+
+		TouchNew touch = Get<TouchNew>("TouchObj");
+		touch.ObsM = Get<ObslMenu>("ObslMenu");
+		touch.OrgSkr = org;
+	}
+
+	/// <summary>The player prefab: You on a falling body with its collider, sound and the parts its jobs use.</summary>
+	public static GameObject PlayerPrefab()
+	{
+		GameObject p = EngineLoop.NewPrefab("Player");
+		p.AddComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
+		p.AddComponent<BoxCollider>().size = new Vector3(0.5f, 1f, 0.5f);
+		p.AddComponent<AudioSource>();
+		p.AddComponent<tk2dSprite>();
+		You you = p.AddComponent<You>();
+		you.sprite = p.GetComponent<tk2dSprite>();
+		p.layer = 9;
+		p.tag = "Player";
+		return p;
+	}
+
+	static AnimationClip Clip(string name, float length, params object[] events)
+	{
+		var clip = new AnimationClip { name = name, length = length };
+		for (int i = 0; i < events.Length; i += 2)
+			clip.AddEvent(new AnimationEvent { functionName = (string)events[i], time = (float)events[i + 1] });
+		return clip;
+	}
+
+	/// <summary>The game camera and the UI camera, which starts as the main one; camera references go to them by their names.</summary>
+	static void Cameras()
+	{
+		GameObject cam = Root("Cam", typeof(Camera));
+		cam.transform.position = new Vector3(0, 0, -10);
 		GameObject ui = Root("CamNGUI", typeof(Camera), typeof(UICamera));
 		ui.tag = "MainCamera";
-
-		Binder.Bind(roots, Size, f => runtime.Contains(f.DeclaringType.Name + "." + f.Name));
-		EngineLoop.AddToScene(roots.ToArray());
+		ObslMenu om = Get<ObslMenu>("ObslMenu");
+		om.Cam = cam.GetComponent<Camera>();
+		om.CamNGUI = ui.GetComponent<Camera>();
+		Get<Org>("Org").mojKamera = om.Cam;
+		foreach (GameObject r in roots)
+			foreach (Component c in r.GetComponentsInChildren<Component>(true))
+				foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+					if (f.FieldType == typeof(Camera) && f.GetValue(c) == null)
+						f.SetValue(c, f.Name.StartsWith("gui") ? om.CamNGUI : om.Cam);
 	}
 
 	static int Size(FieldInfo f)
 	{
 		int n;
 		return sizes.TryGetValue(f.DeclaringType.Name + "." + f.Name, out n) ? n : 1;
+	}
+
+	static Type[] Parts(FieldInfo f)
+	{
+		Type[] t;
+		return parts.TryGetValue(f.DeclaringType.Name + "." + f.Name, out t) ? t : Type.EmptyTypes;
 	}
 }
