@@ -10,10 +10,16 @@ using Object = UnityEngine.Object;
 public static class Binder
 {
 	static readonly Assembly game = typeof(Org).Assembly;
+	static GameObject holder;
 
-	/// <summary>Fills the empty references of every game script under the roots; placeholders made on the way join the roots.</summary>
-	public static void Bind(List<GameObject> roots, Func<FieldInfo, int> size, Func<FieldInfo, bool> leave, Func<FieldInfo, Type[]> parts)
+	/// <summary>
+	/// Fills the empty references of every game script under the roots; placeholders made on the way join the roots, or, for a
+	/// prefab, become children of the holder so that its copies carry them.
+	/// </summary>
+	public static void Bind(List<GameObject> roots, Func<FieldInfo, int> size, Func<FieldInfo, bool> leave, Func<FieldInfo, Type[]> parts,
+		GameObject holder = null)
 	{
+		Binder.holder = holder;
 		for (int pass = 0; pass < 4; pass++)
 		{
 			var all = new List<Component>();
@@ -74,7 +80,8 @@ public static class Binder
 	static GameObject Placeholder(string name, List<GameObject> roots)
 	{
 		GameObject go = EngineLoop.NewPrefab(name);
-		roots.Add(go);
+		if (holder != null) go.transform.parent = holder.transform;
+		else roots.Add(go);
 		return go;
 	}
 }

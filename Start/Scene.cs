@@ -84,8 +84,15 @@ public static class Scene
 		StoreScreen();
 		Game();
 		Cameras();
-		Binder.Bind(roots, Size, f => runtime.Contains(f.DeclaringType.Name + "." + f.Name), Parts);
+		Binder.Bind(roots, Size, Leave, Parts);
 		EngineLoop.AddToScene(roots.ToArray());
+	}
+
+	/// <summary>Fills a prefab's empty references as the scene's are filled, with its placeholders inside it.</summary>
+	public static GameObject Fill(GameObject prefab)
+	{
+		Binder.Bind(new List<GameObject> { prefab }, Size, Leave, Parts, prefab);
+		return prefab;
 	}
 
 	/// <summary>The launch objects and the objects the scripts find by name.</summary>
@@ -371,7 +378,7 @@ public static class Scene
 		you.sprite = p.GetComponent<tk2dSprite>();
 		p.layer = 9;
 		p.tag = "Player";
-		return p;
+		return Fill(p);
 	}
 
 	static AnimationClip Clip(string name, float length, params object[] events)
@@ -399,6 +406,8 @@ public static class Scene
 					if (f.FieldType == typeof(Camera) && f.GetValue(c) == null)
 						f.SetValue(c, f.Name.StartsWith("gui") ? om.CamNGUI : om.Cam);
 	}
+
+	static bool Leave(FieldInfo f) { return runtime.Contains(f.DeclaringType.Name + "." + f.Name); }
 
 	static int Size(FieldInfo f)
 	{
