@@ -1,6 +1,6 @@
 // The scene's own part of the start: references a scene would hold. Any public reference of a game script that the scene
-// builder left empty is bound to the scene's one component of that type, or to a blank placeholder object named after the
-// field; arrays get the sizes the scene gives them (Scene.Sizes), else one element.
+// builder left empty is bound to the scene's one script of that type, or to a blank placeholder object named after the field
+// (with the engine parts the scripts ask it for); arrays get the sizes the scene gives them, else one element.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -62,14 +62,19 @@ public static class Binder
 			foreach (Type p in parts) go.AddComponent(p);
 			return t == typeof(GameObject) ? (object)go : go.transform;
 		}
-		if (typeof(Component).IsAssignableFrom(t))
+		if (t.Assembly == game)
 		{
+			// A game script is the scene's one of its type; one the scene does not hold stays empty, as the game sets it itself.
 			Component only = null; int n = 0;
 			foreach (Component c in all) if (t.IsInstanceOfType(c)) { only = c; n++; }
-			if (n == 1) return only;
-			// A game script the scene does not hold stays empty: the game sets such references itself.
-			if (t.Assembly == game) return null;
-			return Placeholder(name, roots).AddComponent(t);
+			return n == 1 ? only : null;
+		}
+		if (typeof(Component).IsAssignableFrom(t))
+		{
+			Component c = Placeholder(name, roots).AddComponent(t);
+			// A blank placeholder takes no room: its collider is off.
+			if (c is Collider) ((Collider)c).enabled = false;
+			return c;
 		}
 		if (t.IsAbstract || t == typeof(Object)) return null;
 		var asset = (Object)Activator.CreateInstance(t);

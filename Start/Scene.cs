@@ -71,7 +71,7 @@ public static class Scene
 	/// <summary>A button: an object under the parent with the script whose OnClick or OnPress does the job.</summary>
 	static T Button<T>(GameObject parent, string name) where T : Component
 	{
-		return Child(parent, name, typeof(T), typeof(BoxCollider)).GetComponent<T>();
+		return Child(parent, name, typeof(T)).GetComponent<T>();
 	}
 
 	/// <summary>Builds the first scene and wakes it.</summary>
@@ -102,9 +102,9 @@ public static class Scene
 		Root("Achivmenty", typeof(Achiv));
 		Root("AchivPopup", typeof(AchivSkr));
 		Root("LangObj", typeof(LangSkrC));
-		Root("ObslMenu", typeof(ObslMenu));
 		Root("AndrObsluga", typeof(AndrObsluga), typeof(Prime31.GoogleIABEventListener), typeof(Prime31.AdMobAndroidEventListener),
 			typeof(myUnityAds), typeof(ReklamaC));
+		Root("ObslMenu", typeof(ObslMenu));
 		Root("Store", typeof(Store), typeof(ObslugaStoreCS));
 		Root("MisjeTabl", typeof(MisjeTabl));
 		for (int i = 0; i < 3; i++) Root("MisjePasek" + (i + 1), typeof(MisjePasek)).GetComponent<MisjePasek>().Id = i;
@@ -136,6 +136,12 @@ public static class Scene
 		org.kamHolder = Obj("kKmm").transform;
 		org.kam00 = Obj("kamHolder00");
 		org.StoreAppSkryp = Get<ObslugaStoreCS>("Store");
+		org.EasyTouchSkr = Get<EasyTouch>("EasyTouch");
+		org.tut1 = Root("tut1", typeof(tutorial1));
+		org.tut2 = Root("tut2", typeof(tutorial2));
+		org.tut3 = Root("tut3", typeof(tutorial3));
+		org.tut4 = Root("tut4", typeof(tutorial4));
+		Get<tutorial1>("tut1").OrgObj = Get<tutorial2>("tut2").OrgObj = Get<tutorial3>("tut3").OrgObj = Get<tutorial4>("tut4").OrgObj = Obj("Org");
 		Get<Achiv>("Achivmenty").AchivObj = Obj("AchivPopup");
 		Get<End>("End").gameCentObj = Obj("mojGameCenter");
 		Get<End>("End").AndrObj = Obj("AndrObsluga");
@@ -144,7 +150,7 @@ public static class Scene
 	/// <summary>The menu dial with its pages, the language panel, sound and music, pause, exit and the links.</summary>
 	static void Menu()
 	{
-		GameObject menu = Root("MainMenu");
+		GameObject menu = Root("MainMenu", typeof(wyrowanie));
 		GameObject ui = Root("UI");
 		ObslMenu om = Get<ObslMenu>("ObslMenu");
 		om.MainMenu = menu;
@@ -175,6 +181,9 @@ public static class Scene
 		Get<btmMusic>("btmMusic").Belka = Obj("BelkaMusic");
 		Button<btnLangg>(menu, "btnLangg").InstLang = om.jezykPanel;
 		Get<btnLangg>("btnLangg").Panel = om.PanelJ;
+		Get<wyrowanie>("MainMenu").skrMisje = Button<tabelkaBtnn>(menu, "tabelkaBtnn");
+		TekstL1 label = Child(menu, "TekstPlay", typeof(UILabel), typeof(TekstL1)).GetComponent<TekstL1>();
+		label.TexEng = "PLAY"; label.TexDe = "SPIELEN"; label.texRu = "ИГРАТЬ"; label.TexChiny = "开始"; label.texPL = "GRAJ";
 		Button<btnFacebook>(menu, "btnFacebook");
 		Button<btnTwitter>(menu, "btnTwitter");
 		Button<btnOtherGames>(menu, "BtnMoreGames");
@@ -186,8 +195,8 @@ public static class Scene
 		Child(menu, "resetCheck", typeof(resetCheck));
 		Button<btnKupRemovAd>(menu, "btnKupRemovAd").idZakupu = 4;
 		Get<btnKupRemovAd>("btnKupRemovAd").AndrObj = Obj("AndrObsluga");
-		Child(menu, "Reklama", typeof(Reklama), typeof(BoxCollider));
-		om.ReklamaDh2 = Child(menu, "ReklamaDh2", typeof(ReklamaDh2), typeof(BoxCollider));
+		Child(menu, "Reklama", typeof(Reklama));
+		om.ReklamaDh2 = Child(menu, "ReklamaDh2", typeof(ReklamaDh2));
 		Get<ReklamaDh2>("ReklamaDh2").Anim = Child(om.ReklamaDh2, "AnimDH2", typeof(Animator)).GetComponent<Animator>();
 
 		// The exit dialog, opened by Escape on the home page.
@@ -271,10 +280,10 @@ public static class Scene
 		store.BtnKupObj = Button<btnKup>(page, "btnKup").gameObject;
 		store.BtnSelectObj = Button<btnSelectStore>(page, "btnSelectStore").gameObject;
 		Button<btnGetFree>(page, "btnGetFree");
-		// The swipe area in front of the UI camera, where a drag turns the strip.
+		// The item strip in front of the UI camera, below the middle of the screen, where a drag turns the strip.
 		GameObject swipe = Child(page, "touchSklep", typeof(touchSklep), typeof(BoxCollider));
-		swipe.GetComponent<BoxCollider>().size = new Vector3(20, 20, 1);
-		swipe.transform.position = new Vector3(0, 0, 5);
+		swipe.GetComponent<BoxCollider>().size = new Vector3(8, 2, 1);
+		swipe.transform.position = new Vector3(0, -3, 5);
 		store.BankAndroid = Child(page, "BankAndroid");
 		for (int id = 1; id <= 3; id++)
 		{

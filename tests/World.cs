@@ -1,6 +1,9 @@
-// Test helper: each test starts the game afresh on the engine loop with its own PlayerPrefs file.
+// Test helper: each test starts the game afresh, as a new launch of the app: the static state of the game and the stand-ins as
+// it was before any test, an empty engine loop and its own PlayerPrefs file.
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -8,17 +11,34 @@ using Xunit;
 
 public abstract class World : IDisposable
 {
+	static List<KeyValuePair<FieldInfo, object>> statics;
 	readonly string prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
 
 	protected World()
 	{
+		if (statics == null) statics = Statics();
+		foreach (var kv in statics) kv.Key.SetValue(null, kv.Value);
 		EngineLoop.Reset();
 		PlayerPrefs.UseFile(prefs);
+	}
+
+	static List<KeyValuePair<FieldInfo, object>> Statics()
+	{
+		var list = new List<KeyValuePair<FieldInfo, object>>();
+		foreach (Assembly a in new[] { typeof(Org).Assembly, typeof(GameObject).Assembly, typeof(iTween).Assembly })
+			foreach (Type t in a.GetTypes())
+			{
+				if (t.ContainsGenericParameters) continue;
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					if (!f.IsLiteral && !f.IsInitOnly) list.Add(new KeyValuePair<FieldInfo, object>(f, f.GetValue(null)));
+			}
+		return list;
 	}
 
 	/// <summary>Builds the first scene as the start does and runs it for the given frames.</summary>
 	protected void Launch(int frames = 60)
 	{
+		EngineLoop.SceneBuilder = Scene.Build;
 		Scene.Build();
 		EngineLoop.Tick(frames);
 	}

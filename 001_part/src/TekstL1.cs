@@ -14,12 +14,12 @@ public class TekstL1 : MonoBehaviour
     void Awake()
     {
         TextLab = GetComponent<UILabel>();
-        // Subscribed once here, so language changes reach this label through zmienJezyk.
-        LangSkrC.zmienJezyk += zmienJezyk;
 
     }
     void OnEnable()
     {
+        // Subscribed on every enable, since OnDisable unsubscribes.
+        LangSkrC.zmienJezyk += zmienJezyk;
         if (TextLab == null)
         {
             TextLab = GetComponent<UILabel>();

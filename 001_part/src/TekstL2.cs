@@ -14,13 +14,13 @@ public class TekstL2 : MonoBehaviour
     // Use this for initialization
     void Awake()
     {
-        // Subscribed once here, so language changes reach this label through zmienJezyk.
         TextLab = GetComponent<UILabel>();
-        LangSkrC.zmienJezyk += zmienJezyk;
 
     }
     void OnEnable()
     {
+        // Subscribed on every enable, since OnDisable unsubscribes.
+        LangSkrC.zmienJezyk += zmienJezyk;
         if (TextLab == null)
         {
             TextLab = GetComponent<UILabel>();

@@ -13,11 +13,12 @@ public class TekstLL3 : MonoBehaviour
     void Awake()
     {
         TextLab = GetComponent<UILabel>();
-        LangSkrC.zmienJezyk += zmienJezyk;
 
     }
     void OnEnable()
     {
+        // Subscribed on every enable, since OnDisable unsubscribes.
+        LangSkrC.zmienJezyk += zmienJezyk;
         if (TextLab == null)
         {
             TextLab = GetComponent<UILabel>();

@@ -45,7 +45,7 @@ public class MisjeTabl : MonoBehaviour {
 		// LvlMision indexes the five titles, so it must stay in 0..4.
 		StopienLeb.text = stopien[AchivS.LvlMision];
 	}
-	public virtual void OnEnabled (){
+	public virtual void OnEnable (){
 		Jezyk(Org.instance.ObslMenuS.WybranyJezyk);
 	}
 	

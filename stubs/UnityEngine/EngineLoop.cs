@@ -38,6 +38,7 @@ namespace UnityEngine
 			objects.Clear(); allComponents.Clear(); pendingDestroys.Clear();
 			fixedAccumulator = 0; levelToLoad = false;
 			Time.Reset(); Input.Reset(); Physics.Reset();
+			Application.quitRequested = false;
 		}
 
 		/// <summary>Runs one frame: Start, FixedUpdate and physics, Update, Invoke timers, coroutines, LateUpdate, visibility, destroys.</summary>
