@@ -139,6 +139,10 @@ public static class Scene
 		Get<Achiv>("Achivmenty").AchivObj = Obj("AchivPopup");
 		Get<End>("End").gameCentObj = Obj("mojGameCenter");
 		Get<End>("End").AndrObj = Obj("AndrObsluga");
+		// The end screen's mission bars are the three MisjePasek; MisjeTabl plays the star sound on its own source.
+		End end = Get<End>("End");
+		end.pasek1 = Obj("MisjePasek1"); end.pasek2 = Obj("MisjePasek2"); end.pasek3 = Obj("MisjePasek3");
+		Obj("MisjeTabl").AddComponent<AudioSource>();
 	}
 
 	/// <summary>The menu dial with its pages, the language panel, sound and music, pause, exit and the links.</summary>
@@ -187,6 +191,9 @@ public static class Scene
 		Button<btnKupRemovAd>(menu, "btnKupRemovAd").idZakupu = 4;
 		Get<btnKupRemovAd>("btnKupRemovAd").AndrObj = Obj("AndrObsluga");
 		Child(menu, "Reklama", typeof(Reklama), typeof(BoxCollider));
+		// The casino house whose casino prefabs WlaczGre loads and WlaczMenu lets go (a house outside the scene here).
+		om.KasDom = EngineLoop.NewPrefab("KasDom").AddComponent<dom>();
+		om.KasDom.KasynoObj = new GameObject[15];
 		om.ReklamaDh2 = Child(menu, "ReklamaDh2", typeof(ReklamaDh2), typeof(BoxCollider));
 		Get<ReklamaDh2>("ReklamaDh2").Anim = Child(om.ReklamaDh2, "AnimDH2", typeof(Animator)).GetComponent<Animator>();
 

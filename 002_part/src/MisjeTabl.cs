@@ -234,7 +234,7 @@ public class MisjeTabl : MonoBehaviour {
 			AchivS.LvlMision=AchivS.LvlMision+1;
 			tempMis =  AchivS.LvlMision;
 			StartCoroutine(SpamGwiazdka(AchivS.LvlMision));
-			Save.SaveInt("AchivS",AchivS.LvlMision);
+			Save.SaveInt("LvlMision",AchivS.LvlMision);
 			GetComponent<AudioSource>().clip = BonusSound;
 			GetComponent<AudioSource>().pitch = 1 + 0.1f* AchivS.LvlMision;
 			GetComponent<AudioSource>().Play();
