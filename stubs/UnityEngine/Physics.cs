@@ -339,6 +339,7 @@ namespace UnityEngine
 			{
 				if (!Live(c) || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
 				Bounds b = c.bounds;
+				if (b.Contains(origin)) continue; // as in Unity, a ray does not hit a collider it starts inside
 				float d = b.RayDistance(origin, dir);
 				if (d < 0 || d > best) continue;
 				best = d; hit = true;
