@@ -78,6 +78,7 @@ public class PrototypeTests : World
 
 	static Organizer MakeOrganizer(GameObject playerPrefab)
 	{
+		if (GameObject.Find("spawnerStart") == null) new GameObject("spawnerStart");
 		var go = Obj("Organizer", Vector3.zero);
 		var o = Add<Organizer>(go);
 		o.AudioSource1 = Obj("as1", Vector3.zero, go); Add<AudioSource>(o.AudioSource1);
@@ -92,6 +93,9 @@ public class PrototypeTests : World
 		o.SoundroboExplo = new AudioClip { name = "roboExplo" };
 		o.SoundSzklo = o.SoundSzklo2 = new AudioClip { name = "szklo" };
 		o.audioLudekPeka = new AudioClip { name = "peka" };
+		o.SoundPac = new AudioClip { name = "pac" };
+		o.SoundBoom1 = new AudioClip { name = "boom" };
+		o.AudioGaszenie1 = o.AudioGaszenie2 = new AudioClip { name = "gaszenie" };
 		EngineLoop.AddToScene(go);
 		return o;
 	}
@@ -107,6 +111,39 @@ public class PrototypeTests : World
 		e.bomba = Obj("bomba", Vector3.zero);
 		EngineLoop.AddToScene(go);
 		return e;
+	}
+
+	/// <summary>The patrolling robot with its barrels, flashes, bullets and what it leaves when killed.</summary>
+	static robotEnemy MakeRobot(Vector3 pos)
+	{
+		var go = Obj("robot", pos, null, "Enemy");
+		Add<BoxCollider>(go).size = new Vector3(1, 2, 1);
+		Add<Rigidbody>(go).freezeRotation = true;
+		var r = Add<robotEnemy>(go);
+		r.animator = Add<Animator>(go);
+		r.PlayerInside = Obj("inside", pos, go).transform;
+		r.LufaL = Obj("LufaL", pos + new Vector3(-0.8f, 0, 0), go).transform;
+		r.LufaR = Obj("LufaR", pos + new Vector3(0.8f, 0, 0), go).transform;
+		r.FlashL = Obj("FlashL", Vector3.zero);
+		r.FlashR = Obj("FlashR", Vector3.zero);
+		r.BuletL = Obj("BuletL", Vector3.zero);
+		var c = Add<BoxCollider>(r.BuletL); c.size = Vector3.one * 0.2f; c.isTrigger = true;
+		Add<Rigidbody>(r.BuletL).isKinematic = true;
+		var b = Add<PociskRoboci>(r.BuletL); b.speed = 5; b.bomba = Obj("blast", Vector3.zero);
+		r.BuletR = r.BuletL;
+		r.bomba = Obj("bomba", Vector3.zero);
+		r.ludekZrob = Obj("ludekZrob", Vector3.zero);
+		r.pKrew = Obj("pKrew", Vector3.zero);
+		EngineLoop.AddToScene(go);
+		return r;
+	}
+
+	static GameObject MainCamera()
+	{
+		var cam = new GameObject("Main Camera") { tag = "MainCamera" };
+		cam.transform.position = new Vector3(0, 0, -10);
+		cam.AddComponent<Camera>();
+		return cam;
 	}
 
 	static bool Playing(GameObject source, string clip)
@@ -225,5 +262,393 @@ public class PrototypeTests : World
 		float max = 0;
 		for (int i = 0; i < 300; i++) { Run(); max = Mathf.Max(max, Mathf.Abs(e.transform.position.x)); }
 		Assert.InRange(max, 0.8f, 0.98f);
+	}
+
+	[Fact]
+	public void PhysicsShotKillsAnEnemyAndBlowsUpOnAWall()
+	{
+		Box("floor", new Vector3(0, -0.5f, 0), new Vector3(40, 1, 1));
+		var blast = Obj("blast", Vector3.zero);
+		GameObject Shot()
+		{
+			var go = Obj("pocisk2", new Vector3(0, 1, 0));
+			Add<SphereCollider>(go).radius = 0.1f;
+			Add<Rigidbody>(go).useGravity = false;
+			var s = Add<pocisk2>(go); s.speed = 10; s.bomba = blast;
+			EngineLoop.AddToScene(go);
+			return go;
+		}
+		Enemy e = MakeEnemy(new Vector3(3, 1, 0));
+		GameObject a = Shot();
+		Run(30);
+		Assert.True(e == null && a == null, "enemy and shot gone");
+		Assert.NotNull(GameObject.Find("pKrew(Clone)"));
+		var wall = Box("wall", new Vector3(3, 1, 0), new Vector3(0.2f, 4, 1), "Sciana");
+		GameObject b = Shot();
+		Run(30);
+		Assert.True(b == null && wall != null, "shot gone, wall stands");
+		Assert.Equal(wall.transform.position, GameObject.Find("blast(Clone)").transform.position);
+	}
+
+	[Fact]
+	public void RobotFiresOnItsAnimationCueItsBulletBlowsUpOnAWallAndAHitKillsIt()
+	{
+		Box("floor", new Vector3(0, -0.5f, 0), new Vector3(40, 1, 1));
+		Box("wall", new Vector3(-4, 1, 0), new Vector3(0.2f, 4, 1), "Sciana", 0, true);
+		robotEnemy r = MakeRobot(new Vector3(0, 1, 0));
+		Run(5);
+		r.animator.SetFloat("Strzal", 1);
+		Run();
+		r.animator.SetFloat("Strzal", 0);
+		Assert.True(Organizer.fireRobot);
+		Assert.Same(r.LufaL, GameObject.Find("FlashL(Clone)").transform.parent);
+		Assert.NotNull(GameObject.Find("BuletL(Clone)"));
+		Run(60);
+		Assert.Null(GameObject.Find("BuletL(Clone)"));
+		Assert.Single(GameObject.FindObjectsOfType<Transform>().Where(t => t.name == "blast(Clone)"));
+		r.SendMessage("Dostalem");
+		Run();
+		Assert.True(r == null && Organizer.roboExplo, "robot destroyed");
+		Assert.NotNull(GameObject.Find("bomba(Clone)"));
+		Assert.NotNull(GameObject.Find("ludekZrob(Clone)"));
+		Assert.NotNull(GameObject.Find("pKrew(Clone)"));
+	}
+
+	[Fact]
+	public void RobotRestsThenWalksAndTurnsAwayFromWalls()
+	{
+		Box("floor", new Vector3(0, -0.5f, 0), new Vector3(40, 1, 1));
+		Box("wallL", new Vector3(-1.6f, 1, 0), new Vector3(0.2f, 4, 1));
+		Box("wallR", new Vector3(1.6f, 1, 0), new Vector3(0.2f, 4, 1));
+		robotEnemy r = MakeRobot(new Vector3(0, 1, 0));
+		Run(60);
+		Assert.False(r.ide);
+		Assert.Equal(0f, r.transform.position.x, 3);
+		float max = 0;
+		for (int i = 0; i < 600; i++) { Run(); max = Mathf.Max(max, Mathf.Abs(r.transform.position.x)); }
+		Assert.InRange(max, 0.8f, 0.98f);
+	}
+
+	[Fact]
+	public void PatrolsKeepToTheirBounds()
+	{
+		var n = new GameObject("EnemyN").AddComponent<EnemyN>();
+		n.XL = -1; n.XR = 1;
+		Box("floor", new Vector3(0, -0.5f, 5), new Vector3(40, 1, 1));
+		var y = Obj("you2", new Vector3(0, 0.5f, 5));
+		Add<BoxCollider>(y);
+		Add<Rigidbody>(y).freezeRotation = true;
+		Add<you2>(y);
+		EngineLoop.AddToScene(y);
+		float nMin = 0, nMax = 0, yMin = 0, yMax = 0;
+		for (int i = 0; i < 180; i++)
+		{
+			Run();
+			nMin = Mathf.Min(nMin, n.transform.position.x); nMax = Mathf.Max(nMax, n.transform.position.x);
+			yMin = Mathf.Min(yMin, y.transform.position.x); yMax = Mathf.Max(yMax, y.transform.position.x);
+		}
+		Assert.InRange(nMin, -1.06f, -1f); Assert.InRange(nMax, 1f, 1.06f);
+		Assert.InRange(yMin, -1.45f, -1.3f); Assert.InRange(yMax, 1.2f, 1.35f);
+	}
+
+	[Fact]
+	public void CameraEasesToVarXAndASpawnTriggerMovesTheRespawnPoint()
+	{
+		kameraKont.varX = 10;
+		var k = new GameObject("kam").AddComponent<kameraKont>();
+		Box("floor", new Vector3(0, -0.5f, 0), new Vector3(40, 1, 1));
+		PlayerMoj p = Player(new Vector3(0, 1.2f, 0));
+		GameObject sp = Box("spawn", new Vector3(3, 1, 0), new Vector3(1, 2, 1), trigger: true);
+		Add<spawn>(sp);
+		Input.SetAxis("Horizontal", 1);
+		Run(60);
+		kameraKont.varX = 0.1f;
+		Assert.InRange(k.transform.position.x, 6, 7);
+		Assert.Same(sp.transform, Organizer.SpawnPosition);
+	}
+
+	[Fact]
+	public void HoldingZSpraysAndReleasingFadesTheSprayOut()
+	{
+		Box("floor", new Vector3(0, -0.5f, 0), new Vector3(40, 1, 1));
+		PlayerMoj p = Player(new Vector3(0, 1.2f, 0));
+		Run(10);
+		for (int i = 0; i < 60; i++) { Input.PressKey("z"); Run(); }
+		Assert.True(p.leje && p.sikawka2.emit);
+		Assert.Equal(20f, p.sikawka.emissionRate);
+		Assert.Equal(6f, p.sikawka.startSpeed, 3);
+		Assert.Equal(6f, p.sikawka2.localVelocity.z, 3);
+		Run(60);
+		Assert.False(p.leje || p.sikawka2.emit);
+		Assert.Equal(0f, p.sikawka.emissionRate);
+		Assert.Equal(0f, p.sikawka.startSpeed, 3);
+	}
+
+	[Fact]
+	public void PlayerGrabsASeenCrateOnFireReleaseAndThrowsItTowardTheAim()
+	{
+		Box("floor", new Vector3(0, -0.5f, 0), new Vector3(40, 1, 1));
+		PlayerMoj p = Player(new Vector3(0, 1, 0), false);
+		var nos = Obj("nosidlo", new Vector3(0.5f, 2, 0), p.gameObject);
+		p.nosidlo = nos;
+		p.Snosidlo = Add<nosidlo>(nos);
+		p.Snosidlo.SkrLudek = p; p.Snosidlo.trans = nos.transform;
+		p.Snosidlo.cel = Obj("cel", new Vector3(3.5f, 5, 0), nos).transform;
+		var c = Add<BoxCollider>(p.chwytak); c.isTrigger = true; c.center = new Vector3(1, -0.5f, 0);
+		var ch = Add<Chwytak>(p.chwytak); ch.SPlayer = p; ch.Snosiedlo = p.Snosidlo;
+		var st = Add<strzalka>(p.strzalka);
+		st.SplayerK = p; st.prel = Obj("prel", Vector3.zero, p.strzalka).transform; st.obieckikPusty = Obj("pusty", Vector3.zero, p.strzalka).transform;
+		EngineLoop.AddToScene(p.gameObject);
+		var crate = Obj("crate", new Vector3(1.3f, 0.25f, 0), null, "F", 12);
+		Add<BoxCollider>(crate).size = Vector3.one * 0.5f;
+		Add<Rigidbody>(crate).mass = 2;
+		Add<impactForce>(crate);
+		EngineLoop.AddToScene(crate);
+		Run(10);
+		Assert.True(p.widzeObiekt);
+		for (int i = 0; i < 5; i++) { Input.PressKey("z"); Run(); }
+		Run(5);
+		Assert.True(p.nosze && p.strzalka.activeSelf);
+		Assert.Same(nos.transform, crate.transform.parent);
+		Assert.Null(crate.GetComponent<Rigidbody>());
+		for (int i = 0; i < 10; i++) { Input.PressKey("z"); Run(); }
+		Assert.Equal(0.7f, p.moc, 3);
+		Run(3);
+		Assert.False(p.nosze);
+		Assert.Null(crate.transform.parent);
+		Vector3 v = crate.GetComponent<Rigidbody>().velocity;
+		Assert.True(v.x > 2 && v.y > 2, "thrown at " + v);
+	}
+
+	[Fact]
+	public void CrateFlungHardBreaksGlassAndHitsAnEnemyAndOrganizerSoundsIt()
+	{
+		Organizer o = MakeOrganizer(null);
+		Box("floor", new Vector3(0, -0.5f, 0), new Vector3(40, 1, 1));
+		GameObject Crate(float vx)
+		{
+			var go = Obj("crate", new Vector3(0, 1, 0), null, "F", 12);
+			Add<BoxCollider>(go).size = Vector3.one * 0.5f;
+			var rb = Add<Rigidbody>(go); rb.useGravity = false; rb.velocity = new Vector3(vx, 0, 0);
+			Add<impactForce>(go);
+			EngineLoop.AddToScene(go);
+			return go;
+		}
+		var glass = Box("glass", new Vector3(2, 1, 0), new Vector3(0.2f, 2, 1), "Szyba");
+		Crate(5);
+		Run(30);
+		Assert.True(glass == null, "glass broken");
+		Assert.True(Playing(o.AudioSource2, "szklo") && Playing(o.AudioSource3, "pac"));
+		Assert.Equal(0.25f, o.AudioSource3.GetComponent<AudioSource>().volume, 3);
+		Enemy e = MakeEnemy(new Vector3(-3, 1, 0));
+		e.tag = "En2";
+		Crate(-5);
+		Run(30);
+		Assert.True(e == null, "enemy hit");
+	}
+
+	[Fact]
+	public void GunAimsAtTheNearestEnemyInViewAndLetsGoWhenAllHaveLeft()
+	{
+		Box("floor", new Vector3(0, -0.5f, 0), new Vector3(40, 1, 1));
+		var go = Obj("Widok", new Vector3(0, 1, 0));
+		var c = Add<BoxCollider>(go); c.size = new Vector3(12, 4, 1); c.isTrigger = true;
+		var w = Add<Widok>(go);
+		w.wrogowie = new Transform[5];
+		w.Player = Obj("player", new Vector3(0, 1, 0)).transform;
+		w.GunHolder = Obj("gun", new Vector3(0, 1, 0), go).transform;
+		w.celEmpty = Obj("celEmpty", new Vector3(0, 6, 0), go).transform;
+		EngineLoop.AddToScene(go);
+		Enemy far = MakeEnemy(new Vector3(4, 1, 0)), near = MakeEnemy(new Vector3(-2, 1, 0));
+		Run(5);
+		Assert.Same(near.transform, w.target);
+		Assert.True(Vector3.Angle(w.GunHolder.forward, w.GunHolder.position - near.transform.position) < 5);
+		far.transform.position = near.transform.position = new Vector3(20, 1, 0);
+		Run(5);
+		Assert.Null(w.target);
+		Assert.Same(w.celEmpty, w.celForCel);
+		Assert.True(Vector3.Angle(w.GunHolder.forward, Vector3.down) < 5);
+	}
+
+	[Fact]
+	public void TouchOnThePadMovesTheAimTargetWhileItLasts()
+	{
+		MainCamera();
+		var cel = new GameObject("Cel");
+		var pad = Obj("pad", Vector3.zero);
+		Add<BoxCollider>(pad).size = new Vector3(8, 8, 1);
+		Add<EasyTouch>(pad);
+		Add<pozycjaPalca>(pad);
+		EngineLoop.AddToScene(pad);
+		Input.FeedTouch(0, new Vector2(600, 320), TouchPhase.Began);
+		Run();
+		Assert.True(Organizer.dotykany);
+		Assert.Equal(new Vector3(1.875f, 0, 5), cel.transform.position);
+		Input.FeedTouch(0, new Vector2(720, 320), TouchPhase.Moved);
+		Run();
+		Assert.Equal(new Vector3(3.75f, 0, 5), Organizer.pozKropki);
+		Assert.Equal(Organizer.pozKropki, cel.transform.position);
+		Input.FeedTouch(0, new Vector2(720, 320), TouchPhase.Ended);
+		Run();
+		Assert.False(Organizer.dotykany);
+	}
+
+	[Fact]
+	public void DragFromAnObjectPinsTheTargetToTheFinger()
+	{
+		MainCamera();
+		var pad = Obj("pad", Vector3.zero);
+		Add<BoxCollider>(pad).size = new Vector3(8, 8, 1);
+		Add<EasyTouch>(pad);
+		var m = Add<EasyTouchMoj>(pad);
+		m.obiektCel = new GameObject("Cel").transform;
+		EngineLoop.AddToScene(pad);
+		Input.FeedTouch(0, new Vector2(480, 320), TouchPhase.Began);
+		Run();
+		Input.FeedTouch(0, new Vector2(600, 320), TouchPhase.Moved);
+		Run(2);
+		Assert.Equal(new Vector3(1.875f, 0, 5), m.obiektCel.position);
+		Assert.Equal(m.obiektCel.position, Organizer.pozKropki);
+	}
+
+	[Fact]
+	public void OrganizerPlaysEachRaisedFlagOnceOnItsSource()
+	{
+		Organizer o = MakeOrganizer(null);
+		o.kamKontroler = new GameObject("kamKont");
+		var shake = o.kamKontroler.AddComponent<kontenerKam>();
+		Run();
+		Organizer.JestBoom1 = Organizer.LudekPeka = Organizer.roboExplo = true;
+		Run();
+		Assert.True(Playing(o.AudioSource1, "boom") && Playing(o.AudioSource3, "peka") && Playing(o.AudioSource2, "roboExplo"));
+		Assert.True(shake.szaking);
+		Assert.False(Organizer.JestBoom1 || Organizer.LudekPeka || Organizer.roboExplo);
+		o.AudioSource2.GetComponent<AudioSource>().Stop();
+		Organizer.roboExplo = true;
+		Run();
+		Assert.True(Playing(o.AudioSource1, "roboExplo"));
+		Assert.False(o.AudioSource2.GetComponent<AudioSource>().isPlaying);
+		Organizer.fireRobot = Organizer.gaszeniePlomieni = true;
+		Run();
+		Assert.True(Playing(o.AudioSource2, "fireRobot") && Playing(o.AudioSource1, "gaszenie"));
+	}
+
+	[Fact]
+	public void LittleManWalksAndTurnsAtWhatIsAheadAndItsLowerPartPassesFlagsOn()
+	{
+		Box("wall", new Vector3(4, 0, 0), new Vector3(0.2f, 4, 20));
+		var go = Obj("ludek", Vector3.zero);
+		Add<BoxCollider>(go).size = Vector3.one * 0.5f;
+		var l = Add<ludek>(go);
+		l.idzie = true; l.speed = 1;
+		var dol = Add<ludekDol>(go);
+		dol.anim = Add<Animator>(go);
+		EngineLoop.AddToScene(go);
+		float maxX = 0, minRight = 1;
+		for (int i = 0; i < 600; i++) { Run(); maxX = Mathf.Max(maxX, go.transform.position.x); minRight = Mathf.Min(minRight, go.transform.right.x); }
+		Assert.InRange(maxX, 2.9f, 4f);
+		Assert.True(minRight < 0, "turned");
+		Assert.True(go.transform.position.x < maxX - 1, "walked back to " + go.transform.position.x);
+		go.SendMessage("A2");
+		Run();
+		Assert.True(dol.anim.GetBool("a2"));
+		Assert.False(dol.anim.GetBool("a1"));
+	}
+
+	[Fact]
+	public void FallenFigureTurnsIntoAPuffAndACoinAfterASecondOrAtOnceOnThePlayer()
+	{
+		Box("floor", new Vector3(0, -0.5f, 0), new Vector3(40, 1, 1));
+		Box("player", new Vector3(5, 1, 0), new Vector3(1, 2, 1), "Player");
+		var puff = Obj("puff", Vector3.zero);
+		var coin = Obj("moneta", Vector3.zero);
+		GameObject Figure(float x)
+		{
+			var go = Obj("figure", new Vector3(x, 2, 0));
+			Add<BoxCollider>(go).size = Vector3.one * 0.5f;
+			Add<Rigidbody>(go).freezeRotation = true;
+			var f = Add<ludek_zrobota>(go);
+			f.animations = Add<Animator>(go);
+			f.puff = puff; f.moneta = coin;
+			var c = Add<BoxCollider>(Obj("czujka", new Vector3(x, 2, 0), go)); c.isTrigger = true; c.size = new Vector3(1, 4, 1);
+			EngineLoop.AddToScene(go);
+			return go;
+		}
+		GameObject a = Figure(0), b = Figure(5.8f);
+		Run(3);
+		Assert.True(b == null && Organizer.LudekPeka, "figure at the player gone");
+		Run(27);
+		Assert.True(a != null);
+		Run(45);
+		Assert.True(a == null, "figure gone");
+		Vector3 at = GameObject.FindObjectsOfType<Transform>().Last(t => t.name == "puff(Clone)").position;
+		Assert.Equal(0f, at.x);
+		Assert.Equal(at + Vector3.up, GameObject.FindObjectsOfType<Transform>().Last(t => t.name == "moneta(Clone)").position);
+	}
+
+	[Fact]
+	public void OnScreenEnemyWalksDiesOnAKillerLayerAndSwitchesOffOnceThePlayerIsBelow()
+	{
+		MainCamera();
+		Box("floor", new Vector3(0, -0.5f, 0), new Vector3(40, 1, 1));
+		var go = Obj("EnemyNew", new Vector3(2, 1, 0));
+		Add<BoxCollider>(go).size = new Vector3(1, 2, 1);
+		var rb = Add<Rigidbody>(go); rb.freezeRotation = true;
+		Add<MeshRenderer>(go);
+		var e = Add<EnemyNew>(go);
+		e.kontAnim = Obj("anim", Vector3.zero, go);
+		e.zabijak = Obj("zabijak", Vector3.zero, go);
+		e.oczy = Obj("oczy", Vector3.zero, go);
+		e.bomba = Obj("bomba", Vector3.zero);
+		e.monKont = new GameObject[5];
+		for (int i = 0; i < 5; i++)
+		{
+			e.monKont[i] = new GameObject("monKont");
+			var m = e.monKont[i].AddComponent<MMonKont1>(); m.monetki = new GameObject[0]; m.moneta2S = new moneta3[0];
+		}
+		EngineLoop.AddToScene(go);
+		Org.PozYou = new Vector3(0, 5, 0);
+		Org.IDMMonKont = 4;
+		Run(30);
+		Assert.True(e.widoczny && !rb.isKinematic);
+		Assert.True(go.transform.position.x < 1.5f, "walked left to " + go.transform.position.x);
+		Box("killer", go.transform.position, Vector3.one, layer: 10, trigger: true);
+		Run(2);
+		Assert.False(go.activeSelf);
+		Assert.True(Org.soundPlup);
+		Assert.Equal(0f, Org.IDMMonKont);
+		Assert.NotNull(GameObject.Find("bomba(Clone)"));
+		GameObject.Find("killer").transform.position = new Vector3(0, 20, 0);
+		Org.PozYou = new Vector3(0, -5, 0);
+		go.SetActive(true);
+		Run(10);
+		Assert.True(e.uciekl && rb.isKinematic);
+		Run(60);
+		Assert.False(go.activeSelf);
+	}
+
+	[Fact]
+	public void PlayerFallingFastSmashesGlassButStandsOnItWhenSlow()
+	{
+		Box("floor", new Vector3(0, -0.5f, 0), new Vector3(40, 1, 1));
+		GameObject Pane(float x)
+		{
+			GameObject g = Box("pane", new Vector3(x, 2, 0), new Vector3(2, 0.2f, 1), "Szyba", 0, true);
+			g.AddComponent<szklo>().partikle = Obj("shards", Vector3.zero);
+			return g;
+		}
+		GameObject a = Pane(0), b = Pane(6);
+		PlayerMoj p = Player(new Vector3(0, 6, 0));
+		Run(60);
+		Assert.True(a == null && Organizer.szklo, "pane smashed");
+		Assert.NotNull(GameObject.Find("shards(Clone)"));
+		Assert.Equal(1f, p.transform.position.y, 1);
+		p.transform.position = new Vector3(6, 3.1f, 0);
+		Run(30);
+		Assert.False(b.GetComponent<Collider>().isTrigger);
+		Assert.Equal(3.1f, p.transform.position.y, 1);
+		Input.SetAxis("Horizontal", 1);
+		Run(30);
+		Assert.True(b != null && b.GetComponent<Collider>().isTrigger, "pane left whole and a trigger again");
 	}
 }

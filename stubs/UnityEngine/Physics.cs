@@ -339,7 +339,9 @@ namespace UnityEngine
 			{
 				if (!Live(c) || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
 				Bounds b = c.bounds;
-				if (b.Contains(origin)) continue; // as in Unity, a ray does not hit a collider it starts inside
+				// As in Unity, a ray does not hit a collider it starts inside.
+				Vector3 lo = b.min, hi = b.max;
+				if (lo.x < origin.x && origin.x < hi.x && lo.y < origin.y && origin.y < hi.y && lo.z < origin.z && origin.z < hi.z) continue;
 				float d = b.RayDistance(origin, dir);
 				if (d < 0 || d > best) continue;
 				best = d; hit = true;
