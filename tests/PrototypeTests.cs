@@ -7,20 +7,20 @@ using Xunit;
 
 public class PrototypeTests : World
 {
-	readonly StringWriter log = new StringWriter();
-
 	public PrototypeTests()
 	{
-		Console.SetOut(log);
 		UnityEngine.Random.InitState(7);
 		Organizer.KontrolX = 0; Organizer.Fire = Organizer.Jump = Organizer.dotykany = false;
 		Organizer.zabityLudek = Organizer.szklo = Organizer.roboExplo = Organizer.LudekPeka = Organizer.zebranyMoneta = false;
 	}
 
 	/// <summary>Runs frames and fails on any exception or error the game logged meanwhile.</summary>
-	void Run(int frames = 1)
+	static void Run(int frames = 1)
 	{
-		EngineLoop.Tick(frames);
+		TextWriter console = Console.Out;
+		var log = new StringWriter();
+		Console.SetOut(log);
+		try { EngineLoop.Tick(frames); } finally { Console.SetOut(console); }
 		string[] bad = log.ToString().Split('\n').Where(l => l.StartsWith("Exception") || l.StartsWith("Error")).ToArray();
 		Assert.True(bad.Length == 0, string.Join("\n", bad));
 	}
@@ -225,6 +225,8 @@ public class PrototypeTests : World
 		Assert.NotNull(again);
 		Assert.Same(again.transform, GameObject.Find("camHolder").GetComponent<SmoothFollow>().targetTrans);
 		Assert.Equal(0f, again.transform.position.x, 2);
+		Run(240);
+		Assert.False(o.kosci[0].activeSelf);
 	}
 
 	[Fact]
@@ -296,7 +298,13 @@ public class PrototypeTests : World
 		Box("floor", new Vector3(0, -0.5f, 0), new Vector3(40, 1, 1));
 		Box("wall", new Vector3(-4, 1, 0), new Vector3(0.2f, 4, 1), "Sciana", 0, true);
 		robotEnemy r = MakeRobot(new Vector3(0, 1, 0));
-		Run(5);
+		var eye = new GameObject("oczy").AddComponent<patrzalka>();
+		eye.transform.position = new Vector3(0, 1, 0);
+		eye.enemySkrypt = r; eye.maska = 1 << 13;
+		Box("target", new Vector3(-2.5f, 1, 0), Vector3.one, layer: 13);
+		Run(40);
+		Assert.True(r.widzeCel && r.animator.GetBool("strzela"));
+		Assert.Equal(1f, r.animator.GetLayerWeight(1));
 		r.animator.SetFloat("Strzal", 1);
 		Run();
 		r.animator.SetFloat("Strzal", 0);
