@@ -1,5 +1,5 @@
 // The start: the host's part. It builds the first scene, runs the engine loop at a fixed frame time (1/60 s) and reads typed
-// commands, one a line: tap NAME, touch X Y, swipe left|right|up|down, tilt X, key escape, frames N, show NAME, prefs, quit.
+// commands, one a line: tap NAME, touch X Y, swipe left|right|up|down [X Y], tilt X, key escape, frames N, show NAME, prefs, quit.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -48,7 +48,7 @@ public static class Program
 				EngineLoop.Tick();
 				break;
 			case "swipe":
-				Swipe(w[1]);
+				Swipe(w[1], w.Length > 3 ? new Vector2(Num(w[2]), Num(w[3])) : new Vector2(Screen.width / 2f, Screen.height / 2f));
 				break;
 			case "tilt":
 				Input.SetAcceleration(new Vector3(Num(w[1]), 0, 0));
@@ -73,8 +73,8 @@ public static class Program
 
 	static float Num(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
 
-	/// <summary>A finger drawn 300 pixels from the middle of the screen over five frames.</summary>
-	static void Swipe(string direction)
+	/// <summary>A finger drawn 300 pixels from the given point (else the middle of the screen) over five frames.</summary>
+	static void Swipe(string direction, Vector2 from)
 	{
 		Vector2 d;
 		switch (direction)
@@ -85,7 +85,6 @@ public static class Program
 			case "down": d = new Vector2(0, -1); break;
 			default: Console.WriteLine("swipe left|right|up|down"); return;
 		}
-		var from = new Vector2(Screen.width / 2f, Screen.height / 2f);
 		Input.FeedTouch(0, from, TouchPhase.Began);
 		EngineLoop.Tick();
 		for (int i = 1; i <= 5; i++)

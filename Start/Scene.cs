@@ -20,6 +20,7 @@ public static class Scene
 		{ "Achiv.MisjeTytuly", 37 }, { "Achiv.MisjeID", 37 }, { "Achiv.KoncowePaski", 3 },
 		{ "Store.ObjOpis", 45 }, { "Store.ObjTytul", 45 }, { "Store.Gwiazdki", 5 }, { "MisjeTabl.Gwiazdka", 5 },
 		{ "End.lewelExpVal", 92 }, { "resetCheck.kolcki", 3 },
+		{ "gwUnlock.Gwiazdki", 4 },
 	};
 
 	/// <summary>References the game sets itself while it runs; the scene leaves them empty.</summary>
@@ -42,6 +43,7 @@ public static class Scene
 		{ "MegaDestr.sourceA", new[] { typeof(AudioSource) } }, { "bonusP.sourceA", new[] { typeof(AudioSource) } },
 		{ "touchSklep.SSource", new[] { typeof(AudioSource) } }, { "bombBank.ASurce2", new[] { typeof(AudioSource) } },
 		{ "Store.ASource", new[] { typeof(AudioSource) } }, { "End.AusioS", new[] { typeof(AudioSource) } },
+		{ "Store.Gwiazdki", new[] { typeof(gwUnlock) } }, { "Org.kosci", new[] { typeof(Rigidbody) } },
 	};
 
 	/// <summary>The objects made so far, by name.</summary>
@@ -103,8 +105,9 @@ public static class Scene
 		Root("AchivPopup", typeof(AchivSkr));
 		Root("LangObj", typeof(LangSkrC));
 		Root("ObslMenu", typeof(ObslMenu));
-		Root("AndrObsluga", typeof(AndrObsluga), typeof(Prime31.GoogleIABEventListener), typeof(Prime31.AdMobAndroidEventListener),
-			typeof(myUnityAds), typeof(ReklamaC));
+		Root("AndrObsluga", typeof(AndrObsluga), typeof(Prime31.AdMobAndroidEventListener), typeof(myUnityAds), typeof(ReklamaC));
+		// The billing listener on an object of its own: its Kupuje must not answer the buttons' "Kupuje" sent to AndrObsluga.
+		Child(Obj("AndrObsluga"), "GoogleIABEventListener", typeof(Prime31.GoogleIABEventListener));
 		Root("Store", typeof(Store), typeof(ObslugaStoreCS));
 		Root("MisjeTabl", typeof(MisjeTabl));
 		for (int i = 0; i < 3; i++) Root("MisjePasek" + (i + 1), typeof(MisjePasek)).GetComponent<MisjePasek>().Id = i;
@@ -165,6 +168,9 @@ public static class Scene
 		om.TouchG = Child(ui, "TouchG");
 		om.PanelJ = Child(ui, "PanelJ").transform;
 		om.jezykPanel = LanguagePanel();
+		// The house prefab whose casino slots WlaczGre fills for the run (a prefab, outside the scene).
+		om.KasDom = EngineLoop.NewPrefab("KasDom").AddComponent<dom>();
+		om.KasDom.KasynoObj = new GameObject[15];
 
 		// The dial's pages: a tap turns to the page its button names.
 		foreach (int page in new[] { -1, 0, 1, 2, 3, 4, 5 })
@@ -201,7 +207,7 @@ public static class Scene
 		andr.PExitSk = Get<panExir>("PanelExit");
 		andr.OrgSkr = Get<Org>("Org");
 		andr.MenuSkr = om;
-		andr.SklepSkrEven = Get<Prime31.GoogleIABEventListener>("AndrObsluga");
+		andr.SklepSkrEven = Get<Prime31.GoogleIABEventListener>("GoogleIABEventListener");
 		andr.AdMobList = Get<Prime31.AdMobAndroidEventListener>("AndrObsluga");
 		andr.MyUnityAdsSkr = Get<myUnityAds>("AndrObsluga");
 		andr.ReklamaCSkrr = Get<ReklamaC>("AndrObsluga");
@@ -221,6 +227,9 @@ public static class Scene
 		play.gameObject.SetActive(false);
 		end.gameObject.SetActive(false);
 		Button<btn5restart>(Obj("End"), "btn5restart");
+		// The revive offer Org.Zabity shows when a rewarded ad is ready.
+		Get<Org>("Org").BtnReviev = Button<btnReviewUnityAds>(ui, "btnReviewUnityAds").gameObject;
+		Obj("btnReviewUnityAds").SetActive(false);
 	}
 
 	/// <summary>The language panel prefab that ObslMenu makes on the first launch: a button for each language and OK.</summary>

@@ -35,6 +35,9 @@ namespace UnityEngine
 		/// <summary>Empties the scene and sets the clock back to zero (for a fresh start or a test).</summary>
 		public static void Reset()
 		{
+			// The old scene's objects are gone: references kept to them (a plugin's hidden object) read as destroyed.
+			foreach (GameObject go in objects) go.destroyed = true;
+			foreach (Component c in allComponents) c.destroyed = true;
 			objects.Clear(); allComponents.Clear(); pendingDestroys.Clear();
 			fixedAccumulator = 0; levelToLoad = false;
 			Time.Reset(); Input.Reset(); Physics.Reset();

@@ -1,5 +1,6 @@
 // Stand-in for EasyTouch: turns the touches fed to Input into its gesture messages (On_TouchStart, On_TouchDown, On_TouchUp,
-// On_SwipeStart, On_Swipe, On_SwipeEnd, On_DragStart, On_Drag, On_DragEnd), sent to its own object and to the receiver object set.
+// On_SwipeStart, On_Swipe, On_SwipeEnd, On_DragStart, On_Drag, On_DragEnd), sent to its own object, to the receiver object set
+// and to the object the touch picked.
 // A touch that begins on an object (a raycast from the main camera) drags it; one that begins on nothing swipes.
 using System.Collections.Generic;
 using UnityEngine;
@@ -126,5 +127,6 @@ public class EasyTouch : MonoBehaviour
 	{
 		gameObject.SendMessage(message, g, SendMessageOptions.DontRequireReceiver);
 		if (otherReceiver && otherReceiver != gameObject) otherReceiver.SendMessage(message, g, SendMessageOptions.DontRequireReceiver);
+		if (g.pickObject && g.pickObject != gameObject && g.pickObject != otherReceiver) g.pickObject.SendMessage(message, g, SendMessageOptions.DontRequireReceiver);
 	}
 }
