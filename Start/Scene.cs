@@ -83,7 +83,9 @@ public static class Scene
 		Menu();
 		StoreScreen();
 		Game();
+		Run();
 		Cameras();
+		FollowCamera();
 		Binder.Bind(roots, Size, Leave, Parts);
 		EngineLoop.AddToScene(roots.ToArray());
 	}
@@ -323,10 +325,7 @@ public static class Scene
 		GameObject gra = Obj("Gra");
 		org.spawner = Child(gra, "spawnerStart").transform;
 		org.spawner.position = new Vector3(0, 2, 0);
-		org.DomPierwszy = Child(gra, "DomPierwszy", typeof(BoxCollider));
-		org.DomPierwszy.transform.position = new Vector3(0, -0.5f, 0);
-		org.DomPierwszy.GetComponent<BoxCollider>().size = new Vector3(12, 1, 4);
-		org.DomPierwszy.layer = 8;
+		org.DomPierwszy = Child(gra, "DomPierwszy");
 
 		// The camera holder: SmoothFollow follows the player; its clip "cam1" reaches camH.Boom and Koniec.
 		GameObject holder = Root("camHolder", typeof(SmoothFollow), typeof(Animation), typeof(camH));
@@ -371,12 +370,13 @@ public static class Scene
 	{
 		GameObject p = EngineLoop.NewPrefab("Player");
 		p.AddComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
-		p.AddComponent<BoxCollider>().size = new Vector3(0.5f, 1f, 0.5f);
+		p.AddComponent<BoxCollider>().size = new Vector3(0.24f, 0.24f, 0.24f);
 		p.AddComponent<AudioSource>();
 		p.AddComponent<tk2dSprite>();
 		You you = p.AddComponent<You>();
 		you.sprite = p.GetComponent<tk2dSprite>();
-		p.layer = 9;
+		PlayerParts(p, you);
+		p.layer = LayerPlayer;
 		p.tag = "Player";
 		return Fill(p);
 	}
@@ -419,5 +419,252 @@ public static class Scene
 	{
 		Type[] t;
 		return parts.TryGetValue(f.DeclaringType.Name + "." + f.Name, out t) ? t : Type.EmptyTypes;
+	}
+
+	// ---- A run: the player's parts, the endless houses, the blast, the coins, the popups, the helicopter and the bank ----
+
+	/// <summary>The layers the run's scripts check: floor tiles, walls, blasts and the pound, the player, coins, debris, no rays.</summary>
+	public const int LayerTiles = 8, LayerWalls = 9, LayerBlast = 10, LayerPlayer = 13, LayerCoins = 14, LayerDebris = 19, LayerNoRays = 2;
+	/// <summary>The height of a house of the endless stack (dom.dlugosc); its floor of tiles lies at its bottom.</summary>
+	public const float HouseLength = 1.6f;
+	/// <summary>The houses Org.SpamowanieDomu picks from: 0-7 ordinary, 8-14 the money set, 15 after it, 16 the casino, 17-18 metal.</summary>
+	public const int HouseCount = 19;
+
+	/// <summary>The run's objects: the popups, the houses under Gra, the blast and debris, the heart, the helicopter and the bank.</summary>
+	static void Run()
+	{
+		foreach (string n in new[] { "Org.Dom_Old1", "Org.Dom_Old2", "Org.Dom_Old3", "Org.Dom_Old4", "Org.Dom_Old5", "Org.Dom_Old6",
+			"bombBank.objPart" })
+			sizes[n] = 2;
+		sizes["Org.MebleZest1"] = 40; sizes["Org.MetaloweZest"] = 20;
+		sizes["HitCombo.CzapPolic"] = 3; sizes["PodlogaCzek.AObj1"] = 3; sizes["PodlogaCzek.ASpadaRozjeb1"] = 3; sizes["rybka.sprity"] = 3;
+		parts["Org.kosci"] = parts["HitCombo.CzapPolic"] = new[] { typeof(Rigidbody) };
+		parts["PodlogaCzek.AObj1"] = parts["helikopter.Source3"] = parts["helikopter.Source4"] = new[] { typeof(AudioSource) };
+
+		Org org = Get<Org>("Org");
+		GameObject gra = Obj("Gra"), ui = Obj("UI");
+		org.MegaBouns = Popup<MegaDestr>(ui, "MegaBouns");
+		org.NiceBouns = Popup<MegaDestr>(ui, "NiceBouns");
+		GameObject[] bonus = { Popup<bonusP>(ui, "bonusP0"), Popup<bonusP>(ui, "bonusP1") };
+		for (int i = 0; i < 3; i++) Popup<HitCombo>(ui, "HitCombo" + i).GetComponent<HitCombo>().OrgS = org;
+		// The first run's tutorials, which stop the time until tapped (tap tut1, then tut2).
+		Type[] tutorials = { typeof(tutorial1), typeof(tutorial2), typeof(tutorial3), typeof(tutorial4) };
+		GameObject[] tut = new GameObject[4];
+		for (int i = 0; i < 4; i++)
+		{
+			tut[i] = Child(ui, "tut" + (i + 1), tutorials[i], typeof(BoxCollider));
+			tut[i].SetActive(false);
+			tutorials[i].GetField("OrgObj").SetValue(tut[i].GetComponent(tutorials[i]), org.gameObject);
+		}
+		org.tut1 = tut[0]; org.tut2 = tut[1]; org.tut3 = tut[2]; org.tut4 = tut[3];
+		// Touches pick (and drag) objects of the interface's layer only: one on the game's objects swipes.
+		Get<EasyTouch>("EasyTouch").pickableLayers = 1 << 0;
+		// The revival offer after a death, which shows an ad.
+		org.BtnReviev = Child(ui, "BtnReviev", typeof(btnReviewUnityAds), typeof(BoxCollider));
+		org.BtnReviev.SetActive(false);
+
+		GameObject domy = Child(gra, "Domy");
+		org.DomyZestaw1 = new GameObject[HouseCount];
+		for (int i = 0; i < HouseCount; i++) org.DomyZestaw1[i] = House(domy, i, org, bonus).gameObject;
+		Get<ObslMenu>("ObslMenu").KasDom = org.DomyZestaw1[16].GetComponent<dom>();
+		org.MonetyLista = new SphereCollider[200];
+		org.BombAObj = Blast();
+		org.skrawki = new GameObject[4];
+		for (int i = 0; i < org.skrawki.Length; i++)
+		{
+			org.skrawki[i] = Box(gra, "skrawek" + i, Vector3.zero, Vector3.one * 0.1f, LayerDebris, true);
+			org.skrawki[i].AddComponent<Rigidbody>();
+		}
+		org.Serce = Fill(Prefab("Serce", typeof(SerceAnim), typeof(AudioSource)));
+
+		// The helicopter above the roof, with its barrels and the warnings before a shot.
+		GameObject heli = Child(gra, "helikopter", typeof(helikopter), typeof(AudioSource));
+		heli.transform.position = new Vector3(0, 6, 0);
+		helikopter h = heli.GetComponent<helikopter>();
+		h.OrgS = org;
+		h.LufaL = Child(heli, "LufaL").transform; h.LufaR = Child(heli, "LufaR").transform;
+		h.ostrzegL = Part(heli, "ostrzegL", false); h.ostrzegR = Part(heli, "ostrzegR", false);
+		org.heliS = heli;
+		org.HelikopSkr = h;
+
+		// The bank the intro blows up: its pieces on still bodies, the two blast effects, the aim point and the debris.
+		camGlob glob = Get<camGlob>("camGlob");
+		bombBank bank = glob.bomb;
+		bank.Obj = new GameObject[4];
+		for (int i = 0; i < bank.Obj.Length; i++)
+		{
+			bank.Obj[i] = Child(glob.bombaGO, "KawalekBanku" + i, typeof(Rigidbody));
+			bank.Obj[i].GetComponent<Rigidbody>().isKinematic = true;
+			bank.Obj[i].transform.localPosition = new Vector3(i - 1.5f, 1, 0);
+		}
+		bank.objPart = new[] { Part(glob.bombaGO, "bankWybuch0", false), Part(glob.bombaGO, "bankWybuch1", false) };
+		bank.cel = Child(glob.bombaGO, "bankCel").transform;
+		skr debris = Root("skrBank", typeof(skr)).GetComponent<skr>();
+		debris.aoa = debris.dym = new GameObject[0];
+		bank.skr = debris.gameObject;
+	}
+
+	/// <summary>
+	/// The game camera rides on the camera holder (SmoothFollow) through kKmm (its shakes) and kamHolder00 (its height); the interface
+	/// with its camera lies apart from the game world, so that the player does not run into buttons nor a swipe start on one.
+	/// </summary>
+	static void FollowCamera()
+	{
+		foreach (string n in new[] { "MainMenu", "UI", "StorePage", "End", "CamNGUI" }) Obj(n).transform.position += new Vector3(1000, 0, 0);
+		GameObject shake = Obj("kKmm"), height = Obj("kamHolder00"), cam = Obj("Cam");
+		shake.transform.parent = Obj("camHolder").transform;
+		height.transform.parent = shake.transform;
+		cam.transform.parent = height.transform;
+		roots.Remove(shake); roots.Remove(height); roots.Remove(cam);
+		shake.AddComponent<kontenerKam>();
+	}
+
+	/// <summary>
+	/// The player's parts as its prefab holds them: the figure with its big form shown and the small and giant forms hidden, the
+	/// pound trigger under the feet (off until a pound), the other hidden parts, and its values: it walks right from the start,
+	/// stands on tiles and metal, and a jump lifts it at 4 units a second.
+	/// </summary>
+	static void PlayerParts(GameObject p, You you)
+	{
+		p.GetComponent<Rigidbody>().useGravity = false;
+		you.lewo = true;
+		you.jumpVelocity = 4;
+		you.maska = (1 << LayerTiles) | (1 << 17);
+		you.KontLudekObg = Part(p, "KontLudekObg", true);
+		you.duzyJa = Part(you.KontLudekObg, "duzyJa", true);
+		foreach (string n in new[] { "malyJa", "HalkJa", "sh2", "bombShild", "magnezoSpr", "tecza", "paczki", "KulkaObj", "Nurek",
+			"RakHolderObj", "RakietaObj", "RakCzopObj", "kostkaLSpr1", "kostkaLSpr2", "ColdParticle", "GrubSprite", "por1", "por2", "zgniatacz2" })
+			typeof(You).GetField(n).SetValue(you, Part(p, n, false));
+		you.RakHolderObjTrans = you.RakHolderObj.transform;
+		you.RakietaObjTrans = you.RakietaObj.transform;
+		you.RakietaObj.AddComponent<Animation>();
+		you.RakCzopObj.AddComponent<Animation>();
+		GameObject pound = Box(p, "zgniatacz", new Vector3(0, -0.7198994f, 0), new Vector3(0.2f, 1.2f, 0.24f), LayerBlast, true);
+		pound.AddComponent<Zgniat>().SYou = you;
+		pound.SetActive(false);
+		you.zgniatacz = pound;
+	}
+
+	/// <summary>
+	/// House id of the endless stack as the scene holds it (its top at its position): a dom with a floor of ten breakable tiles at
+	/// its bottom, walls at the sides, the floor counter (liczydlo) at its top and the landing sensor (PodlogaCzek) on the floor. Beside
+	/// it lies its contents' container (objElem), which dom.Reset moves to it, holding the interiors' objects, hidden; the money
+	/// interior (KasaObj) holds the coin pack, three coins one above another. House 16 is the casino.
+	/// </summary>
+	public static dom House(GameObject parent, int id, Org org, GameObject[] bonus)
+	{
+		GameObject h = Child(parent, "Dom" + id, typeof(dom));
+		dom d = h.GetComponent<dom>();
+		d.dlugosc = HouseLength;
+		d.OrgSkr = org;
+		d.bonusEx = bonus;
+		for (int k = 0; k < 10; k++)
+			Box(h, "Kafel" + id + "_" + k, new Vector3(-1.71f + 0.38f * k, 0.1f - HouseLength, 0), new Vector3(0.38f, 0.2f, 0.4f), LayerTiles, false);
+		Box(h, "ScianaL" + id, new Vector3(-2, -HouseLength / 2, 0), new Vector3(0.2f, HouseLength, 0.4f), LayerWalls, false);
+		Box(h, "ScianaR" + id, new Vector3(2, -HouseLength / 2, 0), new Vector3(0.2f, HouseLength, 0.4f), LayerWalls, false);
+		Box(h, "liczydlo" + id, new Vector3(0, -0.1f, 0), new Vector3(3.8f, 0.1f, 0.4f), LayerNoRays, true).AddComponent<liczydlo>().orgS = org;
+		Box(h, "Podloga" + id, new Vector3(0, 0.25f - HouseLength, 0), new Vector3(3.8f, 0.1f, 0.4f), LayerNoRays, true)
+			.AddComponent<PodlogaCzek>().domS = d;
+		d.NumrText = Child(h, "Numer" + id, typeof(tk2dTextMesh)).GetComponent<tk2dTextMesh>();
+
+		GameObject elem = Child(parent, "Elem" + id);
+		d.objElem = elem.transform;
+		foreach (string n in new[] { "TlaObj", "RekordObj", "PrzedKasynoObj", "RakietaZObj", "RakietaFObj", "PolStrzObj", "MagnezObj", "HalkObj",
+			"KasaObj", "LodowkaObj", "LaserObj", "WannaObj", "PolicjaObj", "BBabciaObj", "MebleObj" })
+			typeof(dom).GetField(n).SetValue(d, Part(elem, n, false));
+		d.rekordText = d.RekordObj.AddComponent<tk2dTextMesh>();
+		d.HalkObj.AddComponent<tk2dSprite>();
+		GameObject mon = Part(d.KasaObj, "MonKont", true);
+		d.MonKont = mon.transform;
+		moneyPack pack = Part(mon, "MonPack", true).AddComponent<moneyPack>();
+		pack.Obiekty = new GameObject[3];
+		for (int j = 0; j < pack.Obiekty.Length; j++)
+		{
+			GameObject c = Coin<moneta>("Moneta" + id + "_" + j);
+			c.transform.parent = pack.transform;
+			c.transform.localPosition = new Vector3(0, -0.4f - 0.3f * j, 0);
+			c.GetComponent<moneta>().MojDom = d;
+			pack.Obiekty[j] = c;
+		}
+		d.MonPack = new[] { pack.gameObject };
+		d.Polic = d.Babcia = d.ObjCosLod = d.ObjLaser = d.HomerObj = d.Obiekt = new GameObject[0];
+		d.KasynoSkr = id == 16;
+		d.KasynoObj = new GameObject[d.KasynoSkr ? 15 : 0];
+		return d;
+	}
+
+	/// <summary>The ground blast Org.BomZiem puts where the player pounds (BombaA): a trigger box on a still body that grows to 1.</summary>
+	public static GameObject Blast()
+	{
+		GameObject b = Prefab("BombaA", typeof(BombaA), typeof(Rigidbody), typeof(BoxCollider));
+		b.GetComponent<Rigidbody>().isKinematic = true;
+		b.GetComponent<BoxCollider>().isTrigger = true;
+		b.layer = LayerBlast;
+		return Fill(b);
+	}
+
+	/// <summary>
+	/// A coin of the given kind as its prefab is: the script and its sprite on the coin layer; the ones the player touches (moneta,
+	/// MonetaR) have a trigger sphere on a still body, the others (moneta2-4) are flown to the player by their safe or bulb.
+	/// </summary>
+	public static GameObject Coin<T>(string name) where T : MonoBehaviour
+	{
+		GameObject c = Prefab(name, typeof(T), typeof(tk2dSprite));
+		if (typeof(T) == typeof(moneta) || typeof(T) == typeof(MonetaR))
+		{
+			c.AddComponent<SphereCollider>().isTrigger = true;
+			Rigidbody body = c.AddComponent<Rigidbody>();
+			body.isKinematic = true;
+			body.useGravity = false;
+		}
+		c.layer = LayerCoins;
+		return Fill(c);
+	}
+
+	/// <summary>A fish of the pool (rybka) as its prefab is: three looks, one shown at random, and the pool's trainer given.</summary>
+	public static GameObject Fish(TresRybek treser)
+	{
+		GameObject f = Prefab("rybka", typeof(rybka));
+		f.layer = LayerCoins;
+		rybka r = f.GetComponent<rybka>();
+		r.Treser = treser;
+		r.sprity = new[] { Part(f, "rybka0", false), Part(f, "rybka1", false), Part(f, "rybka2", false) };
+		return Fill(f);
+	}
+
+	/// <summary>A popup of the game's interface (bonusP, MegaDestr, HitCombo), hidden until shown, with its animation.</summary>
+	static GameObject Popup<T>(GameObject parent, string name) where T : Component
+	{
+		GameObject go = Child(parent, name, typeof(T), typeof(Animation));
+		go.SetActive(false);
+		return go;
+	}
+
+	static GameObject Prefab(string name, params Type[] components)
+	{
+		GameObject go = EngineLoop.NewPrefab(name);
+		foreach (Type t in components) go.AddComponent(t);
+		return go;
+	}
+
+	/// <summary>A part of an object, not looked up by name, shown or hidden.</summary>
+	static GameObject Part(GameObject parent, string name, bool active)
+	{
+		GameObject go = EngineLoop.NewPrefab(name);
+		go.transform.parent = parent.transform;
+		go.SetActive(active);
+		return go;
+	}
+
+	/// <summary>A part with a box collider of the given size at a local position, on a layer.</summary>
+	static GameObject Box(GameObject parent, string name, Vector3 at, Vector3 size, int layer, bool trigger)
+	{
+		GameObject go = Part(parent, name, true);
+		go.transform.localPosition = at;
+		BoxCollider box = go.AddComponent<BoxCollider>();
+		box.size = size;
+		box.isTrigger = trigger;
+		go.layer = layer;
+		return go;
 	}
 }

@@ -284,6 +284,9 @@ namespace UnityEngine
 				else if (y is IEnumerator) { co.stack.Push((IEnumerator)y); continue; }
 				co.resumeFrame = Time.frameCount + 1;
 				if (co.endOfFrame) co.resumeFrame = 0;
+				// As in Unity, coroutines waiting alike resume in the order they began to wait.
+				co.owner.coroutines.Remove(co);
+				co.owner.coroutines.Add(co);
 				return;
 			}
 		}

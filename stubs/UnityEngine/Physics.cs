@@ -1,6 +1,6 @@
 // Stand-in for Unity's physics, plain: Rigidbody integrates velocity and gravity; Box, Sphere and Capsule colliders have axis-aligned
 // bounds; overlapping bounds raise OnTriggerEnter/Stay/Exit and OnCollisionEnter/Stay/Exit (a moving body is pushed out along the
-// shallowest axis); Physics.Raycast tests the bounds. No more than that.
+// shallowest axis); Physics.Raycast tests the bounds (not those it starts inside). No more than that.
 using System;
 using System.Collections.Generic;
 
@@ -339,6 +339,8 @@ namespace UnityEngine
 			{
 				if (!Live(c) || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
 				Bounds b = c.bounds;
+				// As in Unity, a collider the ray starts inside is not hit.
+				if (b.Contains(origin)) continue;
 				float d = b.RayDistance(origin, dir);
 				if (d < 0 || d > best) continue;
 				best = d; hit = true;

@@ -1,6 +1,6 @@
 // Stand-in for EasyTouch: turns the touches fed to Input into its gesture messages (On_TouchStart, On_TouchDown, On_TouchUp,
 // On_SwipeStart, On_Swipe, On_SwipeEnd, On_DragStart, On_Drag, On_DragEnd), sent to its own object and to the receiver object set.
-// A touch that begins on an object (a raycast from the main camera) drags it; one that begins on nothing swipes.
+// A touch that begins on an object of the pickable layers (a raycast from the main camera) drags it; one that begins on nothing swipes.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -39,6 +39,8 @@ public class EasyTouch : MonoBehaviour
 	public float stationaryTolerance = 25f;
 	/// <summary>The least share of the swipe that must lie along a direction for it to count as that direction.</summary>
 	public float swipeTolerance = 0.85f;
+	/// <summary>The layers on which a touch picks an object (and drags it); a touch beginning elsewhere swipes.</summary>
+	public LayerMask pickableLayers = -1;
 	GameObject otherReceiver;
 
 	class Finger
@@ -114,11 +116,11 @@ public class EasyTouch : MonoBehaviour
 		return SwipeType.Other;
 	}
 
-	static GameObject Pick(Vector2 screen)
+	GameObject Pick(Vector2 screen)
 	{
 		Camera cam = Camera.main;
 		RaycastHit hit;
-		if (cam != null && Physics.Raycast(cam.ScreenPointToRay(screen), out hit)) return hit.collider.gameObject;
+		if (cam != null && Physics.Raycast(cam.ScreenPointToRay(screen), out hit, Mathf.Infinity, pickableLayers)) return hit.collider.gameObject;
 		return null;
 	}
 
