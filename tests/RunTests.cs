@@ -1,33 +1,12 @@
 // Jobs 18-23 and 30: a run started from the menu, the player, breaking floors, the endless houses, coins, bonuses, death and revive.
 using System;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-public class RunTests : World, IDisposable
+public class RunTests : World
 {
-	/// <summary>The game's static state as a fresh process has it, before and after each test; no ad is ready.</summary>
-	static void Fresh()
-	{
-		Advertisement.readyForTest = false;
-		foreach (Type t in typeof(Org).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters))
-		{
-			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-				if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-			if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
-		}
-	}
-
-	public RunTests() { Fresh(); }
-
-	void IDisposable.Dispose()
-	{
-		Fresh();
-		Dispose();
-	}
-
 	/// <summary>
 	/// Starts a run from the menu as a player does, with the language chosen, the first tutorial seen and the given store items
 	/// bought; waits until the player stands on the first floor.
