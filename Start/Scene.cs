@@ -86,6 +86,7 @@ public static class Scene
 		StoreScreen();
 		Game();
 		Run();
+		Water();
 		Cameras();
 		FollowCamera();
 		Binder.Bind(roots, Size, Leave, Parts);
@@ -393,6 +394,7 @@ public static class Scene
 		You you = p.AddComponent<You>();
 		you.sprite = p.GetComponent<tk2dSprite>();
 		PlayerParts(p, you);
+		PlayerDiverAndBall(p, you);
 		p.layer = LayerPlayer;
 		p.tag = "Player";
 		return Fill(p);
@@ -680,5 +682,88 @@ public static class Scene
 		box.isTrigger = trigger;
 		go.layer = layer;
 		return go;
+	}
+
+	// ---- Water: the pools of the casino floors, the player's diver and ball ----
+
+	/// <summary>The layer of a pool's water and its triggers (Unity's Water layer), which rays, touches and the run's scripts leave alone.</summary>
+	public const int LayerWater = 4;
+
+	/// <summary>The pools dom.Reset puts on the casino floors in turn with the casinos (Org.BasenObj, picked by BasId 0-8).</summary>
+	static void Water()
+	{
+		// The swimmer is taken from the body that enters; the shark sets itself.
+		foreach (string n in new[] { "BasenWoda.Player", "BasenWoda.PlayerTrans", "nadBas.Player", "nadBas.rig", "TresRybek.ZlaRybka" })
+			runtime.Add(n);
+		Org org = Get<Org>("Org");
+		org.BasenObj = new GameObject[9];
+		for (int i = 0; i < org.BasenObj.Length; i++) org.BasenObj[i] = Pool("Basen" + i);
+	}
+
+	/// <summary>
+	/// A pool prefab filling a house from its top (its position): Basen_obj with the fish trainer (TresRybek) and its marks, the water
+	/// (BasenWoda, its surface at -0.5, down to the floor at -1.4), the splash surface (WodaPow), the surface that gives debris its
+	/// weight back (basWidaGor), the air above (nadBas), and the drain at the bottom (Kasownik), where the swim ends.
+	/// </summary>
+	public static GameObject Pool(string name)
+	{
+		GameObject pool = Prefab(name, typeof(Basen_obj), typeof(TresRybek));
+		TresRybek treser = pool.GetComponent<TresRybek>();
+		pool.GetComponent<Basen_obj>().Treser = treser;
+		treser.Basen = pool.transform;
+		Vector3 wide = new Vector3(3.8f, 0.05f, 0.4f);
+		GameObject water = Box(pool, "BasenWoda", new Vector3(0, -0.5f, 0), new Vector3(3.8f, 0.9f, 0.4f), LayerWater, true);
+		water.GetComponent<BoxCollider>().center = new Vector3(0, -0.45f, 0);
+		water.AddComponent<AudioSource>();
+		BasenWoda basen = water.AddComponent<BasenWoda>();
+		basen.Treser = treser;
+		Box(pool, "WodaPow", new Vector3(0, -0.5f, 0), wide, LayerWater, true).AddComponent<WodaPow>();
+		Box(pool, "basWidaGor", new Vector3(0, -0.45f, 0), wide, LayerWater, true).AddComponent<basWidaGor>();
+		Box(pool, "nadBas", new Vector3(0, -0.3f, 0), wide, LayerWater, true).AddComponent<nadBas>();
+		Box(pool, "Kasownik", new Vector3(0, -1.33f, 0), wide, LayerWater, true).AddComponent<Kasownik>().basenSkr = basen;
+		// The fishes' bounds, spawn points and the targets they swim to in turn.
+		treser.gora = Mark(pool, "gora", 0, -0.55f); treser.dol = Mark(pool, "dol", 0, -1.35f);
+		treser.lewo = Mark(pool, "lewo", -1.8f, -1); treser.prawo = Mark(pool, "prawo", 1.8f, -1);
+		treser.spamer = new[] { Mark(pool, "spamer0", -1.5f, -1.2f), Mark(pool, "spamer1", 0, -1.25f), Mark(pool, "spamer2", 1.5f, -1.2f) };
+		treser.Target1 = Mark(pool, "Target1", -1, -1); treser.Target2 = Mark(pool, "Target2", 1, -0.8f);
+		treser.Target3 = Mark(pool, "Target3", 0, -1.1f); treser.Target4 = Mark(pool, "Target4", 0, -0.9f);
+		treser.RybkaObj = Fish(null);
+		treser.RybkaObj.GetComponent<rybka>().maska = 1 << LayerWalls;
+		GameObject shark = Prefab("rybkaSz", typeof(rybkaSz));
+		shark.layer = LayerCoins;
+		shark.GetComponent<rybkaSz>().maska = 1 << LayerWalls;
+		treser.RublsaSZ = Fill(shark);
+		treser.KrewObj = Fill(Prefab("Krew", typeof(tk2dSpriteAnimator)));
+		return Fill(pool);
+	}
+
+	static Transform Mark(GameObject parent, string name, float x, float y)
+	{
+		GameObject go = Part(parent, name, true);
+		go.transform.localPosition = new Vector3(x, y, 0);
+		return go.transform;
+	}
+
+	/// <summary>
+	/// The player's diver and ball: the diver (Nurek) turns its container (NurekKont) to a swipe and swims towards the mark below it
+	/// (CelNur); the ball (KulkaObj) that the casino makes of the player rolls on its own collider with the rolling script (kulka,
+	/// off until then) and tells the player's place (linkDoPlay).
+	/// </summary>
+	static void PlayerDiverAndBall(GameObject p, You you)
+	{
+		you.NurekKont = Part(you.Nurek, "NurekKont", true).transform;
+		you.CelNur = Part(you.NurekKont.gameObject, "CelNur", true).transform;
+		you.CelNur.localPosition = new Vector3(0, -1, 0);
+		you.NurekAnim = you.Nurek.AddComponent<Animation>();
+		GameObject ball = you.KulkaObj;
+		ball.AddComponent<SphereCollider>().radius = 0.12f;
+		ball.AddComponent<Animation>();
+		ball.layer = LayerPlayer;
+		linkDoPlay link = ball.AddComponent<linkDoPlay>();
+		link.PlayerObj = p;
+		link.PlayerSkr = you;
+		you.KulkaSkr = p.AddComponent<kulka>();
+		you.KulkaSkr.KulkaObj = ball;
+		you.KulkaSkr.enabled = false;
 	}
 }

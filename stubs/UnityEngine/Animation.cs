@@ -50,17 +50,26 @@ namespace UnityEngine
 		[NonSerialized] readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 		[NonSerialized] readonly Queue<string> queued = new Queue<string>();
 
+		// The clips added by name, kept with the component's data so that its copies (Instantiate) have them as well.
+		string[] clipNames = new string[0];
+		AnimationClip[] clips = new AnimationClip[0];
+
 		public AnimationState this[string name] { get { return State(name); } }
-		public void AddClip(AnimationClip c, string newName) { State(newName).clip = c; }
-		public AnimationClip GetClip(string name) { AnimationState s; return states.TryGetValue(name, out s) ? s.clip : null; }
+		public void AddClip(AnimationClip c, string newName)
+		{
+			State(newName).clip = c;
+			int i = Array.IndexOf(clipNames, newName);
+			if (i < 0) { i = clipNames.Length; Array.Resize(ref clipNames, i + 1); Array.Resize(ref clips, i + 1); clipNames[i] = newName; }
+			clips[i] = c;
+		}
+		public AnimationClip GetClip(string name) { int i = Array.IndexOf(clipNames, name); return i >= 0 ? clips[i] : clip != null && clip.name == name ? clip : null; }
 
 		AnimationState State(string name)
 		{
 			AnimationState s;
 			if (!states.TryGetValue(name, out s))
 			{
-				s = new AnimationState { name = name, wrapMode = wrapMode };
-				if (clip != null && clip.name == name) s.clip = clip;
+				s = new AnimationState { name = name, wrapMode = wrapMode, clip = GetClip(name) };
 				states[name] = s;
 			}
 			return s;

@@ -1,0 +1,358 @@
+// Jobs 28, 29 and 31: the pool of the casino floors with its fish, the boat, the casino (ball, bulbs, safe, exit), the tutorials and
+// slow motion, each beside the real Org and You of a run.
+using System;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using Object = UnityEngine.Object;
+
+public class WaterCasinoTests : World
+{
+	/// <summary>Starts a run from the menu with the tutorials seen (but the one named) and waits until the player stands on a floor.</summary>
+	You StartRun(string unseenTutorial = null)
+	{
+		PlayerPrefs.SetInt("JezykPierwszyR", 1);
+		foreach (string t in new[] { "tut1Byl", "tut3Byl", "tut4Byl" }) PlayerPrefs.SetInt(t, t == unseenTutorial ? 0 : 1);
+		UnityEngine.Random.InitState(3);
+		Launch();
+		Do("tap btnClickMenu4");
+		Until(() => Org.instance.touch.Player != null && Org.instance.touch.Player.mOnGround);
+		return Org.instance.touch.Player;
+	}
+
+	static void Do(string command) { Program.Run(command.Split(' ')); }
+
+	static void Until(Func<bool> done, int frames = 600)
+	{
+		for (int i = 0; i < frames && !done(); i++) EngineLoop.Tick();
+		Assert.True(done());
+	}
+
+	/// <summary>Takes the player down the endless houses, a floor at a time, until the given floor is built.</summary>
+	static void DownTo(You you, int floor)
+	{
+		while (Org.instance.numerPietra < floor)
+		{
+			you.transform.position += Vector3.down * Scene.HouseLength;
+			EngineLoop.Tick(10);
+		}
+	}
+
+	static GameObject Part(GameObject parent, string name, float x, float y, bool active = true)
+	{
+		GameObject go = EngineLoop.NewPrefab(name);
+		go.transform.parent = parent.transform;
+		go.transform.localPosition = new Vector3(x, y, 0);
+		go.SetActive(active);
+		return go;
+	}
+
+	/// <summary>A trigger box of the given width and height at a local place, on a layer that rays and touches leave alone.</summary>
+	static GameObject Trigger(GameObject parent, string name, float x, float y, float width, float height)
+	{
+		GameObject go = Part(parent, name, x, y);
+		BoxCollider box = go.AddComponent<BoxCollider>();
+		box.size = new Vector3(width, height, 0.4f);
+		box.isTrigger = true;
+		go.layer = Scene.LayerNoRays;
+		return go;
+	}
+
+	static AnimationClip Clip(string name, params object[] events)
+	{
+		var clip = new AnimationClip { name = name, length = 1 };
+		for (int i = 0; i < events.Length; i += 2)
+			clip.AddEvent(new AnimationEvent { functionName = (string)events[i], time = (float)events[i + 1] });
+		return clip;
+	}
+
+	/// <summary>
+	/// A casino as its prefab fills a house from the top: KasynoS; the entry that makes a ball of the player (wlacznikKulki); three
+	/// rows of bulbs (zarowka) that the falling ball passes, and a fourth bulb at the given x off its way, if any; the safe
+	/// (sejf_kasyno) with three coins (moneta4) and its opening clip, whose events sound (Boom) and pay out (Otwarty2); and the exit
+	/// above the floor (WylacznikUlki).
+	/// </summary>
+	static GameObject Casino(float? asideX = null)
+	{
+		GameObject c = EngineLoop.NewPrefab("Kasyno");
+		KasynoS casino = c.AddComponent<KasynoS>();
+		casino.KulZeton = casino.Atom = casino.GumaObj = new GameObject[0];
+		casino.GumaSkr = new Guma[0];
+		(casino.wlacznikKulki = Trigger(c, "wlacznikKulki", 0, -0.3f, 3.8f, 0.1f).AddComponent<wlacznikKulki>()).KasynoSkr = casino;
+		(casino.WylacznikKulki = Trigger(c, "WylacznikUlki", 0, -1.3f, 3.8f, 0.1f).AddComponent<WylacznikUlki>()).KasynoSkr = casino;
+		casino.Zarowki = new GameObject[asideX == null ? 3 : 4];
+		for (int i = 0; i < casino.Zarowki.Length; i++)
+		{
+			GameObject b = casino.Zarowki[i] = i < 3 ? Trigger(c, "zarowka" + i, 0, -0.6f - 0.2f * i, 3.8f, 0.1f)
+				: Trigger(c, "zarowka" + i, asideX.Value, -0.45f, 0.2f, 0.1f);
+			zarowka bulb = b.AddComponent<zarowka>();
+			bulb.KasynoSkr = casino;
+			bulb.KasynoKont = c;
+			bulb.Bulb = Part(b, "Bulb", 0, 0);
+			bulb.Anim = Part(b, "Anim", 0, 0, false);
+			bulb.AnimS = bulb.Anim.AddComponent<tk2dAnimatedSprite>();
+			bulb.Saudio = new AudioSource[4];
+			bulb.AudioPuhh = new AudioClip[3];
+		}
+		GameObject safe = Part(c, "sejf_kasyno", 1.2f, -1.1f);
+		Animation open = safe.AddComponent<Animation>();
+		open.AddClip(Clip("sejfAnimm", "Boom", 0.1f, "Otwarty2", 0.5f), "sejfAnimm");
+		open.AddClip(Clip("sejfReset"), "sejfReset");
+		sejf_kasyno sejf = safe.AddComponent<sejf_kasyno>();
+		sejf.audioS = new AudioSource[4];
+		sejf.Monetki = new GameObject[3];
+		sejf.MonetkiSkr = new moneta4[3];
+		for (int i = 0; i < 3; i++)
+		{
+			sejf.Monetki[i] = Part(safe, "moneta4_" + i, 0, 0, false);
+			sejf.Monetki[i].layer = Scene.LayerCoins;
+			sejf.MonetkiSkr[i] = sejf.Monetki[i].AddComponent<moneta4>();
+		}
+		casino.sejfKasyno = safe;
+		return Scene.Fill(c);
+	}
+
+	/// <summary>Puts a casino on the top of the given house of the first ones and pounds the player down into it.</summary>
+	static KasynoS CasinoBelow(You you, int house, float? asideX = null)
+	{
+		float top = Org.instance.DomyZestaw1[house].transform.position.y;
+		var casino = (GameObject)Object.Instantiate(Casino(asideX), new Vector3(0, top, 0), Quaternion.identity);
+		Do("swipe down");
+		return casino.GetComponent<KasynoS>();
+	}
+
+	[Fact]
+	public void ThePoolOfTheFirstCasinoFloorSplashesFloatsThePlayerAmongFishAndLetsItOutByTheDrain()
+	{
+		You you = StartRun();
+		Org org = Org.instance;
+		DownTo(you, 56);
+		Transform house = org.DomyZestaw1[16].transform;
+		GameObject pool = house.GetComponent<dom>().KasynoObjX;
+		Assert.Equal(20, pool.GetComponent<Basen_obj>().Treser.ilosc);
+		float coins = End.CollectedCoins;
+		you.transform.position = house.position + Vector3.down * 0.2f;
+		Until(() => org.Wwodzie && you.JestemWWodzie, 30);
+		Assert.NotNull(GameObject.Find("PluskAnim(Clone)"));
+		Assert.True(Org.wKasynie && !you.enabled && you.Nurek.activeSelf && !you.KontLudekObg.activeSelf);
+		// It floats up to the surface and, swimming up out of the water, falls back in.
+		float surface = house.position.y - 0.5f;
+		EngineLoop.Tick(120);
+		Assert.InRange(you.transform.position.y, surface - 0.3f, surface + 0.05f);
+		Do("swipe up");
+		Assert.False(you.JestemWWodzie);
+		Until(() => you.JestemWWodzie, 60);
+		// The fish come after three seconds, swimming about the pool.
+		Until(() => pool.GetComponentsInChildren<rybka>().Length >= 15, 600);
+		Assert.All(pool.GetComponentsInChildren<rybka>(), f => Assert.InRange(f.transform.position.y, surface - 1, surface));
+		// Debris in the water floats, and gets its weight back over the surface.
+		Rigidbody bit = org.skrawki[0].GetComponent<Rigidbody>();
+		bit.gameObject.SetActive(true);
+		bit.transform.position = new Vector3(1, surface - 0.3f, 0);
+		EngineLoop.Tick(2);
+		Assert.False(bit.useGravity);
+		bit.transform.position = new Vector3(1, surface + 0.05f, 0);
+		EngineLoop.Tick(2);
+		Assert.True(bit.useGravity);
+		// Two dives down reach the drain, which ends the swim on the floor.
+		Do("swipe down");
+		EngineLoop.Tick(15);
+		Do("swipe down");
+		Until(() => you.enabled, 60);
+		Assert.False(org.Wwodzie || you.JestemWWodzie || Org.wKasynie || you.Nurek.activeSelf);
+		Assert.True(you.KontLudekObg.activeSelf);
+		// The fish it swam into on the way paid.
+		Assert.True(End.CollectedCoins > coins);
+	}
+
+	[Fact]
+	public void TheBoatTakesThePlayerAboardAndJumpsDownThroughTheFloorsOnASwipe()
+	{
+		You you = StartRun();
+		Org org = Org.instance;
+		GameObject ship = EngineLoop.NewPrefab("statek");
+		ship.AddComponent<Rigidbody>().isKinematic = true;
+		BoxCollider box = ship.AddComponent<BoxCollider>();
+		box.size = new Vector3(0.5f, 0.2f, 0.4f);
+		box.isTrigger = true;
+		ship.layer = Scene.LayerNoRays;
+		ship.AddComponent<statek>();
+		// Afloat just ahead of the walking player.
+		float y = you.transform.position.y;
+		Vector3 ahead = you.transform.position + Vector3.right * (you.lewo ? 0.4f : -0.4f);
+		statek boat = ((GameObject)Object.Instantiate(Scene.Fill(ship), ahead, Quaternion.identity)).GetComponent<statek>();
+		Until(() => boat.Lece, 30);
+		Assert.False(you.gameObject.activeSelf);
+		Assert.Same(boat.transform, org.KamSkr.targetTrans);
+		Assert.Equal(7f, org.odlGPow);
+		Until(() => !boat.WSkoku, 90);
+		Assert.Equal(-1.4f, boat.transform.position.x, 3);
+		Do("swipe down");
+		Until(() => !boat.WSkoku, 90);
+		Assert.Equal(1.2f, boat.transform.position.x, 3);
+		Assert.Equal(y - 5, boat.transform.position.y, 3);
+		Assert.Equal(boat.transform.position, Org.PozYou);
+		// On the way it broke through the floors below and left their debris about.
+		Assert.Equal(2, org.DomyZestaw1.Count(h => h.transform.position.y < y && h.transform.position.y > y - 5
+			&& h.GetComponentsInChildren<BoxCollider>(true).Any(c => c.gameObject.layer == Scene.LayerTiles && !c.gameObject.activeSelf)));
+		Assert.Contains(org.skrawki, s => s.activeSelf);
+		Assert.True(org.numerPietra > 6);
+	}
+
+	[Fact]
+	public void AFishPaysWhenCaughtWithinReachAndFleesOrSwimsOnFartherOff()
+	{
+		You you = StartRun();
+		you.lewo = you.prawo = false;
+		Vector3 at = you.transform.position;
+		var pool = new GameObject("Basen");
+		pool.SetActive(false);
+		TresRybek treser = pool.AddComponent<TresRybek>();
+		treser.PozXLewo = at.x - 5; treser.PozXPrawo = at.x + 5; treser.PozYdol = at.y - 5; treser.PozYgora = at.y + 5;
+		treser.WybTarget = pool.transform;
+		GameObject fish = Scene.Fish(treser);
+		rybka near = ((GameObject)Object.Instantiate(fish, at + new Vector3(0.5f, 0, 0), Quaternion.identity)).GetComponent<rybka>();
+		rybka shy = ((GameObject)Object.Instantiate(fish, at + new Vector3(-1, 0, 0), Quaternion.identity)).GetComponent<rybka>();
+		rybka far = ((GameObject)Object.Instantiate(fish, at + new Vector3(0, 3, 0), Quaternion.identity)).GetComponent<rybka>();
+		EngineLoop.Tick(60);
+		Assert.True(near == null);
+		Assert.Equal(1, End.CollectedCoins);
+		Assert.True(Vector3.Distance(shy.transform.position, at) > 1.3f);
+		Assert.False(shy.zabita || far.zabita);
+	}
+
+	[Fact]
+	public void ACasinoFloorMakesABallOfThePlayerWhoseBulbsOpenTheSafeForCoinsAndLeavesItCleared()
+	{
+		You you = StartRun();
+		Org org = Org.instance;
+		// The casino of the run's second casino floor (the first is a pool) is the one this test builds.
+		dom house = org.DomyZestaw1[16].GetComponent<dom>();
+		GameObject prefab = Casino();
+		for (int i = 0; i < house.KasynoObj.Length; i++) house.KasynoObj[i] = prefab;
+		DownTo(you, 111);
+		float coins = End.CollectedCoins;
+		KasynoS casino = house.KasynoObjX.GetComponent<KasynoS>();
+		you.transform.position = house.transform.position + Vector3.down * 0.1f;
+		Until(() => Org.wKasynie, 30);
+		Assert.True(!you.enabled && you.KulkaObj.activeSelf && you.KulkaSkr.enabled && !you.GetComponent<BoxCollider>().enabled);
+		Assert.True(you.GetComponent<Rigidbody>().useGravity);
+		Until(() => casino.rozbitySejf, 60);
+		Assert.Equal(3f, casino.ZarRozb);
+		Assert.Equal(1, org.ZdobKasyno);
+		Until(() => you.enabled, 60);
+		Assert.True(!Org.wKasynie && !you.KulkaObj.activeSelf && you.GetComponent<BoxCollider>().enabled && you.KontLudekObg.activeSelf);
+		Assert.True(org.CasClear && org.CasinoFast && !org.CasinoLong);
+		Until(() => End.CollectedCoins == coins + 3, 300);
+	}
+
+	[Fact]
+	public void TheSafeOpensOnlyWhenEveryBulbIsBrokenAndTheExitSetsTheFlagsOfTheCountedTime()
+	{
+		You you = StartRun();
+		Org org = Org.instance;
+		you.transform.position = new Vector3(0, you.transform.position.y, 0);
+		KasynoS casino = CasinoBelow(you, 1, you.lewo ? -1.7f : 1.7f);
+		Until(() => Org.wKasynie, 60);
+		Until(() => you.enabled && !Org.wKasynie, 120);
+		Assert.Equal(3f, casino.ZarRozb);
+		Assert.False(casino.rozbitySejf);
+		Assert.False(org.CasClear || org.CasinoFast || org.CasinoLong);
+		// Debris flying into the last bulb breaks it too, and the safe opens and pays.
+		GameObject bit = org.skrawki[0];
+		bit.SetActive(true);
+		bit.transform.position = casino.Zarowki[3].transform.position;
+		EngineLoop.Tick(90);
+		Assert.True(casino.rozbitySejf);
+		Assert.Equal(3, End.CollectedCoins);
+
+		// Nothing in the game counts the time spent inside (KasynoS.WSrodku is never set): had it counted past 30 seconds, the
+		// exit of a cleared casino would give CasinoLong and not CasinoFast.
+		casino = CasinoBelow(you, 2);
+		casino.timeS = 31;
+		Until(() => Org.wKasynie, 60);
+		Until(() => you.enabled && !Org.wKasynie, 120);
+		Assert.True(org.CasClear && org.CasinoLong && !org.CasinoFast);
+	}
+
+	/// <summary>The tutorial shown has stopped the time and is saved as seen; a tap on it closes it and brings the time back.</summary>
+	static void TapAway(GameObject tutorial, string seen)
+	{
+		EngineLoop.Tick(30);
+		Assert.Equal(0f, Time.timeScale);
+		Assert.Equal(1, PlayerPrefs.GetInt(seen));
+		Do("tap " + tutorial.name);
+		Until(() => Time.timeScale == 1 && !tutorial.activeSelf, 90);
+	}
+
+	[Fact]
+	public void TheFirstRunShowsTwoTutorialsThatStopTheTimeUntilTapped()
+	{
+		PlayerPrefs.SetInt("JezykPierwszyR", 1);
+		Launch();
+		Do("tap btnClickMenu4");
+		Org org = Org.instance;
+		Until(() => org.tut1.activeSelf, 900);
+		TapAway(org.tut1, "tut1Byl");
+		Assert.Equal(0.02f, Time.fixedDeltaTime);
+		Until(() => org.tut2.activeSelf, 240);
+		TapAway(org.tut2, "tut1Byl");
+	}
+
+	[Fact]
+	public void TheBoughtStartRocketShowsItsTutorialWhichStopsTheTimeUntilTapped()
+	{
+		PlayerPrefs.SetInt("JezykPierwszyR", 1);
+		PlayerPrefs.SetInt("tut1Byl", 1);
+		var owned = new bool[45];
+		owned[14] = true;
+		Save.SaveBoolArray("StorePlayerObj", owned);
+		Launch();
+		Do("tap btnClickMenu4");
+		Org org = Org.instance;
+		Until(() => org.tut4.activeSelf, 900);
+		TapAway(org.tut4, "tut4Byl");
+	}
+
+	[Fact]
+	public void TheCasinoTutorialShowsOnlyOnTheFirstCasinoAndIsSaved()
+	{
+		You you = StartRun("tut3Byl");
+		Org org = Org.instance;
+		float aside = you.lewo ? -1.7f : 1.7f;
+		CasinoBelow(you, 1, aside);
+		Until(() => org.tut3.activeSelf, 60);
+		TapAway(org.tut3, "tut3Byl");
+		Until(() => you.enabled, 120);
+		CasinoBelow(you, 2, aside);
+		Until(() => Org.wKasynie, 60);
+		EngineLoop.Tick(30);
+		Assert.False(org.tut3.activeSelf);
+		Assert.Equal(1f, Time.timeScale);
+	}
+
+	[Fact]
+	public void SlowMotionReturnsToNormalTimeWhenLeftEvenBeforeItHasSettled()
+	{
+		StartRun();
+		Org org = Org.instance;
+		org.SlowMo = true;
+		EngineLoop.Tick(70);
+		Assert.True(org.WSlowMo);
+		Assert.Equal(0.08f, Time.timeScale, 3);
+		Assert.Equal(0.0016f, Time.fixedDeltaTime, 5);
+		org.SlowMoOut = true;
+		EngineLoop.Tick(70);
+		Assert.False(org.WSlowMo);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.Equal(0.02f, Time.fixedDeltaTime, 5);
+		// A tutorial tapped away while the time is still stopping: the time comes back all the same.
+		org.SendMessage("OdpTut1");
+		EngineLoop.Tick(5);
+		Assert.InRange(Time.timeScale, 0.1f, 0.9f);
+		Do("tap tut1");
+		EngineLoop.Tick(90);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.Equal(0.02f, Time.fixedDeltaTime, 5);
+	}
+}
