@@ -553,6 +553,7 @@ public static class Scene
 		you.RakietaObjTrans = you.RakietaObj.transform;
 		you.RakietaObj.AddComponent<Animation>();
 		you.RakCzopObj.AddComponent<Animation>();
+		PowerUpParts(p, you);
 		GameObject pound = Box(p, "zgniatacz", new Vector3(0, -0.7198994f, 0), new Vector3(0.2f, 1.2f, 0.24f), LayerBlast, true);
 		pound.AddComponent<Zgniat>().SYou = you;
 		pound.SetActive(false);
@@ -603,6 +604,7 @@ public static class Scene
 		d.MonPack = new[] { pack.gameObject };
 		d.Polic = d.Babcia = d.ObjCosLod = d.ObjLaser = d.HomerObj = d.Obiekt = new GameObject[0];
 		d.KasynoSkr = id == 16;
+		PowerUpRooms(d, id);
 		d.KasynoObj = new GameObject[d.KasynoSkr ? 15 : 0];
 		return d;
 	}
@@ -680,5 +682,67 @@ public static class Scene
 		box.isTrigger = trigger;
 		go.layer = layer;
 		return go;
+	}
+
+	// ---- The power-ups (job 26): the player's parts they use and the houses' rooms that hold them ----
+
+	/// <summary>
+	/// The player's parts the power-ups use: the rocket's colour switch (MyRakiet), the flash of the shrink ray (por1, which stuns
+	/// the player a moment) and the piece of the fat suit that falls off at a hit.
+	/// </summary>
+	static void PowerUpParts(GameObject p, You you)
+	{
+		you.rakietaS = you.RakietaObj.AddComponent<MyRakiet>();
+		por1 flash = you.por1.AddComponent<por1>();
+		flash.skrYou = you;
+		flash.You = p.GetComponent<Rigidbody>();
+		you.GrubDed = Prefab("GrubDed", typeof(Rigidbody));
+	}
+
+	/// <summary>
+	/// A house's power-up rooms: the green and the purple rocket and the magnet, each a trigger box on the floor that hides itself
+	/// when taken; the bath room's spawner of the tub (dom.Obiekt). Houses 0-7 are ordinary rooms (NormPokoj), where the JetPuck
+	/// room may come.
+	/// </summary>
+	static void PowerUpRooms(dom d, int id)
+	{
+		d.NormPokoj = id < 8;
+		runtime.Add("wannaSpawn.obiket");
+		Pickup(d.RakietaZObj, typeof(rakietaZ));
+		Pickup(d.RakietaFObj, typeof(rakietaF));
+		Pickup(d.MagnezObj, typeof(MagnezZ));
+		GameObject spawner = Part(d.WannaObj, "wannaSpawn" + id, true);
+		spawner.transform.localPosition = new Vector3(0.5f, 0.45f - HouseLength, 0);
+		spawner.AddComponent<wannaSpawn>().obiektSpam = Tub();
+		d.Obiekt = new[] { spawner };
+	}
+
+	static void Pickup(GameObject room, Type script)
+	{
+		room.AddComponent(script);
+		BoxCollider box = room.AddComponent<BoxCollider>();
+		box.isTrigger = true;
+		box.size = new Vector3(0.3f, 0.3f, 0.4f);
+		room.transform.localPosition = new Vector3(0, 0.35f - HouseLength, 0);
+	}
+
+	/// <summary>
+	/// The bath tub (wanna) as its prefab is: a body standing on its bottom and low sides (kolidery, layer 11, which the player's side
+	/// rays ignore), the water sprite that stretches as it rides (luna), and the sensor in it (przkeaznik, layer 11) that hands the
+	/// player to it.
+	/// </summary>
+	static GameObject Tub()
+	{
+		GameObject tub = Prefab("wanna", typeof(Rigidbody), typeof(wanna));
+		tub.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionX | RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
+		wanna w = tub.GetComponent<wanna>();
+		w.kolidery1 = Box(tub, "kolidery1", new Vector3(-0.3f, -0.1f, 0), new Vector3(0.05f, 0.1f, 0.3f), 11, false);
+		w.kolidery2 = Box(tub, "kolidery2", new Vector3(0.3f, -0.1f, 0), new Vector3(0.05f, 0.1f, 0.3f), 11, false);
+		w.kolidery3 = Box(tub, "kolidery3", new Vector3(0, -0.125f, 0), new Vector3(0.65f, 0.05f, 0.3f), 11, false);
+		GameObject luna = Part(tub, "luna", true);
+		w.luna = luna.transform;
+		w.lunaSprite = luna.AddComponent<tk2dSprite>();
+		Box(tub, "przkeaznik", new Vector3(0, 0.05f, 0), new Vector3(0.5f, 0.25f, 0.3f), 11, true).AddComponent<przkeaznik>().wannaS = w;
+		return Fill(tub);
 	}
 }

@@ -109,7 +109,7 @@ public class dzialkoTest : MonoBehaviour {
                 Vector3 crs = Vector3.Cross(dir, forward);
                 // Vector2.Angle gives 0 to 180; the cross sign picks the side, so kat covers 0 to
                 // 360, e.g. straight down gives 270.
-                if (crs.z <= 0) ang = 360 - ang;
+                if (crs.z > 0) ang = 360 - ang;
                                kat = ang;
 	}//function
 }

@@ -1,0 +1,585 @@
+// Job 26: the power-ups beside the real Org and You of a run: the bath, the rockets, the magnet, the giant, the shrink, the ice, the
+// fat suit, the JetPuck and the UFO; each one's effect and its end after its time.
+using System;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using Object = UnityEngine.Object;
+
+public class PowerUpTests : World
+{
+	/// <summary>Starts a run from the menu with the given store items bought and the tutorials seen; waits for the player on the floor.</summary>
+	You StartRun(params int[] bought)
+	{
+		PlayerPrefs.SetInt("JezykPierwszyR", 1);
+		PlayerPrefs.SetInt("tut1Byl", 1);
+		PlayerPrefs.SetInt("tut4Byl", 1);
+		var owned = new bool[45];
+		foreach (int i in bought) owned[i] = true;
+		Save.SaveBoolArray("StorePlayerObj", owned);
+		UnityEngine.Random.InitState(3);
+		Launch();
+		Program.Run(new[] { "tap", "btnClickMenu4" });
+		Until(() => Player != null && (Player.mOnGround || Player.DopalCzop));
+		return Player;
+	}
+
+	static You Player { get { return Org.instance.touch.Player; } }
+	static Org org { get { return Org.instance; } }
+
+	static void Until(Func<bool> done, int frames = 600)
+	{
+		for (int i = 0; i < frames && !done(); i++) EngineLoop.Tick();
+		Assert.True(done());
+	}
+
+	/// <summary>Runs frames until the condition holds and gives the seconds it took.</summary>
+	static float Seconds(Func<bool> done, int frames = 1200)
+	{
+		float start = Time.time;
+		Until(done, frames);
+		return Time.time - start;
+	}
+
+	/// <summary>The house below the first one, placed again with the room the setter chooses (as Org.SpamDomZestaw1 does).</summary>
+	static dom Room(Action<dom> choose)
+	{
+		dom below = org.DomyZestaw1S[1];
+		choose(below);
+		below.resetGlob = true;
+		below.StartCoroutine(below.Reset());
+		EngineLoop.Tick(2);
+		return below;
+	}
+
+	/// <summary>Puts the player, standing still, just above a point.</summary>
+	static void Drop(You you, Vector3 at)
+	{
+		you.lewo = you.prawo = false;
+		you.transform.position = at + Vector3.up * 0.3f;
+	}
+
+	static GameObject Child(GameObject parent, string name, params Type[] parts)
+	{
+		GameObject go = EngineLoop.NewPrefab(name);
+		go.transform.parent = parent.transform;
+		foreach (Type t in parts) go.AddComponent(t);
+		return go;
+	}
+
+	static GameObject Trigger(GameObject go, float size)
+	{
+		BoxCollider box = go.AddComponent<BoxCollider>();
+		box.isTrigger = true;
+		box.size = Vector3.one * size;
+		return go;
+	}
+
+	/// <summary>A prefab made of a script on a trigger box, put into the run at a point.</summary>
+	static GameObject Put<T>(Vector3 at, float size = 0.3f) where T : Component
+	{
+		GameObject p = Trigger(EngineLoop.NewPrefab(typeof(T).Name), size);
+		p.AddComponent<T>();
+		return (GameObject)Object.Instantiate(Scene.Fill(p), at, Quaternion.identity);
+	}
+
+	/// <summary>A wave (boomHalk, boomCold) as the broken box or fridge drops it: a small trigger that grows to twice its size.</summary>
+	static GameObject Wave<T>(Vector3 at) where T : Component
+	{
+		GameObject w = Put<T>(at, 1f);
+		w.transform.localScale = Vector3.one * 0.2f;
+		return w;
+	}
+
+	/// <summary>A prefab the game loads from Resources: the blank asset, fresh, to be given its parts.</summary>
+	static GameObject Loaded(string path)
+	{
+		Resources.UnloadAsset(Resources.Load(path, typeof(GameObject)));
+		return (GameObject)Resources.Load(path, typeof(GameObject));
+	}
+
+	static void Pound(You you)
+	{
+		float floor = you.transform.position.y;
+		Program.Run(new[] { "swipe", "down" });
+		Until(() => you.mOnGround && you.transform.position.y < floor - 1);
+	}
+
+	static int Broken(dom d)
+	{
+		return d.GetComponentsInChildren<BoxCollider>(true).Count(c => c.gameObject.layer == Scene.LayerTiles && !c.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void ABathInAHouseCarriesThePlayerDownShieldedForTwoSecondsThenBreaks()
+	{
+		Save.SaveIntArray("WylosowaneMis", new[] { 13, 2, 3 });
+		You you = StartRun();
+		dom below = Room(d => d.Wanna = true);
+		wanna tub = Object.FindObjectOfType<wanna>();
+		Drop(you, tub.transform.position);
+		Until(() => you.dopalacz, 60);
+		float y = you.transform.position.y;
+		EngineLoop.Tick(30);
+		Assert.Same(you.transform, tub.transform.parent);
+		Assert.True(Org.Dopalacz && you.bombShild.activeSelf);
+		Assert.InRange(you.transform.position.y, y - 3.1f, y - 2.9f);
+		Assert.Equal(1, org.Mision13);
+		Assert.InRange(Seconds(() => !you.dopalacz), 1.45f, 1.55f);
+		EngineLoop.Tick();
+		Assert.True(tub == null);
+		Assert.False(Org.Dopalacz || you.bombShild.activeSelf || you.GetComponent<Rigidbody>().isKinematic);
+		// The room placed again holds a new tub.
+		below.Wylacz();
+		Room(d => d.Wanna = true);
+		Assert.NotNull(Object.FindObjectOfType<wanna>());
+	}
+
+	[Fact]
+	public void ARocketFliesThePlayerUpThenDownThroughTheMoneyHousesAndEndsInAMegaBlastAfterItsTime()
+	{
+		Save.SaveIntArray("WylosowaneMis", new[] { 14, 2, 3 });
+		You you = StartRun();
+		dom below = Room(d => d.RakietaZ = true);
+		Drop(you, below.RakietaZObj.transform.position);
+		Until(() => you.WrakiecieJest, 30);
+		Assert.False(below.RakietaZObj.activeSelf);
+		Assert.True(you.dopalacz && you.RakietaObj.activeSelf && you.GetComponent<Collider>().isTrigger);
+		Assert.False(you.rakietaS.Rakieta2);
+		Assert.Equal(1, org.Mision14);
+		float y = you.transform.position.y, top = y;
+		Assert.InRange(Seconds(() => you.RakietaGotowa), 0.95f, 1.05f);
+		bool money = false;
+		float flight = Seconds(() =>
+		{
+			top = Math.Max(top, you.transform.position.y);
+			money |= Enumerable.Range(8, 7).Any(i => org.DomyZestaw1[i].activeSelf);
+			return !you.WrakiecieJest;
+		});
+		Assert.InRange(flight, 10.9f, 11.1f);
+		Assert.True(top > y + 2 && you.transform.position.y < y - 30);
+		Assert.True(money);
+		Assert.False(you.dopalacz || you.GetComponent<Rigidbody>().isKinematic || you.GetComponent<Collider>().isTrigger || you.RakHolderObj.activeSelf);
+		Assert.True(you.KontLudekObg.activeSelf);
+		Assert.NotNull(GameObject.Find("bombaMega(Clone)"));
+	}
+
+	[Fact]
+	public void BoughtUpgradesPlaceThePurpleRocketAndTheMagnetAtTheirFloorsAndThePurpleOneWidensTheCoinsReach()
+	{
+		You you = StartRun(21, 23);
+		float n = org.numerPietra;
+		org.PietroRakieta = n;
+		org.OstMagnezPietro = n + 1;
+		while (org.numerPietra < n + 2) Pound(you);
+		dom rocket = org.DomyZestaw1S.Single(d => d.IdPietro == n + 1), magnet = org.DomyZestaw1S.Single(d => d.IdPietro == n + 2);
+		Until(() => rocket.RakietaFObj.activeSelf && magnet.MagnezObj.activeSelf, 5);
+		Assert.False(rocket.RakietaZObj.activeSelf || rocket.MagnezObj.activeSelf || magnet.RakietaFObj.activeSelf);
+		Assert.Equal(n + 101, org.PietroRakieta);
+		Assert.Equal(n + 46, org.OstMagnezPietro);
+		Drop(you, rocket.RakietaFObj.transform.position);
+		Until(() => you.WrakiecieJest, 30);
+		Assert.True(you.rakietaS.Rakieta2);
+		Assert.Equal(1f, Org.MonKolSiz);
+		Until(() => !you.WrakiecieJest, 900);
+		Assert.Equal(0.3f, Org.MonKolSiz);
+	}
+
+	[Fact]
+	public void TheBoughtRocketBlastStartsTheRunRidingARocketDownUntilItsTimeEnds()
+	{
+		Save.SaveIntArray("WylosowaneMis", new[] { 6, 2, 3 });
+		You you = StartRun(14);
+		Until(() => you.WrakiecieJest, 10);
+		Assert.True(you.DopalCzop && you.WrakiecieJest && Org.Dopalacz && you.RakCzopObj.activeSelf);
+		Assert.False(Load.LoadBoolArray("StorePlayerObj")[14] || org.DopalaczCzop);
+		Assert.True(Achiv.instance.MisjeDoOsiag[6]);
+		float y = you.transform.position.y;
+		Assert.InRange(Seconds(() => !you.WrakiecieJest), 11f, 11.4f);
+		Assert.True(you.transform.position.y < y - 30);
+		Assert.False(you.dopalacz || Org.Dopalacz || you.RakCzopObj.activeSelf || you.GetComponent<Rigidbody>().isKinematic);
+		Assert.NotNull(GameObject.Find("bombaMega(Clone)"));
+	}
+
+	[Fact]
+	public void AMagnetInAHouseWidensEveryCoinsReachFor16Seconds()
+	{
+		You you = StartRun();
+		dom below = Room(d => d.Magnez = true);
+		Drop(you, below.MagnezObj.transform.position);
+		Until(() => Org.MamMagnez, 30);
+		float start = Time.time;
+		EngineLoop.Tick();
+		SphereCollider[] coins = org.MonetyLista.Where(c => c != null).ToArray();
+		Assert.NotEmpty(coins);
+		Assert.All(coins, c => Assert.Equal(1f, c.radius));
+		Assert.False(below.MagnezObj.activeSelf);
+		Assert.True(you.magnezoSpr.activeSelf);
+		Until(() => !Org.MamMagnez, 1200);
+		Assert.InRange(Time.time - start, 15.95f, 16.05f);
+		EngineLoop.Tick();
+		Assert.All(coins, c => Assert.Equal(0.35f, c.radius));
+		Assert.False(you.magnezoSpr.activeSelf);
+	}
+
+	[Fact]
+	public void TheElixirAndTheGiantWaveMakeThePlayerGiantAndFasterFor15SecondsAndTheGoldOneWidensTheCoinsReach()
+	{
+		Save.SaveIntArray("WylosowaneMis", new[] { 25, 2, 3 });
+		You you = StartRun(25);
+		Put<Halkowanie>(you.transform.position);
+		Until(() => you.Halk, 10);
+		EngineLoop.Tick();
+		Assert.True(Org.Halk && you.HalkJa.activeSelf && you.sh2.activeSelf);
+		Assert.False(you.duzyJa.activeSelf);
+		Assert.Equal(2.7f, you.speed, 3);
+		Assert.Equal(1f, Org.MonKolSiz);
+		// A giant does not freeze.
+		Wave<boomCold>(you.transform.position);
+		EngineLoop.Tick(10);
+		Assert.False(you.kostekLodu);
+		Assert.InRange(Seconds(() => !you.Halk), 14.8f, 15f);
+		EngineLoop.Tick();
+		Assert.True(you.duzyJa.activeSelf);
+		Assert.False(Org.Halk || you.HalkJa.activeSelf);
+		Assert.Equal(2f, you.speed, 3);
+		Assert.Equal(0.3f, Org.MonKolSiz);
+		// The wave grows from the broken box to the player; one nobody touches is gone after half a second.
+		Wave<boomHalk>(you.transform.position + Vector3.right * 0.5f);
+		Until(() => you.Halk, 30);
+		Assert.Equal(2, org.Mision25);
+		GameObject missed = Wave<boomHalk>(you.transform.position + Vector3.up * 3);
+		EngineLoop.Tick(32);
+		Assert.True(missed == null);
+	}
+
+	/// <summary>The shrink laser as its prefab is: the turret seen by the camera, its glow and beam sprites, the muzzle flash, its sound and the shrink shot it fires.</summary>
+	static LaserZmniejsz Laser(Vector3 at)
+	{
+		GameObject laser = EngineLoop.NewPrefab("LaserZmniejsz");
+		laser.AddComponent<MeshRenderer>();
+		LaserZmniejsz l = laser.AddComponent<LaserZmniejsz>();
+		l.laserCelow = Child(laser, "laserCelow", typeof(tk2dSprite)).GetComponent<tk2dSprite>();
+		l.GlowSzk1 = Child(laser, "GlowSzk1", typeof(tk2dSprite)).GetComponent<tk2dSprite>();
+		l.GlowSzk2 = Child(laser, "GlowSzk2", typeof(tk2dSprite)).GetComponent<tk2dSprite>();
+		l.AudioS = Child(laser, "AudioS", typeof(AudioSource));
+		l.laserPocz = Child(laser, "laserPocz").transform;
+		l.fire = Child(laser, "fire");
+		l.fire.SetActive(false);
+		GameObject shot = Trigger(EngineLoop.NewPrefab("PomniejszaczS"), 0.2f);
+		shot.AddComponent<PomniejszaczS>();
+		l.kula = Scene.Fill(shot);
+		return ((GameObject)Object.Instantiate(Scene.Fill(laser), at, Quaternion.identity)).GetComponent<LaserZmniejsz>();
+	}
+
+	[Fact]
+	public void TheShrinkLaserChargesAndFiresARayThatStunsThePlayerAMomentAndShrinksHimFor15Seconds()
+	{
+		You you = StartRun();
+		you.lewo = you.prawo = false;
+		LaserZmniejsz laser = Laser(you.transform.position + Vector3.right * 1.5f);
+		Assert.InRange(Seconds(() => Object.FindObjectOfType<PomniejszaczS>() != null), 4.7f, 4.9f);
+		Assert.True(laser.fire.activeSelf);
+		Until(() => you.Pomniejsz, 600);
+		EngineLoop.Tick();
+		float start = Time.time;
+		Assert.True(you.pauza && you.malyJa.activeSelf && Org.Maly);
+		Assert.False(you.duzyJa.activeSelf);
+		Assert.Equal(new Vector3(0.12f, 0.18f, 0.24f), you.kol.size);
+		Assert.Null(Object.FindObjectOfType<PomniejszaczS>());
+		Until(() => !you.pauza, 70);
+		Assert.False(you.GetComponent<Rigidbody>().isKinematic);
+		Until(() => !you.Pomniejsz, 1000);
+		Assert.InRange(Time.time - start, 14.9f, 15f);
+		EngineLoop.Tick();
+		Assert.True(you.duzyJa.activeSelf);
+		Assert.False(you.malyJa.activeSelf || Org.Maly);
+		Assert.Equal(new Vector3(0.24f, 0.24f, 0.24f), you.kol.size);
+	}
+
+	[Fact]
+	public void AShrinkRayEndsTheGiantFirstCompletesMission32WhenAlreadySmallAndVanishesAfterThreeSecondsWhenMissed()
+	{
+		Save.SaveIntArray("WylosowaneMis", new[] { 32, 2, 3 });
+		You you = StartRun();
+		Put<Halkowanie>(you.transform.position);
+		Until(() => you.Halk, 10);
+		Put<PomniejszaczS>(you.transform.position);
+		EngineLoop.Tick(2);
+		Assert.False(you.Halk || you.Pomniejsz);
+		Until(() => you.Pomniejsz, 10);
+		Assert.False(Achiv.instance.MisjeDoOsiag[32]);
+		Until(() => !you.pauza, 120);
+		Put<PomniejszaczS>(you.transform.position);
+		EngineLoop.Tick(2);
+		Assert.True(Achiv.instance.MisjeDoOsiag[32]);
+		GameObject missed = Put<PomniejszaczS>(you.transform.position + Vector3.up * 3);
+		EngineLoop.Tick(178);
+		Assert.NotNull(missed);
+		EngineLoop.Tick(4);
+		Assert.True(missed == null);
+	}
+
+	[Fact]
+	public void AnIceWaveFreezesThePlayerBiggerAndFasterFor10SecondsAndHisPoundDropsTheIceBomb()
+	{
+		You you = StartRun();
+		you.lewo = you.prawo = false;
+		Wave<boomCold>(you.transform.position + Vector3.right * 0.5f);
+		Until(() => you.kostekLodu, 30);
+		float start = Time.time;
+		Assert.True(you.kostkaLSpr1.activeSelf && you.ColdParticle.activeSelf);
+		Assert.Equal(new Vector3(0.30f, 0.42f, 0.24f), you.kol.size);
+		Assert.Equal(2.7f, you.speed, 3);
+		Until(() => you.mOnGround, 60);
+		Program.Run(new[] { "swipe", "down" });
+		Until(() => GameObject.Find("bomba2(Clone)") != null, 120);
+		Assert.Null(org.BobmATab[0]);
+		Until(() => !you.kostekLodu, 1000);
+		Assert.InRange(Time.time - start, 9.95f, 10.05f);
+		Assert.False(you.kostkaLSpr1.activeSelf || you.ColdParticle.activeSelf);
+		Assert.Equal(new Vector3(0.24f, 0.24f, 0.24f), you.kol.size);
+		Assert.Equal(2f, you.speed, 3);
+	}
+
+	[Fact]
+	public void TheFatSuitWalkerDressesThePlayerBiggerAndSlowerAndKeepsHisPoundArmedForTwoMoreBlasts()
+	{
+		You you = StartRun();
+		GameObject walker = Put<Grubas>(you.transform.position + Vector3.left * 1.2f);
+		Grubas fat = walker.GetComponent<Grubas>();
+		fat.XL = -1.5f; fat.XR = 1.5f;
+		float x = walker.transform.position.x;
+		EngineLoop.Tick(10);
+		Assert.InRange(x - walker.transform.position.x, 0.45f, 0.55f);
+		Until(() => you.grubas, 120);
+		Assert.False(walker.activeSelf);
+		Assert.True(you.GrubSprite.activeSelf);
+		Assert.Equal(new Vector3(0.30f, 0.42f, 0.24f), you.kol.size);
+		Assert.Equal(1.3f, you.speed, 3);
+		float floor = you.transform.position.y;
+		Until(() => you.mOnGround, 60);
+		Program.Run(new[] { "swipe", "down" });
+		Assert.Equal(2, you.RozNr);
+		Until(() => you.RozNr < 2, 60);
+		Assert.True(you.BedzieBoom);
+		Until(() => you.RozNr == 0 && you.transform.position.y < floor - 0.3f, 60);
+		Assert.True(you.BedzieBoom);
+	}
+
+	/// <summary>
+	/// The JetPuck room (JetPuck/JetRoom) with its pick-up on the floor, the JetPuck (JetPuck/JetPuck) as its prefab is: the flyer on
+	/// the player's layer with its body, box, sound, figure, barrel, smoke and the shot that breaks tiles below, and its fuel gauge.
+	/// </summary>
+	static void JetPuckPrefabs()
+	{
+		GameObject pick = Trigger(Child(Loaded("JetPuck/JetRoom"), "pickJetPack", typeof(pickJetPack)), 0.3f);
+		pick.transform.localPosition = new Vector3(0, 0.35f - Scene.HouseLength, 0);
+		GameObject jet = Loaded("JetPuck/JetPuck");
+		jet.layer = Scene.LayerPlayer;
+		jet.AddComponent<Rigidbody>().useGravity = false;
+		jet.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
+		jet.AddComponent<BoxCollider>().size = new Vector3(0.24f, 0.24f, 0.24f);
+		jet.AddComponent<AudioSource>();
+		JetPuck j = jet.AddComponent<JetPuck>();
+		j.maska = (1 << Scene.LayerTiles) | (1 << 17);
+		j.KontPlayer = Child(jet, "KontPlayer", typeof(Animation));
+		j.KontPlayTr = j.KontPlayer.transform;
+		j.Lufa = Child(jet, "Lufa").transform;
+		j.Lufa.localPosition = new Vector3(0, -0.15f, 0);
+		j.Dym = Child(jet, "Dym", typeof(ParticleSystem)).GetComponent<ParticleSystem>();
+		GameObject shot = Trigger(EngineLoop.NewPrefab("PociskJuetPuck"), 0.1f);
+		shot.GetComponent<BoxCollider>().size = new Vector3(0.1f, 0.8f, 0.1f);
+		shot.AddComponent<PociskJuetPuck>();
+		shot.AddComponent<Rigidbody>().isKinematic = true;
+		j.PocsikPref = Scene.Fill(shot);
+		Scene.Fill(jet);
+		Loaded("JetPuck/ProgressJet").AddComponent<UISlider>();
+	}
+
+	/// <summary>Holds a finger on the screen after a swipe up, for the given frames.</summary>
+	static void Hold(int frames)
+	{
+		Input.FeedTouch(0, new Vector2(480, 200), TouchPhase.Began);
+		EngineLoop.Tick();
+		for (int i = 1; i <= frames; i++)
+		{
+			Input.FeedTouch(0, new Vector2(480, 200 + Math.Min(i, 5) * 30), i <= 5 ? TouchPhase.Moved : TouchPhase.Stationary);
+			EngineLoop.Tick();
+		}
+	}
+
+	[Fact]
+	public void TheJetPuckRoomsPickUpTurnsThePlayerIntoAJetpackThatFliesAndShootsOnTouchUntilItsFuelRunsLow()
+	{
+		JetPuckPrefabs();
+		You you = StartRun();
+		dom below = Room(d => d.JetPuck = true);
+		Drop(you, below.JetPRoom.GetComponentInChildren<pickJetPack>().transform.position);
+		Until(() => JetPuck.instance != null, 60);
+		JetPuck jet = JetPuck.instance;
+		EngineLoop.Tick();
+		Assert.True(you == null);
+		Assert.Same(jet.gameObject, org.JetPuckObj);
+		Assert.Same(jet.transform, org.KamSkr.targetTrans);
+		Assert.Equal(0.5f, jet.Fuel);
+		float floor = org.podlogaY;
+		Hold(60);
+		Assert.True(jet.dotyk && jet.ogien.activeSelf);
+		Assert.InRange(jet.transform.position.y, floor + 1.1f, floor + 1.3f);
+		Assert.True(jet.Fuel < 0.5f);
+		Assert.Equal(jet.Fuel, jet.PrelPasek.sliderValue);
+		Assert.True(Broken(below) > 0);
+		Input.FeedTouch(0, new Vector2(480, 350), TouchPhase.Ended);
+		EngineLoop.Tick();
+		float fuel = jet.Fuel;
+		EngineLoop.Tick(30);
+		Assert.False(jet.dotyk || jet.ogien.activeSelf);
+		Assert.Equal(fuel, jet.Fuel);
+		Hold(420);
+		Assert.True(jet == null);
+		Assert.NotNull(Player);
+		Assert.Same(Player.gameObject, org.PlayerWgrze);
+		Assert.Same(Player.transform, org.KamSkr.targetTrans);
+		Assert.True(Player.frezowanie);
+		Assert.True(org.prelJetPuck == null);
+	}
+
+	static AnimationClip Clip(string name, float length, params object[] events)
+	{
+		var clip = new AnimationClip { name = name, length = length };
+		for (int i = 0; i < events.Length; i += 2)
+			clip.AddEvent(new AnimationEvent { functionName = (string)events[i], time = (float)events[i + 1] });
+		return clip;
+	}
+
+	/// <summary>
+	/// The UFO room as its prefab (Ufo/UfoKont) is: the bed (LozkoUfo) whose clip UfoBudzi wakes the UFO, lights the catcher's beam,
+	/// takes the figure in and ends; the sensor that wakes it near the floor; the catcher (Lapacz) with its figure; the flying saucer
+	/// (ufoMobileKont, a still body that eats the tiles it meets) with its figure and its cannon (dzialkoTest) and shot (PociskUfo).
+	/// </summary>
+	static void UfoPrefab()
+	{
+		GameObject kont = Loaded("Ufo/UfoKont");
+		GameObject bed = Child(kont, "Lozko", typeof(LozkoUfo), typeof(Animation), typeof(AudioSource));
+		LozkoUfo l = bed.GetComponent<LozkoUfo>();
+		bed.GetComponent<Animation>().clip = Clip("UfoBudzi", 6f, "SOundIn", 0.1f, "SoundLoop", 1f, "SoundLight", 1.5f, "Soundtake", 2f,
+			"UfokWciagniety", 2.5f, "SoundMowi", 3f, "Koniec", 6f);
+		bed.GetComponent<Animation>().playAutomatically = false;
+		l.ufoKontener = kont;
+		l.Ufok = Child(bed, "Ufok");
+		l.ufoKol = Child(bed, "ufoKol");
+		l.Ufo = Child(bed, "Ufo").transform;
+		l.Ufo.localPosition = new Vector3(0, -0.4f, 0);
+		l.Glow = Child(bed, "Glow");
+		GameObject sensor = Trigger(Child(kont, "wykryj", typeof(wykryjPlyUfo)), 0.5f);
+		sensor.transform.localPosition = new Vector3(0.8f, -1.1f, 0);
+		sensor.GetComponent<wykryjPlyUfo>().SkrUfo = l;
+		l.Lapacz = Child(kont, "Lapacz", typeof(Lapacz), typeof(BoxCollider));
+		l.Lapacz.GetComponent<BoxCollider>().isTrigger = true;
+		l.Lapacz.GetComponent<BoxCollider>().size = new Vector3(3.8f, 0.8f, 0.4f);
+		l.Lapacz.transform.localPosition = new Vector3(0, -1.1f, 0);
+		l.Lapacz.GetComponent<Lapacz>().LozkoUfoSkr = l;
+		l.Lapacz.GetComponent<Lapacz>().Ludek = Child(l.Lapacz, "Ludek");
+		l.Lapacz.GetComponent<Lapacz>().Ludek.SetActive(false);
+		l.Lapacz.SetActive(false);
+		l.UfoMobile = Trigger(Child(kont, "UfoMobile", typeof(ufoMobileKont), typeof(Rigidbody)), 0.5f);
+		l.UfoMobile.GetComponent<Rigidbody>().isKinematic = true;
+		ufoMobileKont m = l.UfoMobile.GetComponent<ufoMobileKont>();
+		m.LozkoUfoSkr = l;
+		m.Glow = Child(l.UfoMobile, "GlowM");
+		m.Ludek = Child(l.UfoMobile, "LudekM");
+		m.DzilkoObj = Child(l.UfoMobile, "Dzialko", typeof(dzialkoTest));
+		dzialkoTest d = m.Skryptt = m.DzilkoObj.GetComponent<dzialkoTest>();
+		d.ufoSkr = m;
+		d.Lufa = Child(m.DzilkoObj, "Lufa").transform;
+		d.LudaCel = Child(d.Lufa.gameObject, "LudaCel").transform;
+		d.LudaCel.localPosition = new Vector3(0.2f, 0, 0);
+		d.Kont = Child(l.UfoMobile, "Strzaly").transform;
+		d.FireG = Child(m.DzilkoObj, "FireG");
+		GameObject shot = Trigger(EngineLoop.NewPrefab("PociskUfo"), 0.1f);
+		shot.AddComponent<PociskUfo>();
+		shot.AddComponent<Rigidbody>().isKinematic = true;
+		d.Pocisk = Scene.Fill(shot);
+		l.UfoMobile.SetActive(false);
+		Scene.Fill(kont);
+	}
+
+	/// <summary>Drops the player by the sensor of a UFO room below; gives the room's bed.</summary>
+	static LozkoUfo UfoRoom(You you)
+	{
+		dom below = Room(d => d.Ufo = true);
+		Drop(you, below.UfoObj.GetComponentInChildren<wykryjPlyUfo>().transform.position);
+		return below.UfoObj.GetComponentInChildren<LozkoUfo>();
+	}
+
+	[Fact]
+	public void TheUfoWakesAsThePlayerComesCatchesHimAndFliesDownShootingWhereTouchedUntilItLandsHimAfterFiveSwings()
+	{
+		UfoPrefab();
+		You you = StartRun();
+		LozkoUfo bed = UfoRoom(you);
+		Until(() => bed.wlaczony, 10);
+		Assert.Same(bed.ufoKontener, org.UfoKontGame);
+		Assert.True(bed.Ufok.activeSelf && bed.ufoKol.activeSelf);
+		Until(() => you == null, 200);
+		Assert.True(bed.Lapacz.activeSelf);
+		ufoMobileKont ufo = bed.UfoMobile.GetComponent<ufoMobileKont>();
+		Until(() => ufo.gameObject.activeSelf, 120);
+		EngineLoop.Tick();
+		Assert.False(bed.gameObject.activeSelf);
+		Assert.Same(ufo.transform, org.KamSkr.targetTrans);
+		Assert.Equal(5, ufo.dystans);
+		EngineLoop.Tick(60);
+		Assert.True(org.JestUfo);
+		float y = ufo.transform.position.y;
+		// A finger dragged down aims the cannon down; it fires every 0.3 s while held.
+		Input.FeedTouch(0, new Vector2(480, 320), TouchPhase.Began);
+		for (int i = 1; i <= 60; i++) { Input.FeedTouch(0, new Vector2(480, 320 - 40 * Math.Min(i, 5)), TouchPhase.Moved); EngineLoop.Tick(); }
+		Assert.Equal(270f, ufo.Skryptt.kat);
+		PociskUfo[] shots = Object.FindObjectsOfType<PociskUfo>();
+		Assert.NotEmpty(shots);
+		Assert.All(shots, s => Assert.True(s.transform.position.y < ufo.transform.position.y - 0.2f));
+		Input.FeedTouch(0, new Vector2(480, 120), TouchPhase.Ended);
+		Assert.InRange(ufo.Skryptt.Naboje, 196, 197);
+		Until(() => Player != null, 1800);
+		Assert.Equal(5, ufo.LiczbaPrzesuwan);
+		Assert.True(Player.transform.position.y < y - 20);
+		Assert.Same(Player.transform, org.KamSkr.targetTrans);
+		EngineLoop.Tick(250);
+		Assert.True(ufo == null && org.UfoKontGame == null);
+		Assert.False(org.JestUfo);
+	}
+
+	[Fact]
+	public void ExtraFuelAndExtraAmmoLastLongerAreSpentByTheirRidesAndUsedUpBackInTheMenu()
+	{
+		JetPuckPrefabs();
+		UfoPrefab();
+		You you = StartRun(18, 19);
+		Drop(you, Room(d => d.JetPuck = true).JetPRoom.GetComponentInChildren<pickJetPack>().transform.position);
+		Until(() => JetPuck.instance != null, 60);
+		EngineLoop.Tick();
+		Assert.Equal(1f, JetPuck.instance.Fuel);
+		Assert.True(org.JetBulUzyty);
+		JetPuck.instance.SpamujYou();
+		EngineLoop.Tick(60);
+		LozkoUfo bed = UfoRoom(Player);
+		ufoMobileKont ufo = bed.UfoMobile.GetComponent<ufoMobileKont>();
+		Until(() => ufo.gameObject.activeSelf, 400);
+		EngineLoop.Tick();
+		Assert.Equal(15, ufo.dystans);
+		Assert.Equal(600, ufo.Skryptt.Naboje);
+		Assert.True(org.UfoByloUzyte);
+		// Out of ammo, a shot lands the player at once.
+		ufo.Skryptt.Naboje = 0;
+		ufo.Skryptt.Obracaj(new Vector2(480, 320), new Vector2(480, 100));
+		Until(() => Player != null, 120);
+		Assert.Equal(0, ufo.LiczbaPrzesuwan);
+		EngineLoop.Tick(60);
+		Program.Run(new[] { "tap", "btnPauza" });
+		Program.Run(new[] { "tap", "btnKoniecG" });
+		EngineLoop.Tick(60);
+		Assert.False(org.StorePlayerObj[18] || org.StorePlayerObj[19] || org.ExtraUfo || org.ExtraJetPuck);
+	}
+}
