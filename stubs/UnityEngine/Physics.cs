@@ -243,6 +243,8 @@ namespace UnityEngine
 					else
 					{
 						Vector3 normal = Resolve(a, ra, ba, b, rb, bb);
+						// The pushed bodies' boxes as they now stand, so that a body resting on two colliders is not pushed twice.
+						boxes[a] = a.bounds; boxes[b] = b.bounds;
 						Vector3 rel = (ra ? ra.velocity : Vector3.zero) - (rb ? rb.velocity : Vector3.zero);
 						Vector3 point = (Vector3.Max(ba.min, bb.min) + Vector3.Min(ba.max, bb.max)) * 0.5f;
 						Send(a, b, stay ? "OnCollisionStay" : "OnCollisionEnter", MakeCollision(b, a, point, normal, rel));
