@@ -86,6 +86,7 @@ public static class Scene
 		StoreScreen();
 		Game();
 		Run();
+		FurniturePools();
 		Cameras();
 		FollowCamera();
 		Binder.Bind(roots, Size, Leave, Parts);
@@ -680,5 +681,86 @@ public static class Scene
 		box.isTrigger = trigger;
 		go.layer = layer;
 		return go;
+	}
+
+	// ---- Furniture and blasts: Org's pools of debris, coin bursts and shock waves, and the blast hitbox ----
+
+	/// <summary>
+	/// Org's scene pools as the scene holds them: each skrCos debris set with two flying pieces and a smoke puff; the coin bursts
+	/// (MonKont1 one coin each, MonKont3 three, the safe's monKont six flown coins), hidden until a burst; the four Boom3 shock
+	/// waves (bomba3 with its two sprites and its growing trigger, koliderBomb3, on a still body off the rays); the BombCos
+	/// hitbox with its trigger sphere; and the player prefab's shield (bombShild).
+	/// </summary>
+	static void FurniturePools()
+	{
+		Org org = Get<Org>("Org");
+		foreach (string n in new[] { "skrCos_DSzka", "skrCos_Fotel", "skrCos_Gaz", "skrCos_Kosz", "skrCos_mszfka", "skrCos_Pralka",
+			"skrCos_Stolek", "skrCos_Sejf", "skrCos_W", "skrCos_Lod" })
+		{
+			skr s = Get<skr>(n);
+			s.aoa = new[] { PoolSprite(s.gameObject, "kawalek0", typeof(skrSkrypt)),
+				PoolSprite(s.gameObject, "kawalek1", typeof(skrSkrypt)) };
+			s.dym = new[] { PoolSprite(s.gameObject, "dym", typeof(dymSkr)) };
+		}
+		org.MonKont1 = new GameObject[5];
+		org.MonKont3 = new GameObject[3];
+		org.monKont = new GameObject[3];
+		for (int i = 0; i < 5; i++) org.MonKont1[i] = CoinBurst<MMonKont1, moneta3>("MonKont1_" + i, 1);
+		for (int i = 0; i < 3; i++) org.MonKont3[i] = CoinBurst<MMonKont1, moneta3>("MonKont3_" + i, 3);
+		for (int i = 0; i < 3; i++) org.monKont[i] = CoinBurst<sejfKont, moneta2>("monKont" + i, 6);
+		org.Boom3Obj = new GameObject[4];
+		org.Boom3Skr = new bomba3[4];
+		for (int i = 0; i < 4; i++)
+		{
+			GameObject w = Root("Boom3_" + i, typeof(bomba3));
+			bomba3 b = org.Boom3Skr[i] = w.GetComponent<bomba3>();
+			b.sprte1 = PoolSprite(w, "fala1").GetComponent<tk2dSprite>();
+			b.sprte2 = PoolSprite(w, "fala2").GetComponent<tk2dSprite>();
+			GameObject k = Part(w, "kolider", true);
+			k.AddComponent<koliderBomb3>();
+			k.AddComponent<SphereCollider>().isTrigger = true;
+			k.AddComponent<Rigidbody>().isKinematic = true;
+			k.layer = LayerNoRays;
+			b.kolider = k.transform;
+			w.SetActive(false);
+			org.Boom3Obj[i] = w;
+		}
+		GameObject hit = Obj("BombCos");
+		hit.AddComponent<SphereCollider>().isTrigger = true;
+		hit.GetComponent<SphereCollider>().radius = 1.5f;
+		hit.layer = LayerNoRays;
+		// The player's shield (rocket boost, grandma's hit): a trigger sphere around the player that breaks what it touches.
+		GameObject shield = org.Player.transform.Find("bombShild").gameObject;
+		shield.AddComponent<bombShild>();
+		shield.AddComponent<SphereCollider>().isTrigger = true;
+		shield.GetComponent<SphereCollider>().radius = 0.4f;
+		shield.layer = LayerNoRays;
+	}
+
+	/// <summary>A sprite part (tk2dSprite) of an object, with the given scripts, shown.</summary>
+	static GameObject PoolSprite(GameObject parent, string name, params Type[] scripts)
+	{
+		GameObject go = Part(parent, name, true);
+		go.AddComponent<tk2dSprite>();
+		foreach (Type t in scripts) go.AddComponent(t);
+		return go;
+	}
+
+	/// <summary>A coin burst: the container (MMonKont1 or sejfKont) with its coins, hidden until it is sent Rozbij.</summary>
+	static GameObject CoinBurst<K, C>(string name, int coins) where K : Component where C : Component
+	{
+		GameObject kont = Root(name, typeof(K));
+		var monetki = new GameObject[coins];
+		var skrypty = new C[coins];
+		for (int i = 0; i < coins; i++)
+		{
+			monetki[i] = Part(kont, name + "_moneta" + i, false);
+			monetki[i].AddComponent<tk2dSprite>();
+			skrypty[i] = monetki[i].AddComponent<C>();
+			monetki[i].layer = LayerCoins;
+		}
+		typeof(K).GetField("monetki").SetValue(kont.GetComponent<K>(), monetki);
+		typeof(K).GetField("moneta2S").SetValue(kont.GetComponent<K>(), skrypty);
+		return kont;
 	}
 }
