@@ -86,6 +86,7 @@ public static class Scene
 		StoreScreen();
 		Game();
 		Run();
+		Hazards();
 		Cameras();
 		FollowCamera();
 		Binder.Bind(roots, Size, Leave, Parts);
@@ -557,6 +558,7 @@ public static class Scene
 		pound.AddComponent<Zgniat>().SYou = you;
 		pound.SetActive(false);
 		you.zgniatacz = pound;
+		HitParts(p, you);
 	}
 
 	/// <summary>
@@ -680,5 +682,38 @@ public static class Scene
 		box.isTrigger = trigger;
 		go.layer = layer;
 		return go;
+	}
+
+	// ---- Hazards and enemies: the parts that hits on the player and the missile's blast use ----
+
+	/// <summary>
+	/// The player's parts that hits use: the fat suit's piece thrown off when a hit takes it (GrubDed, on a body) and the death
+	/// shock's flash (por1 on por2, the long one), which holds the player still while it plays.
+	/// </summary>
+	static void HitParts(GameObject p, You you)
+	{
+		parts["You.GrubDed"] = new[] { typeof(Rigidbody) };
+		por1 flash = you.por2.AddComponent<por1>();
+		flash.id = 1;
+		flash.skrYou = you;
+		flash.You = p.GetComponent<Rigidbody>();
+	}
+
+	/// <summary>
+	/// The pool of four explosions Org.Boom3 sets off where a missile, a TV or a gas can blows up (bomba3, hidden); the helicopter's
+	/// last missile (pocisk) is the game's own.
+	/// </summary>
+	static void Hazards()
+	{
+		runtime.Add("helikopter.pocisk");
+		Org org = Get<Org>("Org");
+		org.Boom3Obj = new GameObject[4];
+		org.Boom3Skr = new bomba3[4];
+		for (int i = 0; i < 4; i++)
+		{
+			org.Boom3Obj[i] = Child(Obj("Gra"), "Boom3_" + i, typeof(bomba3));
+			org.Boom3Obj[i].SetActive(false);
+			org.Boom3Skr[i] = org.Boom3Obj[i].GetComponent<bomba3>();
+		}
 	}
 }

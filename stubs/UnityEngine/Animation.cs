@@ -50,8 +50,11 @@ namespace UnityEngine
 		[NonSerialized] readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 		[NonSerialized] readonly Queue<string> queued = new Queue<string>();
 
+		// The clips added by name, kept as Unity serializes them, so that a copy made by Instantiate has them too.
+		List<KeyValuePair<string, AnimationClip>> added = new List<KeyValuePair<string, AnimationClip>>();
+
 		public AnimationState this[string name] { get { return State(name); } }
-		public void AddClip(AnimationClip c, string newName) { State(newName).clip = c; }
+		public void AddClip(AnimationClip c, string newName) { State(newName).clip = c; added.Add(new KeyValuePair<string, AnimationClip>(newName, c)); }
 		public AnimationClip GetClip(string name) { AnimationState s; return states.TryGetValue(name, out s) ? s.clip : null; }
 
 		AnimationState State(string name)
@@ -61,6 +64,7 @@ namespace UnityEngine
 			{
 				s = new AnimationState { name = name, wrapMode = wrapMode };
 				if (clip != null && clip.name == name) s.clip = clip;
+				foreach (var a in added) if (a.Key == name) s.clip = a.Value;
 				states[name] = s;
 			}
 			return s;
