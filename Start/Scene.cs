@@ -88,6 +88,7 @@ public static class Scene
 		Run();
 		Water();
 		FurniturePools();
+		Hazards();
 		Cameras();
 		FollowCamera();
 		Binder.Bind(roots, Size, Leave, Parts);
@@ -561,6 +562,7 @@ public static class Scene
 		pound.AddComponent<Zgniat>().SYou = you;
 		pound.SetActive(false);
 		you.zgniatacz = pound;
+		HitParts(p, you);
 	}
 
 	/// <summary>
@@ -911,5 +913,22 @@ public static class Scene
 		typeof(K).GetField("monetki").SetValue(kont.GetComponent<K>(), monetki);
 		typeof(K).GetField("moneta2S").SetValue(kont.GetComponent<K>(), skrypty);
 		return kont;
+	}
+
+	// ---- Hazards and enemies: the parts that hits on the player use ----
+
+	/// <summary>The death shock's flash (por1 on the player's por2, the long one), which holds the player still while it plays.</summary>
+	static void HitParts(GameObject p, You you)
+	{
+		por1 flash = you.por2.AddComponent<por1>();
+		flash.id = 1;
+		flash.skrYou = you;
+		flash.You = p.GetComponent<Rigidbody>();
+	}
+
+	/// <summary>The helicopter's last missile (pocisk) is the game's own.</summary>
+	static void Hazards()
+	{
+		runtime.Add("helikopter.pocisk");
 	}
 }
