@@ -54,7 +54,7 @@ public class PrototypeTests : World
 		Organizer.SpawnPosition.position = spawn;
 		var go = Obj("PlayerKont", spawn, null, "Player", 13);
 		Add<CapsuleCollider>(go);
-		Add<Rigidbody>(go).freezeRotation = true;
+		Add<Rigidbody>(go).constraints = RigidbodyConstraints.FreezeRotation;
 		Add<AudioSource>(go);
 		var p = Add<PlayerMoj>(go);
 		Add<sterowanie>(go).PlayerSkrypt = p;
@@ -105,7 +105,7 @@ public class PrototypeTests : World
 	{
 		var go = Obj("Enemy", pos, null, "Enemy");
 		Add<BoxCollider>(go).size = new Vector3(1, 2, 1);
-		Add<Rigidbody>(go).freezeRotation = true;
+		Add<Rigidbody>(go).constraints = RigidbodyConstraints.FreezeRotation;
 		var e = Add<Enemy>(go);
 		e.pKrew = Obj("pKrew", Vector3.zero);
 		e.bomba = Obj("bomba", Vector3.zero);
@@ -118,7 +118,7 @@ public class PrototypeTests : World
 	{
 		var go = Obj("robot", pos, null, "Enemy");
 		Add<BoxCollider>(go).size = new Vector3(1, 2, 1);
-		Add<Rigidbody>(go).freezeRotation = true;
+		Add<Rigidbody>(go).constraints = RigidbodyConstraints.FreezeRotation;
 		var r = Add<robotEnemy>(go);
 		r.animator = Add<Animator>(go);
 		r.PlayerInside = Obj("inside", pos, go).transform;
@@ -345,7 +345,7 @@ public class PrototypeTests : World
 		Box("floor", new Vector3(0, -0.5f, 5), new Vector3(40, 1, 1));
 		var y = Obj("you2", new Vector3(0, 0.5f, 5));
 		Add<BoxCollider>(y);
-		Add<Rigidbody>(y).freezeRotation = true;
+		Add<Rigidbody>(y).constraints = RigidbodyConstraints.FreezeRotation;
 		Add<you2>(y);
 		EngineLoop.AddToScene(y);
 		float nMin = 0, nMax = 0, yMin = 0, yMax = 0;
@@ -574,7 +574,7 @@ public class PrototypeTests : World
 		{
 			var go = Obj("figure", new Vector3(x, 2, 0));
 			Add<BoxCollider>(go).size = Vector3.one * 0.5f;
-			Add<Rigidbody>(go).freezeRotation = true;
+			Add<Rigidbody>(go).constraints = RigidbodyConstraints.FreezeRotation;
 			var f = Add<ludek_zrobota>(go);
 			f.animations = Add<Animator>(go);
 			f.puff = puff; f.moneta = coin;
@@ -601,7 +601,7 @@ public class PrototypeTests : World
 		Box("floor", new Vector3(0, -0.5f, 0), new Vector3(40, 1, 1));
 		var go = Obj("EnemyNew", new Vector3(2, 1, 0));
 		Add<BoxCollider>(go).size = new Vector3(1, 2, 1);
-		var rb = Add<Rigidbody>(go); rb.freezeRotation = true;
+		var rb = Add<Rigidbody>(go); rb.constraints = RigidbodyConstraints.FreezeRotation;
 		Add<MeshRenderer>(go);
 		var e = Add<EnemyNew>(go);
 		e.kontAnim = Obj("anim", Vector3.zero, go);

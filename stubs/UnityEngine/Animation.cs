@@ -1,52 +1,35 @@
 // Stand-in for Unity's Animation, AnimationClip, AnimationState and Animator. Animation plays named states over the loop's time and
 // sends the clips' animation events to its object when their time is reached; the Animator holds its parameters.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
-	public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
-	public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
-
 	public sealed class AnimationEvent
 	{
 		public float time;
 		public string functionName;
-		public string stringParameter;
-		public float floatParameter;
-		public int intParameter;
-		public Object objectReferenceParameter;
 	}
 
 	public class AnimationClip : Object
 	{
 		public float length = 1f;
-		public WrapMode wrapMode;
 		internal readonly List<AnimationEvent> events = new List<AnimationEvent>();
 		public void AddEvent(AnimationEvent e) { events.Add(e); }
 	}
 
-	public class AnimationState
+	sealed class AnimationState
 	{
-		public string name;
-		public AnimationClip clip;
-		public float time;
-		public float speed = 1f;
-		public float weight;
-		public int layer;
-		public bool enabled;
-		public WrapMode wrapMode;
-		public float length { get { return clip != null ? clip.length : 1f; } }
-		public float normalizedTime { get { return length > 0 ? time / length : 0; } set { time = value * length; } }
+		internal AnimationClip clip;
+		internal float time;
+		internal bool enabled;
+		internal float length { get { return clip != null ? clip.length : 1f; } }
 	}
 
-	public class Animation : Behaviour, IEnumerable
+	public class Animation : Behaviour
 	{
 		public AnimationClip clip;
 		public bool playAutomatically = true;
-		public WrapMode wrapMode;
 		[NonSerialized] readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 		[NonSerialized] readonly Queue<string> queued = new Queue<string>();
 
@@ -54,7 +37,6 @@ namespace UnityEngine
 		string[] clipNames = new string[0];
 		AnimationClip[] clips = new AnimationClip[0];
 
-		public AnimationState this[string name] { get { return State(name); } }
 		public void AddClip(AnimationClip c, string newName)
 		{
 			State(newName).clip = c;
@@ -62,14 +44,14 @@ namespace UnityEngine
 			if (i < 0) { i = clipNames.Length; Array.Resize(ref clipNames, i + 1); Array.Resize(ref clips, i + 1); clipNames[i] = newName; }
 			clips[i] = c;
 		}
-		public AnimationClip GetClip(string name) { int i = Array.IndexOf(clipNames, name); return i >= 0 ? clips[i] : clip != null && clip.name == name ? clip : null; }
+		AnimationClip GetClip(string name) { int i = Array.IndexOf(clipNames, name); return i >= 0 ? clips[i] : clip != null && clip.name == name ? clip : null; }
 
 		AnimationState State(string name)
 		{
 			AnimationState s;
 			if (!states.TryGetValue(name, out s))
 			{
-				s = new AnimationState { name = name, wrapMode = wrapMode, clip = GetClip(name) };
+				s = new AnimationState { clip = GetClip(name) };
 				states[name] = s;
 			}
 			return s;
@@ -79,34 +61,26 @@ namespace UnityEngine
 		public bool IsPlaying(string name) { AnimationState s; return states.TryGetValue(name, out s) && s.enabled; }
 
 		public bool Play() { return clip != null && Play(clip.name); }
-		public bool Play(string name) { return Play(name, PlayMode.StopSameLayer); }
-		public bool Play(string name, PlayMode mode)
+		public bool Play(string name)
 		{
 			foreach (AnimationState o in states.Values) o.enabled = false;
 			queued.Clear();
 			AnimationState s = State(name);
-			s.enabled = true; s.time = 0; s.weight = 1;
+			s.enabled = true; s.time = 0;
 			return true;
 		}
-		public bool Play(PlayMode mode) { return Play(); }
 		public void CrossFade(string name) { Play(name); }
 		public void CrossFade(string name, float fadeLength) { Play(name); }
-		public void CrossFade(string name, float fadeLength, PlayMode mode) { Play(name); }
-		public void PlayQueued(string name) { PlayQueued(name, QueueMode.CompleteOthers); }
-		public void PlayQueued(string name, QueueMode mode)
+		/// <summary>Plays the clip once the playing one has ended.</summary>
+		public void PlayQueued(string name)
 		{
-			if (mode == QueueMode.PlayNow || !isPlaying) Play(name);
+			if (!isPlaying) Play(name);
 			else queued.Enqueue(name);
 		}
 		public void CrossFadeQueued(string name) { PlayQueued(name); }
 		public void CrossFadeQueued(string name, float fadeLength) { PlayQueued(name); }
-		public void CrossFadeQueued(string name, float fadeLength, QueueMode mode) { PlayQueued(name, mode); }
 		public void Stop() { foreach (AnimationState s in states.Values) { s.enabled = false; s.time = 0; } queued.Clear(); }
-		public void Stop(string name) { AnimationState s; if (states.TryGetValue(name, out s)) { s.enabled = false; s.time = 0; } }
-		public void Rewind() { foreach (AnimationState s in states.Values) s.time = 0; }
 		public void Rewind(string name) { State(name).time = 0; }
-		public void Sample() { }
-		public IEnumerator GetEnumerator() { return new List<AnimationState>(states.Values).GetEnumerator(); }
 
 		/// <summary>Run by the loop each frame: time moves on, events whose time is passed are sent, a finished clip stops.</summary>
 		internal void Advance(float dt)
@@ -117,30 +91,18 @@ namespace UnityEngine
 			{
 				if (!s.enabled) continue;
 				float before = s.time;
-				s.time += dt * s.speed;
+				s.time += dt;
 				bool ends = s.time >= s.length;
 				if (s.clip != null)
 					foreach (AnimationEvent e in s.clip.events.ToArray())
-						if (e.time >= before && (e.time < s.time || ends && e.time <= s.length)) SendEvent(e);
-				WrapMode w = s.wrapMode != WrapMode.Default ? s.wrapMode : s.clip != null ? s.clip.wrapMode : WrapMode.Default;
-				if (s.time < s.length) continue;
-				if (w == WrapMode.Loop || w == WrapMode.PingPong) s.time -= s.length;
-				else if (w != WrapMode.ClampForever)
-				{
-					s.enabled = false; s.time = 0;
-					if (queued.Count > 0) Play(queued.Dequeue());
-				}
+						if (e.time >= before && (e.time < s.time || ends && e.time <= s.length))
+							gameObject.SendMessage(e.functionName, SendMessageOptions.DontRequireReceiver);
+				if (!ends) continue;
+				s.enabled = false; s.time = 0;
+				if (queued.Count > 0) Play(queued.Dequeue());
 			}
 		}
 		[NonSerialized] bool started;
-
-		void SendEvent(AnimationEvent e)
-		{
-			object arg = e.objectReferenceParameter ?? (object)e.stringParameter;
-			if (arg == null && e.floatParameter != 0) arg = e.floatParameter;
-			if (arg == null && e.intParameter != 0) arg = e.intParameter;
-			gameObject.SendMessage(e.functionName, arg, SendMessageOptions.DontRequireReceiver);
-		}
 	}
 
 	public enum AvatarIKGoal { LeftFoot = 0, RightFoot = 1, LeftHand = 2, RightHand = 3 }
@@ -154,9 +116,6 @@ namespace UnityEngine
 		public bool GetBool(string name) { object v; return parameters.TryGetValue(name, out v) && (bool)v; }
 		public void SetFloat(string name, float value) { parameters[name] = value; }
 		public float GetFloat(string name) { object v; return parameters.TryGetValue(name, out v) ? (float)v : 0f; }
-		public void SetInteger(string name, int value) { parameters[name] = value; }
-		public int GetInteger(string name) { object v; return parameters.TryGetValue(name, out v) ? (int)v : 0; }
-		public void SetTrigger(string name) { parameters[name] = true; }
 		public void SetLayerWeight(int layer, float weight) { layerWeights[layer] = weight; }
 		public float GetLayerWeight(int layer) { float w; return layerWeights.TryGetValue(layer, out w) ? w : 0f; }
 		public void Play(string stateName) { parameters["state:" + stateName] = true; }

@@ -1,4 +1,4 @@
-// Stand-in for Unity's player loop: Awake/OnEnable/Start/Update/FixedUpdate/LateUpdate, coroutines, Invoke timers, physics steps and
+// Stand-in for Unity's player loop: Awake/OnEnable/Start/Update/FixedUpdate/LateUpdate, coroutines, animations, physics steps and
 // destroys at the end of the frame. The start and the tests advance it one frame at a time with EngineLoop.Tick().
 using System;
 using System.Collections;
@@ -13,14 +13,6 @@ namespace UnityEngine
 		public static float FrameTime = 1f / 60f;
 		/// <summary>Builds the first scene again; set by the start, run by Application.LoadLevel.</summary>
 		public static Action SceneBuilder;
-
-		internal sealed class InvokeTimer
-		{
-			internal readonly string method;
-			internal float at;
-			internal readonly float repeat;
-			internal InvokeTimer(string method, float at, float repeat) { this.method = method; this.at = at; this.repeat = repeat; }
-		}
 
 		static readonly List<GameObject> objects = new List<GameObject>();
 		static readonly List<Component> allComponents = new List<Component>();
@@ -44,7 +36,7 @@ namespace UnityEngine
 			Application.quitRequested = false;
 		}
 
-		/// <summary>Runs one frame: Start, FixedUpdate and physics, Update, Invoke timers, coroutines, LateUpdate, visibility, destroys.</summary>
+		/// <summary>Runs one frame: Start, FixedUpdate and physics, Update, animations, coroutines, LateUpdate, visibility, destroys.</summary>
 		public static void Tick()
 		{
 			Time.BeginFrame(FrameTime);
@@ -62,11 +54,9 @@ namespace UnityEngine
 			ForEachBehaviour(b => Call(b, "Update"));
 			foreach (Component c in allComponents.ToArray())
 				if (c is Animation && ((Animation)c).isActiveAndEnabled) ((Animation)c).Advance(Time.deltaTime);
-			ForEachBehaviour(RunInvokes);
-			ForEachBehaviour(b => RunCoroutines(b, false));
+			ForEachBehaviour(RunCoroutines);
 			ForEachBehaviour(b => Call(b, "LateUpdate"));
 			Camera.UpdateVisibility();
-			ForEachBehaviour(b => RunCoroutines(b, true));
 			RunDestroys();
 			Input.EndFrame();
 			if (levelToLoad) LoadLevelNow();
@@ -192,19 +182,8 @@ namespace UnityEngine
 			if (m == null) m = FindMethod(b.GetType(), name, 0);
 			if (m == null) return false;
 			object r = Invoke(b, m, withArg ? new[] { Convert(value, m.GetParameters()[0].ParameterType) } : null);
-			if (r is IEnumerator) StartCoroutine(b, (IEnumerator)r, name);
+			if (r is IEnumerator) StartCoroutine(b, (IEnumerator)r);
 			return true;
-		}
-
-		internal static object CallMethod(MonoBehaviour b, string name, object value, bool logMissing)
-		{
-			MethodInfo m = FindMethod(b.GetType(), name, value == null ? 0 : 1) ?? FindMethod(b.GetType(), name, 1) ?? FindMethod(b.GetType(), name, 0);
-			if (m == null)
-			{
-				if (logMissing) Debug.LogError("Coroutine '" + name + "' couldn't be started!");
-				return null;
-			}
-			return Invoke(b, m, m.GetParameters().Length == 1 ? new[] { Convert(value, m.GetParameters()[0].ParameterType) } : null);
 		}
 
 		static object Convert(object value, Type to)
@@ -236,9 +215,9 @@ namespace UnityEngine
 			return null;
 		}
 
-		// ---- coroutines and Invoke ----
+		// ---- coroutines ----
 
-		internal static Coroutine StartCoroutine(MonoBehaviour b, IEnumerator routine, string name)
+		internal static Coroutine StartCoroutine(MonoBehaviour b, IEnumerator routine)
 		{
 			if (routine == null) return null;
 			if (!b.go.activeInHierarchy)
@@ -246,18 +225,17 @@ namespace UnityEngine
 				Debug.LogError("Coroutine couldn't be started because the the game object '" + b.name + "' is inactive!");
 				return null;
 			}
-			var co = new Coroutine(b, routine, name);
+			var co = new Coroutine(b, routine);
 			b.coroutines.Add(co);
 			Step(co);
 			return co;
 		}
 
-		static void RunCoroutines(MonoBehaviour b, bool endOfFrame)
+		static void RunCoroutines(MonoBehaviour b)
 		{
 			foreach (Coroutine co in b.coroutines.ToArray())
 			{
 				if (co.done || b.destroyed) continue;
-				if (endOfFrame != co.endOfFrame) continue;
 				if (co.waitingOn != null) { if (!co.waitingOn.done) continue; co.waitingOn = null; }
 				else if (Time.frameCount < co.resumeFrame || Time.time < co.resumeTime) continue;
 				Step(co);
@@ -267,7 +245,7 @@ namespace UnityEngine
 
 		static void Step(Coroutine co)
 		{
-			co.endOfFrame = false; co.resumeTime = 0; co.resumeFrame = 0;
+			co.resumeTime = 0; co.resumeFrame = 0;
 			while (!co.done)
 			{
 				IEnumerator top = co.stack.Peek();
@@ -283,25 +261,13 @@ namespace UnityEngine
 				}
 				object y = top.Current;
 				if (y is WaitForSeconds) co.resumeTime = Time.time + ((WaitForSeconds)y).seconds;
-				else if (y is WaitForEndOfFrame) co.endOfFrame = true;
 				else if (y is Coroutine) co.waitingOn = (Coroutine)y;
 				else if (y is IEnumerator) { co.stack.Push((IEnumerator)y); continue; }
 				co.resumeFrame = Time.frameCount + 1;
-				if (co.endOfFrame) co.resumeFrame = 0;
 				// As in Unity, coroutines waiting alike resume in the order they began to wait.
 				co.owner.coroutines.Remove(co);
 				co.owner.coroutines.Add(co);
 				return;
-			}
-		}
-
-		static void RunInvokes(MonoBehaviour b)
-		{
-			foreach (InvokeTimer t in b.invokes.ToArray())
-			{
-				if (Time.time < t.at || !b.invokes.Contains(t)) continue;
-				if (t.repeat > 0) t.at += t.repeat; else b.invokes.Remove(t);
-				CallMethod(b, t.method, null, false);
 			}
 		}
 
@@ -374,9 +340,8 @@ namespace UnityEngine
 		{
 			levelToLoad = false;
 			foreach (GameObject go in objects.ToArray())
-				if (!go.destroyed && go.transform.parent == null && !go.keepOnLoad) DestroyNow(go);
+				if (!go.destroyed && go.transform.parent == null) DestroyNow(go);
 			pendingDestroys.Clear();
-			Time.LevelLoaded();
 			if (SceneBuilder != null) SceneBuilder();
 		}
 	}

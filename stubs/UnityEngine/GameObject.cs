@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.GameObject: components, hierarchy activation, tags and layers, Find, SendMessage and BroadcastMessage.
+// Stand-in for UnityEngine.GameObject: components, hierarchy activation, tags and layers, Find and SendMessage.
 using System;
 using System.Collections.Generic;
 
@@ -10,7 +10,6 @@ namespace UnityEngine
 	{
 		internal readonly List<Component> components = new List<Component>();
 		internal bool selfActive = true;
-		internal bool keepOnLoad;
 		internal bool inScene;
 		Transform trans;
 		public string tag = "Untagged";
@@ -43,7 +42,6 @@ namespace UnityEngine
 				return true;
 			}
 		}
-		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 
 		public void SetActive(bool value)
 		{
@@ -58,8 +56,6 @@ namespace UnityEngine
 			foreach (Transform t in trans.children.ToArray()) t.gameObject.SetActiveRecursively(value);
 			SetActive(value);
 		}
-
-		public bool CompareTag(string t) { return tag == t; }
 
 		public Component AddComponent(Type type)
 		{
@@ -125,22 +121,6 @@ namespace UnityEngine
 			if (!received && options == SendMessageOptions.RequireReceiver)
 				Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
-		public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, object value) { BroadcastMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
-		public void BroadcastMessage(string methodName, object value, SendMessageOptions options)
-		{
-			if (!activeInHierarchy) return;
-			var all = GetComponentsInChildren(typeof(MonoBehaviour));
-			bool received = false;
-			foreach (Component c in all) if (!c.destroyed) received |= EngineLoop.CallMessage((MonoBehaviour)c, methodName, value);
-			if (!received && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
-		}
-		public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			for (Transform t = trans; t != null; t = t.parent) t.gameObject.SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
-		}
 
 		/// <summary>The first active object of that name; a path "a/b" walks down from a root.</summary>
 		public static GameObject Find(string name)
@@ -159,20 +139,6 @@ namespace UnityEngine
 			foreach (GameObject go in EngineLoop.AllGameObjects())
 				if (go.name == name && go.activeInHierarchy) return go;
 			return null;
-		}
-		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-		public static GameObject FindGameObjectWithTag(string tag)
-		{
-			foreach (GameObject go in EngineLoop.AllGameObjects())
-				if (go.tag == tag && go.activeInHierarchy) return go;
-			return null;
-		}
-		public static GameObject[] FindGameObjectsWithTag(string tag)
-		{
-			var list = new List<GameObject>();
-			foreach (GameObject go in EngineLoop.AllGameObjects())
-				if (go.tag == tag && go.activeInHierarchy) list.Add(go);
-			return list.ToArray();
 		}
 	}
 }

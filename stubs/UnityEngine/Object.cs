@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Object: names, the destroyed-is-null comparison, Instantiate (a copy of the object tree), Destroy, DontDestroyOnLoad, FindObjectOfType.
+// Stand-in for UnityEngine.Object: names, the destroyed-is-null comparison, Instantiate (a copy of the object tree), Destroy, FindObjectOfType.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,8 +6,6 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-	public enum HideFlags { None = 0, HideAndDontSave = 61 }
-
 	public class Object
 	{
 		static int lastId;
@@ -16,8 +14,6 @@ namespace UnityEngine
 		[NonSerialized] string objectName = "";
 
 		public virtual string name { get { return objectName; } set { objectName = value; } }
-		public HideFlags hideFlags;
-		public int GetInstanceID() { return instanceId; }
 
 		static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.destroyed; }
 		public static bool operator ==(Object a, Object b)
@@ -42,13 +38,6 @@ namespace UnityEngine
 		{
 			if (IsNull(obj)) return;
 			EngineLoop.ScheduleDestroy(obj, t);
-		}
-		public static void DestroyImmediate(Object obj) { if (!IsNull(obj)) EngineLoop.DestroyNow(obj); }
-		public static void DestroyObject(Object obj, float t = 0f) { Destroy(obj, t); }
-		public static void DontDestroyOnLoad(Object target)
-		{
-			GameObject go = target as GameObject ?? (target is Component ? ((Component)target).gameObject : null);
-			if (go != null) go.transform.root.gameObject.keepOnLoad = true;
 		}
 
 		public static Object FindObjectOfType(Type type)
@@ -122,7 +111,7 @@ namespace UnityEngine
 		static bool Serialized(FieldInfo f)
 		{
 			if (f.IsStatic || f.IsLiteral || f.IsInitOnly || f.IsNotSerialized) return false;
-			if (f.IsPublic || f.IsDefined(typeof(SerializeField), true)) return true;
+			if (f.IsPublic) return true;
 			return f.DeclaringType.Assembly == typeof(Object).Assembly;
 		}
 
@@ -159,14 +148,6 @@ namespace UnityEngine
 		}
 	}
 
-	[AttributeUsage(AttributeTargets.Field)]
-	public class SerializeField : Attribute { }
-	[AttributeUsage(AttributeTargets.Field)]
-	public class HideInInspector : Attribute { }
 	[AttributeUsage(AttributeTargets.Class)]
 	public class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }
-	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-	public class RequireComponent : Attribute { public RequireComponent(Type type) { } }
-	[AttributeUsage(AttributeTargets.Class)]
-	public class ExecuteInEditMode : Attribute { }
 }

@@ -26,28 +26,21 @@ namespace UnityEngine
 		public bool useGravity = true;
 		public bool isKinematic;
 		public RigidbodyConstraints constraints;
-		public bool freezeRotation { get { return (constraints & RigidbodyConstraints.FreezeRotation) == RigidbodyConstraints.FreezeRotation; } set { if (value) constraints |= RigidbodyConstraints.FreezeRotation; else constraints &= ~RigidbodyConstraints.FreezeRotation; } }
 
-		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
-		public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z), ForceMode.Force); }
 		public void AddForce(float x, float y, float z, ForceMode mode) { AddForce(new Vector3(x, y, z), mode); }
 		public void AddForce(Vector3 force, ForceMode mode)
 		{
 			if (isKinematic) return;
 			velocity += Change(force, mode);
 		}
-		public void AddRelativeForce(Vector3 force) { AddForce(transform.TransformDirection(force), ForceMode.Force); }
 		public void AddRelativeForce(Vector3 force, ForceMode mode) { AddForce(transform.TransformDirection(force), mode); }
 		public void AddRelativeForce(float x, float y, float z, ForceMode mode) { AddRelativeForce(new Vector3(x, y, z), mode); }
-		public void AddForceAtPosition(Vector3 force, Vector3 position) { AddForce(force, ForceMode.Force); }
 		public void AddForceAtPosition(Vector3 force, Vector3 position, ForceMode mode) { AddForce(force, mode); }
-		public void AddTorque(Vector3 torque) { AddTorque(torque, ForceMode.Force); }
-		public void AddTorque(Vector3 torque, ForceMode mode) { if (!isKinematic) angularVelocity += Change(torque, mode); }
-		public void AddRelativeTorque(Vector3 torque) { AddTorque(transform.TransformDirection(torque), ForceMode.Force); }
-		public void AddRelativeTorque(Vector3 torque, ForceMode mode) { AddTorque(transform.TransformDirection(torque), mode); }
-		public void AddRelativeTorque(float x, float y, float z, ForceMode mode) { AddRelativeTorque(new Vector3(x, y, z), mode); }
+		public void AddRelativeTorque(float x, float y, float z, ForceMode mode)
+		{
+			if (!isKinematic) angularVelocity += Change(transform.TransformDirection(new Vector3(x, y, z)), mode);
+		}
 		/// <summary>A push away from the blast, falling off to nothing at the radius; the upwards modifier lowers the blast point.</summary>
-		public void AddExplosionForce(float force, Vector3 position, float radius) { AddExplosionForce(force, position, radius, 0f, ForceMode.Force); }
 		public void AddExplosionForce(float force, Vector3 position, float radius, float upwardsModifier) { AddExplosionForce(force, position, radius, upwardsModifier, ForceMode.Force); }
 		public void AddExplosionForce(float force, Vector3 position, float radius, float upwardsModifier, ForceMode mode)
 		{
@@ -92,7 +85,6 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 		public bool isTrigger;
-		public PhysicMaterial material;
 		public Rigidbody attachedRigidbody
 		{
 			get
@@ -154,21 +146,15 @@ namespace UnityEngine
 		}
 	}
 
-	public class MeshCollider : Collider { }
-	public class PhysicMaterial : Object { }
-
 	public struct ContactPoint
 	{
 		public Vector3 point;
 		public Vector3 normal;
-		public Collider thisCollider;
-		public Collider otherCollider;
 	}
 
 	public class Collision
 	{
 		public Collider collider;
-		public Vector3 relativeVelocity;
 		public ContactPoint[] contacts;
 		public Rigidbody rigidbody { get { return collider.attachedRigidbody; } }
 		public Transform transform { get { return collider.transform; } }
@@ -182,7 +168,6 @@ namespace UnityEngine
 		public float distance;
 		public Collider collider;
 		public Transform transform { get { return collider == null ? null : collider.transform; } }
-		public Rigidbody rigidbody { get { return collider == null ? null : collider.attachedRigidbody; } }
 	}
 
 	public static class Physics
@@ -245,10 +230,9 @@ namespace UnityEngine
 						Vector3 normal = Resolve(a, ra, ba, b, rb, bb);
 						// The pushed bodies' boxes as they now stand, so that a body resting on two colliders is not pushed twice.
 						boxes[a] = a.bounds; boxes[b] = b.bounds;
-						Vector3 rel = (ra ? ra.velocity : Vector3.zero) - (rb ? rb.velocity : Vector3.zero);
 						Vector3 point = (Vector3.Max(ba.min, bb.min) + Vector3.Min(ba.max, bb.max)) * 0.5f;
-						Send(a, b, stay ? "OnCollisionStay" : "OnCollisionEnter", MakeCollision(b, a, point, normal, rel));
-						Send(b, a, stay ? "OnCollisionStay" : "OnCollisionEnter", MakeCollision(a, b, point, -normal, -rel));
+						Send(a, b, stay ? "OnCollisionStay" : "OnCollisionEnter", MakeCollision(b, point, normal));
+						Send(b, a, stay ? "OnCollisionStay" : "OnCollisionEnter", MakeCollision(a, point, -normal));
 					}
 				}
 			}
@@ -264,8 +248,8 @@ namespace UnityEngine
 				}
 				else
 				{
-					if (a && b) Send(a, b, "OnCollisionExit", MakeCollision(b, a, a.transform.position, Vector3.zero, Vector3.zero));
-					if (a && b) Send(b, a, "OnCollisionExit", MakeCollision(a, b, b.transform.position, Vector3.zero, Vector3.zero));
+					if (a && b) Send(a, b, "OnCollisionExit", MakeCollision(b, a.transform.position, Vector3.zero));
+					if (a && b) Send(b, a, "OnCollisionExit", MakeCollision(a, b.transform.position, Vector3.zero));
 				}
 			}
 			touching.Clear();
@@ -274,13 +258,12 @@ namespace UnityEngine
 
 		static bool Dynamic(Rigidbody r) { return r != null && !r.isKinematic; }
 
-		static Collision MakeCollision(Collider other, Collider self, Vector3 point, Vector3 normal, Vector3 rel)
+		static Collision MakeCollision(Collider other, Vector3 point, Vector3 normal)
 		{
 			return new Collision
 			{
 				collider = other,
-				relativeVelocity = rel,
-				contacts = new[] { new ContactPoint { point = point, normal = normal, thisCollider = self, otherCollider = other } }
+				contacts = new[] { new ContactPoint { point = point, normal = normal } }
 			};
 		}
 

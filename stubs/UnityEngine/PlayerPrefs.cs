@@ -12,7 +12,7 @@ namespace UnityEngine
 		static Dictionary<string, object> values;
 		static string path;
 
-		public static string FilePath
+		static string FilePath
 		{
 			get { return path ?? (path = Environment.GetEnvironmentVariable("PLAYERPREFS_FILE") ?? "playerprefs.txt"); }
 		}

@@ -6,11 +6,6 @@ using System.IO;
 
 namespace UnityEngine
 {
-	public class AsyncOperation : YieldInstruction
-	{
-		public bool isDone { get { return true; } }
-	}
-
 	public static class Resources
 	{
 		static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
@@ -49,7 +44,7 @@ namespace UnityEngine
 			foreach (var kv in new List<KeyValuePair<string, Object>>(loaded))
 				if (ReferenceEquals(kv.Value, assetToUnload)) loaded.Remove(kv.Key);
 		}
-		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
+		public static void UnloadUnusedAssets() { }
 
 		static Dictionary<string, string> Listed()
 		{

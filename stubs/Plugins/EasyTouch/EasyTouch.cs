@@ -8,14 +8,9 @@ using UnityEngine;
 public class Gesture
 {
 	public int fingerIndex;
-	public int touchCount;
 	public Vector2 startPosition;
 	public Vector2 position;
-	public Vector2 deltaPosition;
-	public float actionTime;
-	public float deltaTime;
 	public EasyTouch.SwipeType swipe;
-	public float swipeLength;
 	public Vector2 swipeVector;
 	public GameObject pickObject;
 
@@ -47,7 +42,6 @@ public class EasyTouch : MonoBehaviour
 	class Finger
 	{
 		public Vector2 start;
-		public float startTime;
 		public bool moving;
 		public GameObject pick;
 	}
@@ -66,7 +60,7 @@ public class EasyTouch : MonoBehaviour
 			Finger f;
 			if (t.phase == TouchPhase.Began || !fingers.TryGetValue(t.fingerId, out f))
 			{
-				f = new Finger { start = t.position, startTime = Time.realtimeSinceStartup, pick = Pick(t.position) };
+				f = new Finger { start = t.position, pick = Pick(t.position) };
 				fingers[t.fingerId] = f;
 				Send("On_TouchStart", Make(t, f));
 				if (t.phase == TouchPhase.Began) continue;
@@ -94,9 +88,8 @@ public class EasyTouch : MonoBehaviour
 		Vector2 v = t.position - f.start;
 		return new Gesture
 		{
-			fingerIndex = t.fingerId, touchCount = Input.touchCount, startPosition = f.start, position = t.position,
-			deltaPosition = t.deltaPosition, actionTime = Time.realtimeSinceStartup - f.startTime, deltaTime = t.deltaTime,
-			swipeVector = v, swipeLength = v.magnitude, swipe = Direction(v), pickObject = f.pick
+			fingerIndex = t.fingerId, startPosition = f.start, position = t.position, swipeVector = v, swipe = Direction(v),
+			pickObject = f.pick
 		};
 	}
 

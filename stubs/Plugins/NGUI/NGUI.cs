@@ -5,7 +5,6 @@ using UnityEngine;
 public class UIWidget : MonoBehaviour
 {
 	public Color color = Color.white;
-	public void MarkAsChanged() { }
 }
 
 public class UILabel : UIWidget

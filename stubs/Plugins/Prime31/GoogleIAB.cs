@@ -9,7 +9,6 @@ namespace Prime31
 	public class GooglePurchase
 	{
 		public string productId;
-		public string orderId;
 	}
 
 	public class GoogleSkuInfo
@@ -40,13 +39,11 @@ namespace Prime31
 		public static void purchaseProduct(string sku)
 		{
 			Debug.Log("GoogleIAB.purchaseProduct " + sku + ": unpaid");
-			GoogleIABManager.Post(() => GoogleIABManager.PurchaseFailed("unpaid"));
 		}
 		public static void consumeProduct(string sku)
 		{
 			Debug.Log("GoogleIAB.consumeProduct " + sku);
-			if (!owned.Remove(sku)) return;
-			GoogleIABManager.Post(() => GoogleIABManager.Consumed(new GooglePurchase { productId = sku }));
+			owned.Remove(sku);
 		}
 		internal static void Own(string sku) { owned.Add(sku); }
 	}
@@ -57,8 +54,6 @@ namespace Prime31
 		public static event Action billingSupportedEvent;
 		public static event Action<List<GooglePurchase>, List<GoogleSkuInfo>> queryInventorySucceededEvent;
 		public static event Action<GooglePurchase> purchaseSucceededEvent;
-		public static event Action<string> purchaseFailedEvent;
-		public static event Action<GooglePurchase> consumePurchaseSucceededEvent;
 
 		static readonly List<Action> pending = new List<Action>();
 		static GoogleIABManager instance;
@@ -70,8 +65,6 @@ namespace Prime31
 		}
 		internal static void BillingSupported() { if (billingSupportedEvent != null) billingSupportedEvent(); }
 		internal static void InventoryQueried(List<GooglePurchase> purchases, List<GoogleSkuInfo> skus) { if (queryInventorySucceededEvent != null) queryInventorySucceededEvent(purchases, skus); }
-		internal static void PurchaseFailed(string error) { if (purchaseFailedEvent != null) purchaseFailedEvent(error); }
-		internal static void Consumed(GooglePurchase p) { if (consumePurchaseSucceededEvent != null) consumePurchaseSucceededEvent(p); }
 
 		void Update()
 		{
@@ -84,7 +77,7 @@ namespace Prime31
 		public static void purchaseSucceeded(string sku)
 		{
 			GoogleIAB.Own(sku);
-			if (purchaseSucceededEvent != null) purchaseSucceededEvent(new GooglePurchase { productId = sku, orderId = "test" });
+			if (purchaseSucceededEvent != null) purchaseSucceededEvent(new GooglePurchase { productId = sku });
 		}
 	}
 }
