@@ -359,6 +359,7 @@ public class PowerUpTests : World
 		Assert.Equal(1.3f, you.speed, 3);
 		float floor = you.transform.position.y;
 		Until(() => you.mOnGround, 60);
+		you.lewo = you.prawo = false; // jumping on the spot, he comes down into the hole of his own blasts, not onto the next whole tile
 		Program.Run(new[] { "swipe", "down" });
 		Assert.Equal(2, you.RozNr);
 		Until(() => you.RozNr < 2, 60);

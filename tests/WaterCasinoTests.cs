@@ -124,9 +124,12 @@ public class WaterCasinoTests : World
 	[Fact]
 	public void ThePoolOfTheFirstCasinoFloorSplashesFloatsThePlayerAmongFishAndLetsItOutByTheDrain()
 	{
+		// Floor 50 within a minute was earned before: its popup's slow motion is not to fall on the quick way down to the pool.
+		PlayerPrefs.SetString("AchivMent", "00000010000000");
 		You you = StartRun();
 		Org org = Org.instance;
 		DownTo(you, 56);
+		Until(() => you.mOnGround); // a bath ride on the way may leave him falling; he goes into the pool from a stand
 		Transform house = org.DomyZestaw1[16].transform;
 		GameObject pool = house.GetComponent<dom>().KasynoObjX;
 		Assert.Equal(20, pool.GetComponent<Basen_obj>().Treser.ilosc);
