@@ -368,6 +368,23 @@ public class PowerUpTests : World
 		Assert.True(you.BedzieBoom);
 	}
 
+	[Fact]
+	public void AFatPoundLandingOnTwoTilesAtOnceTakesOneOfItsBlasts()
+	{
+		You you = StartRun();
+		Put<Grubas>(you.transform.position + Vector3.left * 1.2f).GetComponent<Grubas>().XL = -1.5f;
+		Until(() => you.grubas, 120);
+		you.lewo = you.prawo = false;
+		// x 0 is the seam between two tiles of the first floor.
+		you.transform.position = new Vector3(0, you.transform.position.y, 0);
+		Until(() => you.mOnGround, 60);
+		Program.Run(new[] { "swipe", "down" });
+		Until(() => you.RozNr < 2, 60);
+		EngineLoop.Tick(2);
+		Assert.Equal(1, you.RozNr);
+		Assert.True(you.BedzieBoom);
+	}
+
 	/// <summary>
 	/// The JetPuck room (JetPuck/JetRoom) with its pick-up on the floor, the JetPuck (JetPuck/JetPuck) as its prefab is: the flyer on
 	/// the player's layer with its body, box, sound, figure, barrel, smoke and the shot that breaks tiles below, and its fuel gauge.
