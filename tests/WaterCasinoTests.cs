@@ -246,6 +246,7 @@ public class WaterCasinoTests : World
 		Until(() => you.enabled, 60);
 		Assert.True(!Org.wKasynie && !you.KulkaObj.activeSelf && you.GetComponent<BoxCollider>().enabled && you.KontLudekObg.activeSelf);
 		Assert.True(org.CasClear && org.CasinoFast && !org.CasinoLong);
+		Assert.InRange(casino.timeS, 1, 5);
 		Until(() => End.CollectedCoins == coins + 3, 300);
 	}
 
@@ -269,8 +270,7 @@ public class WaterCasinoTests : World
 		Assert.True(casino.rozbitySejf);
 		Assert.Equal(3, End.CollectedCoins);
 
-		// Nothing in the game counts the time spent inside (KasynoS.WSrodku is never set): had it counted past 30 seconds, the
-		// exit of a cleared casino would give CasinoLong and not CasinoFast.
+		// A casino left after more than 30 counted seconds gives CasinoLong and not CasinoFast, even when cleared.
 		casino = CasinoBelow(you, 2);
 		casino.timeS = 31;
 		Until(() => Org.wKasynie, 60);

@@ -24,6 +24,7 @@ public class wlacznikKulki : MonoBehaviour {
 	}
 
 	public virtual void Update() {
+		StartCoroutine(KasynoSkr.CzasLicze());
 	}
 
 	public virtual void OnTriggerEnter(Collider other) {
@@ -44,6 +45,7 @@ public class wlacznikKulki : MonoBehaviour {
 				velocityMy = Org.instance.PlayerWgrze.GetComponent<Rigidbody>().velocity;
 			}
 			// The coroutine runs on this object, so disabling it stops the casino timer.
+			KasynoSkr.WSrodku = true;
 			StartCoroutine(KasynoSkr.CzasLicze());
 			ZaminiajPlayera();
 		}
