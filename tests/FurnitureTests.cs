@@ -10,26 +10,15 @@ public class FurnitureTests : World
 {
 	const int LayerFurniture = 19, LayerEnemy = 16;
 
-	/// <summary>Starts a run from the menu (language chosen, first tutorial seen) and stops the player where it stands.</summary>
-	You StartRun(params int[] missions)
+	/// <summary>A run with the given missions drawn (if any) whose player stands still on the first floor.</summary>
+	You StartStill(params int[] missions)
 	{
-		PlayerPrefs.SetInt("JezykPierwszyR", 1);
-		PlayerPrefs.SetInt("tut1Byl", 1);
 		if (missions.Length > 0) Save.SaveIntArray("WylosowaneMis", missions);
-		UnityEngine.Random.InitState(3);
-		Launch();
-		Program.Run(new[] { "tap", "btnClickMenu4" });
-		Until(() => Org.instance.touch.Player != null && Org.instance.touch.Player.mOnGround);
-		You you = Org.instance.touch.Player;
+		You you = StartRun();
 		you.lewo = you.prawo = false;
 		return you;
 	}
 
-	static void Until(Func<bool> done, int frames = 600)
-	{
-		for (int i = 0; i < frames && !done(); i++) EngineLoop.Tick();
-		Assert.True(done());
-	}
 
 	/// <summary>Floor tile k of house h (ten tiles 0.38 wide from x -1.71; house h's floor top at -1.2 - 1.6 h).</summary>
 	static GameObject Tile(int h, int k) { return Org.instance.DomyZestaw1[h].transform.Find("Kafel" + h + "_" + k).gameObject; }
@@ -79,7 +68,7 @@ public class FurnitureTests : World
 	[Fact]
 	public void FurnitureFallingHardBreaksIntoItsDebrisAndACoinForThePlayer()
 	{
-		StartRun();
+		StartStill();
 		foreach (int k in new[] { 2, 4, 6 }) Tile(0, k).SetActive(false);
 		Cos_new stool = Piece<Cos_new>("CC_Stolek", new Vector3(TileX(2), 3.5f, 0), c => c.skrId = 7);
 		KrowkaBanka bank = Piece<KrowkaBanka>("KrowkaBanka", new Vector3(TileX(4), 3.5f, 0), c => c.skrId = 5);
@@ -94,7 +83,7 @@ public class FurnitureTests : World
 	[Fact]
 	public void ALandingWithinTheImpactLimitOnlyCountsAHitUntilTheHitsPassTheirLimit()
 	{
-		StartRun();
+		StartStill();
 		foreach (int k in new[] { 2, 4 }) Tile(0, k).SetActive(false);
 		Cos_new sturdy = Piece<Cos_new>("Krzeslo", new Vector3(TileX(2), 3.5f, 0), c => c.SilaWytrzymImpaktu = 2);
 		Cos_new worn = Piece<Cos_new>("Krzeslo", new Vector3(TileX(4), 3.5f, 0), c => { c.SilaWytrzymImpaktu = 2; c.liczbaKolWytrzym = 0; });
@@ -107,7 +96,7 @@ public class FurnitureTests : World
 	[Fact]
 	public void ASafeBurstsIntoSixCoinsAndABigPieceIntoThreeThatFlyToThePlayerAndPay()
 	{
-		StartRun(11, 2, 3);
+		StartStill(11, 2, 3);
 		Cos_new safe = Piece<Cos_new>("CC_Sejf", new Vector3(TileX(1), -1.05f, 0), c => { c.iloscMonet = 6; c.skrId = 8; });
 		Cos_new big = Piece<Cos_new>("Komoda", new Vector3(TileX(4), -1.05f, 0), c => c.iloscMonet = 3);
 		EngineLoop.Tick(5);
@@ -125,7 +114,7 @@ public class FurnitureTests : World
 	[Fact]
 	public void ATvBreakingBlastsTheFurnitureBesideItAwayAndItsShockWaveBreaksItAndTheFloor()
 	{
-		StartRun(8, 2, 3);
+		StartStill(8, 2, 3);
 		Tile(0, 2).SetActive(false);
 		Cos_new tv = Piece<Cos_new>("CC_TV1", new Vector3(TileX(2), 3.5f, 0), c => c.ifTv = true);
 		Cos_new chair = Piece<Cos_new>("Krzeslo", new Vector3(TileX(3), -2.65f, 0));
@@ -146,7 +135,7 @@ public class FurnitureTests : World
 	[Fact]
 	public void GasBlastsSetOffTheTvsBesideThemEachThroughTheNextShockWaveOfThePool()
 	{
-		StartRun();
+		StartStill();
 		foreach (int k in new[] { 2, 7 }) Tile(0, k).SetActive(false);
 		Cos_new[] all = new[] { 2, 7 }.Select(k => Piece<Cos_new>("CC_gaz", new Vector3(TileX(k), 3.5f, 0), c => c.ifGaz = true))
 			.Concat(new[] { 4, 9 }.Select(k => Piece<Cos_new>("CC_TV1", new Vector3(TileX(k), -2.65f, 0), c => c.ifTv = true))).ToArray();
@@ -185,7 +174,7 @@ public class FurnitureTests : World
 	[Fact]
 	public void AMetalBombHissesAfterFiveKnocksOrOneShotThenBlowsUpThroughTheHitbox()
 	{
-		StartRun(17, 2, 3);
+		StartStill(17, 2, 3);
 		bombaMetal knocked = MetalBomb(3);
 		// Dropped twice across two tiles (a knock from each), then onto one.
 		foreach (float x in new[] { 2.5f, 2.5f, 3 })
@@ -229,7 +218,7 @@ public class FurnitureTests : World
 	[Fact]
 	public void GrowingBlastsBreakTheFloorEnemiesOrFurnitureEachItsOwnAndGo()
 	{
-		StartRun();
+		StartStill();
 		GameObject[] blasts = { Blast<bomba>(), Blast<BombaMega>(), Blast<bombPromieniowanie>(), Blast<bombaAtom>() };
 		var police = new GameObject[4];
 		var pieces = new Cos_new[4];
@@ -250,7 +239,7 @@ public class FurnitureTests : World
 	[Fact]
 	public void TheShieldAndTheUnderSideOfAFallingWeightBreakWhatTheyTouch()
 	{
-		You you = StartRun();
+		You you = StartStill();
 		GameObject police = Police(you.transform.position + Vector3.left * 0.4f);
 		you.SendMessage("TrzepBabci");
 		EngineLoop.Tick(2);

@@ -11,23 +11,7 @@ public class HazardTests : World
 	/// <summary>The layers of the enemies' bodies (which the player's side rays pass) and of the police's sensor.</summary>
 	const int LayerEnemy = 16, LayerSensor = 30;
 
-	/// <summary>Starts a run from the menu (language chosen, first tutorial seen) and waits until the player stands on the first floor.</summary>
-	You StartRun()
-	{
-		PlayerPrefs.SetInt("JezykPierwszyR", 1);
-		PlayerPrefs.SetInt("tut1Byl", 1);
-		UnityEngine.Random.InitState(3);
-		Launch();
-		Program.Run(new[] { "tap", "btnClickMenu4" });
-		Until(() => Org.instance.touch.Player != null && Org.instance.touch.Player.mOnGround);
-		return Org.instance.touch.Player;
-	}
 
-	static void Until(Func<bool> done, int frames = 600)
-	{
-		for (int i = 0; i < frames && !done(); i++) EngineLoop.Tick();
-		Assert.True(done());
-	}
 
 	static void Swipe(string direction) { Program.Run(new[] { "swipe", direction }); }
 

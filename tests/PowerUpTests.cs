@@ -8,30 +8,9 @@ using Object = UnityEngine.Object;
 
 public class PowerUpTests : World
 {
-	/// <summary>Starts a run from the menu with the given store items bought and the tutorials seen; waits for the player on the floor.</summary>
-	You StartRun(params int[] bought)
-	{
-		PlayerPrefs.SetInt("JezykPierwszyR", 1);
-		PlayerPrefs.SetInt("tut1Byl", 1);
-		PlayerPrefs.SetInt("tut4Byl", 1);
-		var owned = new bool[45];
-		foreach (int i in bought) owned[i] = true;
-		Save.SaveBoolArray("StorePlayerObj", owned);
-		UnityEngine.Random.InitState(3);
-		Launch();
-		Program.Run(new[] { "tap", "btnClickMenu4" });
-		Until(() => Player != null && (Player.mOnGround || Player.DopalCzop));
-		return Player;
-	}
 
-	static You Player { get { return Org.instance.touch.Player; } }
 	static Org org { get { return Org.instance; } }
 
-	static void Until(Func<bool> done, int frames = 600)
-	{
-		for (int i = 0; i < frames && !done(); i++) EngineLoop.Tick();
-		Assert.True(done());
-	}
 
 	/// <summary>Runs frames until the condition holds and gives the seconds it took.</summary>
 	static float Seconds(Func<bool> done, int frames = 1200)

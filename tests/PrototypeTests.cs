@@ -47,7 +47,7 @@ public class PrototypeTests : World
 	static T Add<T>(GameObject go) where T : Component { return go.AddComponent<T>(); }
 
 	/// <summary>The prototype player (PlayerKont): body, sounds, animator, controls and the parts its fields name.</summary>
-	static PlayerMoj Player(Vector3 spawn, bool inScene = true)
+	static PlayerMoj PlayerMojAt(Vector3 spawn, bool inScene = true)
 	{
 		if (GameObject.Find("camHolder") == null) new GameObject("camHolder").AddComponent<SmoothFollow>();
 		if (GameObject.Find("spawnerStart") == null) Organizer.SpawnPosition = new GameObject("spawnerStart").transform;
@@ -156,7 +156,7 @@ public class PrototypeTests : World
 	public void PlayerWalksOnTheAxisAndJumpsOnTheJumpButton()
 	{
 		Box("floor", new Vector3(0, -0.5f, 0), new Vector3(40, 1, 1));
-		PlayerMoj p = Player(new Vector3(0, 1.2f, 0));
+		PlayerMoj p = PlayerMojAt(new Vector3(0, 1.2f, 0));
 		Run(30);
 		Assert.True(p.mOnGround);
 		Input.SetAxis("Horizontal", 1);
@@ -172,7 +172,7 @@ public class PrototypeTests : World
 	public void LeftHalfTouchButtonSteersThePlayerAndTheJumpButtonMakesItJump()
 	{
 		Box("floor", new Vector3(0, -0.5f, 0), new Vector3(40, 1, 1));
-		PlayerMoj p = Player(new Vector3(0, 1.2f, 0));
+		PlayerMoj p = PlayerMojAt(new Vector3(0, 1.2f, 0));
 		var ui = Obj("UICamera", new Vector3(100, 0, -5));
 		var sk = Add<uiCameraSkry>(ui);
 		sk.Kam = Add<Camera>(ui);
@@ -200,8 +200,8 @@ public class PrototypeTests : World
 	public void PlayerTakesACoinAndDiesFromARobotShotAndOrganizerSoundsAndRespawnsIt()
 	{
 		Box("floor", new Vector3(0, -0.5f, 0), new Vector3(40, 1, 1));
-		PlayerMoj prefab = Player(new Vector3(0, 1.2f, 0), false);
-		PlayerMoj p = Player(new Vector3(0, 1.2f, 0));
+		PlayerMoj prefab = PlayerMojAt(new Vector3(0, 1.2f, 0), false);
+		PlayerMoj p = PlayerMojAt(new Vector3(0, 1.2f, 0));
 		Organizer o = MakeOrganizer(prefab.gameObject);
 		Box("coin", new Vector3(0, 1, 0), new Vector3(0.5f, 0.5f, 0.5f), layer: 14, trigger: true);
 		Run(10);
@@ -233,7 +233,7 @@ public class PrototypeTests : World
 	public void PlayerShotOnXKillsAnEnemyAndBreaksGlass()
 	{
 		Box("floor", new Vector3(0, -0.5f, 0), new Vector3(40, 1, 1));
-		PlayerMoj p = Player(new Vector3(0, 1.2f, 0));
+		PlayerMoj p = PlayerMojAt(new Vector3(0, 1.2f, 0));
 		var shot = Obj("Pocisk", Vector3.zero);
 		var c = Add<BoxCollider>(shot); c.size = Vector3.one * 0.2f; c.isTrigger = true;
 		Add<Rigidbody>(shot).isKinematic = true;
@@ -365,7 +365,7 @@ public class PrototypeTests : World
 		kameraKont.varX = 10;
 		var k = new GameObject("kam").AddComponent<kameraKont>();
 		Box("floor", new Vector3(0, -0.5f, 0), new Vector3(40, 1, 1));
-		PlayerMoj p = Player(new Vector3(0, 1.2f, 0));
+		PlayerMoj p = PlayerMojAt(new Vector3(0, 1.2f, 0));
 		GameObject sp = Box("spawn", new Vector3(3, 1, 0), new Vector3(1, 2, 1), trigger: true);
 		Add<spawn>(sp);
 		Input.SetAxis("Horizontal", 1);
@@ -379,7 +379,7 @@ public class PrototypeTests : World
 	public void HoldingZSpraysAndReleasingFadesTheSprayOut()
 	{
 		Box("floor", new Vector3(0, -0.5f, 0), new Vector3(40, 1, 1));
-		PlayerMoj p = Player(new Vector3(0, 1.2f, 0));
+		PlayerMoj p = PlayerMojAt(new Vector3(0, 1.2f, 0));
 		Run(10);
 		for (int i = 0; i < 60; i++) { Input.PressKey("z"); Run(); }
 		Assert.True(p.leje && p.sikawka2.emit);
@@ -396,7 +396,7 @@ public class PrototypeTests : World
 	public void PlayerGrabsASeenCrateOnFireReleaseAndThrowsItTowardTheAim()
 	{
 		Box("floor", new Vector3(0, -0.5f, 0), new Vector3(40, 1, 1));
-		PlayerMoj p = Player(new Vector3(0, 1, 0), false);
+		PlayerMoj p = PlayerMojAt(new Vector3(0, 1, 0), false);
 		var nos = Obj("nosidlo", new Vector3(0.5f, 2, 0), p.gameObject);
 		p.nosidlo = nos;
 		p.Snosidlo = Add<nosidlo>(nos);
@@ -646,7 +646,7 @@ public class PrototypeTests : World
 			return g;
 		}
 		GameObject a = Pane(0), b = Pane(6);
-		PlayerMoj p = Player(new Vector3(0, 6, 0));
+		PlayerMoj p = PlayerMojAt(new Vector3(0, 6, 0));
 		Run(60);
 		Assert.True(a == null && Organizer.szklo, "pane smashed");
 		Assert.NotNull(GameObject.Find("shards(Clone)"));

@@ -7,29 +7,7 @@ using Xunit;
 
 public class RunTests : World
 {
-	/// <summary>
-	/// Starts a run from the menu as a player does, with the language chosen, the first tutorial seen and the given store items
-	/// bought; waits until the player stands on the first floor.
-	/// </summary>
-	You StartRun(params int[] bought)
-	{
-		PlayerPrefs.SetInt("JezykPierwszyR", 1);
-		PlayerPrefs.SetInt("tut1Byl", 1);
-		var owned = new bool[45];
-		foreach (int i in bought) owned[i] = true;
-		Save.SaveBoolArray("StorePlayerObj", owned);
-		UnityEngine.Random.InitState(3);
-		Launch();
-		Program.Run(new[] { "tap", "btnClickMenu4" });
-		Until(() => Org.instance.touch.Player != null && Org.instance.touch.Player.mOnGround);
-		return Org.instance.touch.Player;
-	}
 
-	static void Until(Func<bool> done, int frames = 600)
-	{
-		for (int i = 0; i < frames && !done(); i++) EngineLoop.Tick();
-		Assert.True(done());
-	}
 
 	static void Swipe(string direction) { Program.Run(new[] { "swipe", direction }); }
 

@@ -8,25 +8,15 @@ using Object = UnityEngine.Object;
 
 public class WaterCasinoTests : World
 {
-	/// <summary>Starts a run from the menu with the tutorials seen (but the one named) and waits until the player stands on a floor.</summary>
-	You StartRun(string unseenTutorial = null)
+	/// <summary>A run whose player has not seen the given tutorial yet.</summary>
+	You StartRun(string unseenTutorial)
 	{
-		PlayerPrefs.SetInt("JezykPierwszyR", 1);
-		foreach (string t in new[] { "tut1Byl", "tut3Byl", "tut4Byl" }) PlayerPrefs.SetInt(t, t == unseenTutorial ? 0 : 1);
-		UnityEngine.Random.InitState(3);
-		Launch();
-		Do("tap btnClickMenu4");
-		Until(() => Org.instance.touch.Player != null && Org.instance.touch.Player.mOnGround);
-		return Org.instance.touch.Player;
+		PlayerPrefs.SetInt(unseenTutorial, 0);
+		return StartRun();
 	}
 
 	static void Do(string command) { Program.Run(command.Split(' ')); }
 
-	static void Until(Func<bool> done, int frames = 600)
-	{
-		for (int i = 0; i < frames && !done(); i++) EngineLoop.Tick();
-		Assert.True(done());
-	}
 
 	/// <summary>Takes the player down the endless houses, a floor at a time, until the given floor is built.</summary>
 	static void DownTo(You you, int floor)

@@ -45,6 +45,33 @@ public abstract class World : IDisposable
 
 	protected static T Find<T>(string name) where T : Component { return GameObject.Find(name).GetComponent<T>(); }
 
+	/// <summary>Runs frames until the condition holds, at most the given number, and fails if it never does.</summary>
+	protected static void Until(Func<bool> done, int frames = 600)
+	{
+		for (int i = 0; i < frames && !done(); i++) EngineLoop.Tick();
+		Assert.True(done());
+	}
+
+	protected static You Player { get { return Org.instance.touch.Player; } }
+
+	/// <summary>
+	/// Starts a run from the menu as a player does: the language chosen, the tutorials seen (unless the test saved otherwise), the
+	/// given store items bought, a fixed random seed; waits until the player stands on the first floor or rides the bought rocket.
+	/// </summary>
+	protected You StartRun(params int[] bought)
+	{
+		PlayerPrefs.SetInt("JezykPierwszyR", 1);
+		foreach (string t in new[] { "tut1Byl", "tut3Byl", "tut4Byl" }) if (!PlayerPrefs.HasKey(t)) PlayerPrefs.SetInt(t, 1);
+		var owned = new bool[45];
+		foreach (int i in bought) owned[i] = true;
+		Save.SaveBoolArray("StorePlayerObj", owned);
+		UnityEngine.Random.InitState(3);
+		Launch();
+		Program.Run(new[] { "tap", "btnClickMenu4" });
+		Until(() => Player != null && (Player.mOnGround || Player.DopalCzop));
+		return Player;
+	}
+
 	public void Dispose()
 	{
 		EngineLoop.Reset();
