@@ -70,7 +70,7 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Behaviour
 	{
-		[NonSerialized] internal bool awoken, started, startQueued;
+		[NonSerialized] internal bool awoken, started;
 		[NonSerialized] internal List<Coroutine> coroutines = new List<Coroutine>();
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return EngineLoop.StartCoroutine(this, routine); }
