@@ -14,9 +14,8 @@ public static class Scene
 	/// <summary>Array sizes the scene gives ("Class.field"); any other array of a game script gets one element.</summary>
 	static readonly Dictionary<string, int> sizes = new Dictionary<string, int>
 	{
-		{ "Org.kosci", 3 }, { "Org.Asound", 4 }, { "Org.StorePlayerObj", 45 }, { "Org.WybranySPlayerObj", 45 },
-		{ "Org.Obj1ExUnLock", 45 }, { "Org.monKont", 3 }, { "Org.MonKont1", 5 }, { "Org.MonKont3", 3 }, { "Org.MonKont6", 3 },
-		{ "Org.Boom3Obj", 4 }, { "Org.skrawki", 4 }, { "Achiv.AchivTytul", 14 }, { "Achiv.AchivOpis", 14 },
+		{ "Org.kosci", 3 }, { "Org.Asound", 4 }, { "Org.Obj1ExUnLock", 45 }, { "Org.MonKont6", 3 },
+		{ "Achiv.AchivTytul", 14 }, { "Achiv.AchivOpis", 14 },
 		{ "Achiv.MisjeTytuly", 37 }, { "Achiv.MisjeID", 37 }, { "Achiv.KoncowePaski", 3 },
 		{ "Store.ObjOpis", 45 }, { "Store.ObjTytul", 45 }, { "Store.Gwiazdki", 5 }, { "MisjeTabl.Gwiazdka", 5 },
 		{ "End.lewelExpVal", 92 }, { "resetCheck.kolcki", 3 },
@@ -178,9 +177,6 @@ public static class Scene
 		om.TouchG = Child(ui, "TouchG");
 		om.PanelJ = Child(ui, "PanelJ").transform;
 		om.jezykPanel = LanguagePanel();
-		// The house prefab whose casino slots WlaczGre fills for the run (a prefab, outside the scene).
-		om.KasDom = EngineLoop.NewPrefab("KasDom").AddComponent<dom>();
-		om.KasDom.KasynoObj = new GameObject[15];
 
 		// The dial's pages: a tap turns to the page its button names.
 		foreach (int page in new[] { -1, 0, 1, 2, 3, 4, 5 })
