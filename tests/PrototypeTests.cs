@@ -313,7 +313,7 @@ public class PrototypeTests : World
 		Assert.NotNull(GameObject.Find("BuletL(Clone)"));
 		Run(60);
 		Assert.Null(GameObject.Find("BuletL(Clone)"));
-		Assert.Single(GameObject.FindObjectsOfType<Transform>().Where(t => t.name == "blast(Clone)"));
+		Assert.Single(GameObject.FindObjectsOfType<Transform>(), t => t.name == "blast(Clone)");
 		r.SendMessage("Dostalem");
 		Run();
 		Assert.True(r == null && Organizer.roboExplo, "robot destroyed");
