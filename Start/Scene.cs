@@ -398,7 +398,8 @@ public static class Scene
 		return Fill(p);
 	}
 
-	static AnimationClip Clip(string name, float length, params object[] events)
+	/// <summary>A clip of the given length with its animation events, given as name, time pairs.</summary>
+	public static AnimationClip Clip(string name, float length, params object[] events)
 	{
 		var clip = new AnimationClip { name = name, length = length };
 		for (int i = 0; i < events.Length; i += 2)

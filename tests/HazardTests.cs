@@ -62,14 +62,6 @@ public class HazardTests : World
 	}
 
 	/// <summary>An animation clip of a second with its events (name, time, name, time...).</summary>
-	static AnimationClip Clip(string name, params object[] events)
-	{
-		var clip = new AnimationClip { name = name, length = 1 };
-		for (int i = 0; i < events.Length; i += 2)
-			clip.AddEvent(new AnimationEvent { functionName = (string)events[i], time = (float)events[i + 1] });
-		return clip;
-	}
-
 	/// <summary>Shows a house's interiors as the endless stack does when it places the house.</summary>
 	static void ResetHouse(dom d)
 	{
@@ -263,8 +255,8 @@ public class HazardTests : World
 		homer.KontAnim = Child(homer.Kont.gameObject, "KontAnim", typeof(Animation), typeof(HomerAnim));
 		homer.KontAnim.GetComponent<HomerAnim>().homer = h;
 		Animation anim = homer.KontAnim.GetComponent<Animation>();
-		anim.AddClip(Clip("Idzie", "Sprawdzaj", 0.5f), "Idzie");
-		anim.AddClip(Clip("Rzuca", "Chwytam", 0.3f, "Rzucam", 0.6f, "Koniec", 0.9f), "Rzuca");
+		anim.AddClip(Scene.Clip("Idzie", 1f, "Sprawdzaj", 0.5f), "Idzie");
+		anim.AddClip(Scene.Clip("Rzuca", 1f, "Chwytam", 0.3f, "Rzucam", 0.6f, "Koniec", 0.9f), "Rzuca");
 		homer.HoldRZut = Child(h, "HoldRZut").transform;
 		homer.HoldRZut.localPosition = new Vector3(0, 0.15f, 0);
 		homer.czujnik = Trigger(h, "czujnik", Vector3.zero, new Vector3(5, 0.3f, 0.3f), LayerEnemy);

@@ -442,14 +442,6 @@ public class PowerUpTests : World
 		Assert.True(org.prelJetPuck == null);
 	}
 
-	static AnimationClip Clip(string name, float length, params object[] events)
-	{
-		var clip = new AnimationClip { name = name, length = length };
-		for (int i = 0; i < events.Length; i += 2)
-			clip.AddEvent(new AnimationEvent { functionName = (string)events[i], time = (float)events[i + 1] });
-		return clip;
-	}
-
 	/// <summary>
 	/// The UFO room as its prefab (Ufo/UfoKont) is: the bed (LozkoUfo) whose clip UfoBudzi wakes the UFO, lights the catcher's beam,
 	/// takes the figure in and ends; the sensor that wakes it near the floor; the catcher (Lapacz) with its figure; the flying saucer
@@ -460,7 +452,7 @@ public class PowerUpTests : World
 		GameObject kont = Loaded("Ufo/UfoKont");
 		GameObject bed = Child(kont, "Lozko", typeof(LozkoUfo), typeof(Animation), typeof(AudioSource));
 		LozkoUfo l = bed.GetComponent<LozkoUfo>();
-		bed.GetComponent<Animation>().clip = Clip("UfoBudzi", 6f, "SOundIn", 0.1f, "SoundLoop", 1f, "SoundLight", 1.5f, "Soundtake", 2f,
+		bed.GetComponent<Animation>().clip = Scene.Clip("UfoBudzi", 6f, "SOundIn", 0.1f, "SoundLoop", 1f, "SoundLight", 1.5f, "Soundtake", 2f,
 			"UfokWciagniety", 2.5f, "SoundMowi", 3f, "Koniec", 6f);
 		bed.GetComponent<Animation>().playAutomatically = false;
 		l.ufoKontener = kont;

@@ -48,14 +48,6 @@ public class WaterCasinoTests : World
 		return go;
 	}
 
-	static AnimationClip Clip(string name, params object[] events)
-	{
-		var clip = new AnimationClip { name = name, length = 1 };
-		for (int i = 0; i < events.Length; i += 2)
-			clip.AddEvent(new AnimationEvent { functionName = (string)events[i], time = (float)events[i + 1] });
-		return clip;
-	}
-
 	/// <summary>
 	/// A casino as its prefab fills a house from the top: KasynoS; the entry that makes a ball of the player (wlacznikKulki); three
 	/// rows of bulbs (zarowka) that the falling ball passes, and a fourth bulb at the given x off its way, if any; the safe
@@ -86,8 +78,8 @@ public class WaterCasinoTests : World
 		}
 		GameObject safe = Part(c, "sejf_kasyno", 1.2f, -1.1f);
 		Animation open = safe.AddComponent<Animation>();
-		open.AddClip(Clip("sejfAnimm", "Boom", 0.1f, "Otwarty2", 0.5f), "sejfAnimm");
-		open.AddClip(Clip("sejfReset"), "sejfReset");
+		open.AddClip(Scene.Clip("sejfAnimm", 1f, "Boom", 0.1f, "Otwarty2", 0.5f), "sejfAnimm");
+		open.AddClip(Scene.Clip("sejfReset", 1f), "sejfReset");
 		sejf_kasyno sejf = safe.AddComponent<sejf_kasyno>();
 		sejf.audioS = new AudioSource[4];
 		sejf.Monetki = new GameObject[3];
