@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
-public static class Scene
+public static partial class Scene
 {
 	static List<GameObject> roots;
 
