@@ -1,5 +1,6 @@
-// The start: the host's part. It builds the first scene, runs the engine loop at a fixed frame time (1/60 s) and reads typed
-// commands, one a line: tap NAME, touch X Y, swipe left|right|up|down [X Y], tilt X, key escape, frames N, show NAME, prefs, quit.
+// The start: the host's part. It builds the first scene (or, given "prototype", the older prototype's), runs the engine loop at a
+// fixed frame time (1/60 s) and reads typed commands, one a line: tap NAME, touch X Y, swipe left|right|up|down [X Y], tilt X,
+// key escape, frames N, show NAME, prefs, quit.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -10,8 +11,8 @@ public static class Program
 {
 	public static int Main(string[] args)
 	{
-		EngineLoop.SceneBuilder = Scene.Build;
-		Scene.Build();
+		EngineLoop.SceneBuilder = args.Length > 0 && args[0] == "prototype" ? (Action)Scene.Prototype : Scene.Build;
+		EngineLoop.SceneBuilder();
 		EngineLoop.Tick();
 		string line;
 		while (!Application.quitRequested && (line = Console.ReadLine()) != null)
