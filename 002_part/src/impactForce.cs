@@ -27,10 +27,11 @@ public class impactForce : MonoBehaviour
     
     /// <summary>
     /// Restarts the reset of wyslanySaund, which may still be set from before the object was
-    /// disabled.
+    /// disabled, and takes the body again: nosidlo destroys it on a grab and adds a new one on the throw.
     /// </summary>
     public virtual void OnEnable()
     {
+        Rig = (Rigidbody) GetComponent(typeof(Rigidbody));
         StartCoroutine(saund());
     }
     
