@@ -1,6 +1,6 @@
 // The start: the host's part. It builds the first scene (or, given "prototype", the older prototype's), runs the engine loop at a
 // fixed frame time (1/60 s) and reads typed commands, one a line: tap NAME, touch X Y, swipe left|right|up|down [X Y], tilt X,
-// key escape, frames N, show NAME, prefs, quit.
+// key NAME [frames], frames N, show NAME, prefs, quit.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -56,8 +56,11 @@ public static class Program
 				EngineLoop.Tick();
 				break;
 			case "key":
-				Input.PressKey(w[1]);
-				EngineLoop.Tick();
+				for (int i = w.Length > 2 ? int.Parse(w[2]) : 1; i > 0; i--)
+				{
+					Input.PressKey(w[1]);
+					EngineLoop.Tick();
+				}
 				break;
 			case "show":
 				Show(w[1]);

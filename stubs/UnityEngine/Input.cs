@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.Input: touches, mouse, keys, axes and acceleration, fed by the start's typed input and by tests.
+// Stand-in for UnityEngine.Input: touches, mouse, keys and acceleration, fed by the start's typed input and by tests; the Horizontal
+// axis and the Jump button are read from the keys as Unity's default input settings give them (without the axis' smoothing).
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -17,8 +18,7 @@ namespace UnityEngine
 	public static class Input
 	{
 		static readonly List<Touch> touchList = new List<Touch>();
-		static readonly HashSet<string> keysDown = new HashSet<string>(), keysHeld = new HashSet<string>();
-		static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
+		static readonly HashSet<string> keysDown = new HashSet<string>(), keysHeld = new HashSet<string>(), keysBefore = new HashSet<string>();
 		static readonly bool[] mouseHeld = new bool[3];
 		static Vector3 accel;
 
@@ -33,8 +33,13 @@ namespace UnityEngine
 		public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(Name(key)); }
 		public static bool GetKeyDown(string name) { return keysDown.Contains(name); }
 		public static bool GetMouseButton(int button) { return mouseHeld[button]; }
-		public static float GetAxis(string name) { float v; return axes.TryGetValue(name, out v) ? v : 0f; }
-		public static bool GetButton(string name) { return keysHeld.Contains(name); }
+		/// <summary>Horizontal: the right arrow held less the left one.</summary>
+		public static float GetAxis(string name)
+		{
+			return name == "Horizontal" ? (keysHeld.Contains("right") ? 1f : 0f) - (keysHeld.Contains("left") ? 1f : 0f) : 0f;
+		}
+		/// <summary>Jump: the space bar held.</summary>
+		public static bool GetButton(string name) { return keysHeld.Contains(name == "Jump" ? "space" : name); }
 
 		static string Name(KeyCode key)
 		{
@@ -54,22 +59,27 @@ namespace UnityEngine
 			if (phase == TouchPhase.Began) mouseHeld[0] = true;
 			if (phase == TouchPhase.Ended || phase == TouchPhase.Canceled) mouseHeld[0] = false;
 		}
-		/// <summary>A key (or button) pressed during the next frame and released after it.</summary>
-		public static void PressKey(string name) { keysDown.Add(name); keysHeld.Add(name); }
+		/// <summary>A key held during the next frame and released after it unless pressed again; it goes down if it was up the frame before.</summary>
+		public static void PressKey(string name)
+		{
+			if (!keysBefore.Contains(name)) keysDown.Add(name);
+			keysHeld.Add(name);
+		}
 		public static void PressKey(KeyCode key) { PressKey(Name(key)); }
-		public static void SetAxis(string name, float value) { axes[name] = value; }
 		public static void SetAcceleration(Vector3 value) { accel = value; }
 
 		internal static void EndFrame()
 		{
-			keysHeld.ExceptWith(keysDown);
+			keysBefore.Clear();
+			keysBefore.UnionWith(keysHeld);
+			keysHeld.Clear();
 			keysDown.Clear();
 			touchList.RemoveAll(t => t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled);
 			for (int i = 0; i < touchList.Count; i++) { Touch t = touchList[i]; t.phase = TouchPhase.Stationary; touchList[i] = t; }
 		}
 		internal static void Reset()
 		{
-			touchList.Clear(); keysDown.Clear(); keysHeld.Clear(); axes.Clear();
+			touchList.Clear(); keysDown.Clear(); keysHeld.Clear(); keysBefore.Clear();
 			for (int i = 0; i < 3; i++) mouseHeld[i] = false;
 			accel = Vector3.zero; mousePosition = Vector3.zero;
 		}
