@@ -247,6 +247,8 @@ public class PowerUpTests : World
 		l.fire.SetActive(false);
 		GameObject shot = Trigger(EngineLoop.NewPrefab("PomniejszaczS"), 0.2f);
 		shot.AddComponent<PomniejszaczS>();
+		// A pick-up, which the player's side rays pass through.
+		shot.layer = Scene.LayerCoins;
 		l.kula = Scene.Fill(shot);
 		return ((GameObject)Object.Instantiate(Scene.Fill(laser), at, Quaternion.identity)).GetComponent<LaserZmniejsz>();
 	}

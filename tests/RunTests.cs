@@ -96,22 +96,33 @@ public class RunTests : World
 	}
 
 	[Fact]
-	public void PoundingDownPlacesNewHousesBelowAndCountsTheFloorsForMissions()
+	public void PoundingDownPlacesNewHousesBelowCountsTheFloorsForMissionsAndTheNextRunStartsOnTop()
 	{
 		Save.SaveIntArray("WylosowaneMis", new[] { 5, 2, 3 });
 		You you = StartRun();
 		Org org = Org.instance;
-		for (int i = 0; i < 4; i++)
+		// Ten pounds in a row, each breaking the floor under the player.
+		for (int i = 0; i < 10; i++)
 		{
 			float floor = you.transform.position.y;
 			Swipe("down");
 			Until(() => you.mOnGround && you.transform.position.y < floor - 1);
 		}
-		Assert.Equal(5, org.pietro);
-		Assert.Equal(5, org.Mision5);
+		Assert.True(org.pietro >= 11);
+		Assert.Equal(org.pietro, org.Mision5);
 		Assert.True(org.numerPietra > 5);
 		Assert.False(org.DomyZestaw1[0].activeSelf);
 		Assert.True(org.DomyZestaw1[org.Dom_Old6[1]].transform.position.y < you.transform.position.y - 3);
+		// A second run from the menu begins as the first did: house 0 on top, numbered from floor 0.
+		Program.Run(new[] { "tap", "btnPauza" });
+		Program.Run(new[] { "tap", "btnKoniecG" });
+		Until(() => GameObject.Find("btnClickMenu4") != null);
+		Program.Run(new[] { "tap", "btnClickMenu4" });
+		Until(() => Player != null && Player.mOnGround);
+		Assert.Equal(5, org.numerPietra);
+		Assert.True(org.DomyZestaw1[0].activeSelf);
+		Assert.Equal(0.2f, org.DomyZestaw1[0].transform.position.y, 3);
+		Assert.Equal(0, org.DomyZestaw1[0].GetComponent<dom>().IdPietro);
 	}
 
 	[Fact]

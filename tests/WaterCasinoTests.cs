@@ -151,6 +151,28 @@ public class WaterCasinoTests : World
 	}
 
 	[Fact]
+	public void ABathRideStoppedOverThePoolEndsAfterItsTimeAndThePlayerFallsInAndSwims()
+	{
+		PlayerPrefs.SetString("AchivMent", "00000010000000");
+		You you = StartRun();
+		Org org = Org.instance;
+		DownTo(you, 56);
+		Until(() => you.mOnGround);
+		// A tub on the floor just above the pool, and the player dropped into it.
+		Vector3 top = org.DomyZestaw1[16].transform.position;
+		GameObject tub = org.DomyZestaw1[0].GetComponent<dom>().Obiekt[0].GetComponent<wannaSpawn>().obiektSpam;
+		Object.Instantiate(tub, top + Vector3.up * 0.4f, Quaternion.identity);
+		Until(() => Object.FindObjectOfType<wanna>().GetComponent<Rigidbody>().velocity.y == 0, 60);
+		you.lewo = you.prawo = false;
+		you.transform.position = top + Vector3.up * 0.8f;
+		Until(() => you.dopalacz, 60);
+		// The air over the water switches the player's script off, which stops the ride; the boost still ends on time.
+		Until(() => !you.enabled, 60);
+		Until(() => !you.dopalacz && !you.GetComponent<Rigidbody>().isKinematic, 150);
+		Until(() => you.JestemWWodzie && org.Wwodzie, 60);
+	}
+
+	[Fact]
 	public void TheBoatTakesThePlayerAboardAndJumpsDownThroughTheFloorsOnASwipe()
 	{
 		You you = StartRun();

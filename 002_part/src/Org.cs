@@ -2730,6 +2730,9 @@ public class Org  : MonoBehaviour {
 		// store arrays, which are saved after the wait below.
 		ObsKupionychRzeczy();  
 
+		// Endless generation stays off until the player exists, and is enabled again at the end.
+		StrEndles = false;
+
 		yield return new WaitForSeconds(0.1f);
 		
 		
@@ -2819,9 +2822,6 @@ public class Org  : MonoBehaviour {
 		// Puts the player far above the stack so that odlG stays large until the real position is
 		// reported.
 		PozYou = new Vector3(0,1999,0);
-		 
-		// Endless generation stays off until the player exists, and is enabled again at the end.
-		StrEndles = false;
 		
 		
 		yield return new WaitForSeconds(0.3f);

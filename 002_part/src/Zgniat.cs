@@ -33,7 +33,7 @@ if((other.gameObject.layer==8) && ErmitPowalenie==false && SYou.BedzieBoom==true
 	{
 		SYou.DetonacjaRozp();
 		hit=true;
-		StartCoroutine(Opoznieni());
+		SYou.StartCoroutine(Opoznieni());
 	
 	} else { if (other.gameObject.layer==27) {
 		Org.Asource1.GetComponent<AudioSource>().clip= AudioMetal;

@@ -36,7 +36,7 @@ namespace UnityEngine
 			Application.quitRequested = false;
 		}
 
-		/// <summary>Runs one frame: Start, FixedUpdate and physics, Update, animations, coroutines, LateUpdate, visibility, destroys.</summary>
+		/// <summary>Runs one frame: Start, FixedUpdate and physics, Update, coroutines, animations, LateUpdate, visibility, destroys.</summary>
 		public static void Tick()
 		{
 			Time.BeginFrame(FrameTime);
@@ -52,9 +52,11 @@ namespace UnityEngine
 			}
 			RunStarts();
 			ForEachBehaviour(b => Call(b, "Update"));
+			// As in Unity, a disabled script's coroutines go on while its object is active.
+			foreach (Component c in allComponents.ToArray())
+				if (c is MonoBehaviour && !c.destroyed && c.go.activeInHierarchy) RunCoroutines((MonoBehaviour)c);
 			foreach (Component c in allComponents.ToArray())
 				if (c is Animation && ((Animation)c).isActiveAndEnabled) ((Animation)c).Advance(Time.deltaTime);
-			ForEachBehaviour(RunCoroutines);
 			ForEachBehaviour(b => Call(b, "LateUpdate"));
 			Camera.UpdateVisibility();
 			RunDestroys();
