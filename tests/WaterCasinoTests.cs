@@ -28,6 +28,17 @@ public class WaterCasinoTests : World
 		}
 	}
 
+	/// <summary>A run taken down to the first casino floor, which holds a pool (house 16), the player standing above it.</summary>
+	You ToThePool()
+	{
+		// Floor 50 within a minute was earned before: its popup's slow motion is not to fall on the quick way down to the pool.
+		PlayerPrefs.SetString("AchivMent", "00000010000000");
+		You you = StartRun();
+		DownTo(you, 56);
+		Until(() => you.mOnGround); // a bath ride on the way may leave him falling; he goes into the pool from a stand
+		return you;
+	}
+
 	static GameObject Part(GameObject parent, string name, float x, float y, bool active = true)
 	{
 		GameObject go = EngineLoop.NewPrefab(name);
@@ -106,12 +117,8 @@ public class WaterCasinoTests : World
 	[Fact]
 	public void ThePoolOfTheFirstCasinoFloorSplashesFloatsThePlayerAmongFishAndLetsItOutByTheDrain()
 	{
-		// Floor 50 within a minute was earned before: its popup's slow motion is not to fall on the quick way down to the pool.
-		PlayerPrefs.SetString("AchivMent", "00000010000000");
-		You you = StartRun();
+		You you = ToThePool();
 		Org org = Org.instance;
-		DownTo(you, 56);
-		Until(() => you.mOnGround); // a bath ride on the way may leave him falling; he goes into the pool from a stand
 		Transform house = org.DomyZestaw1[16].transform;
 		GameObject pool = house.GetComponent<dom>().KasynoObjX;
 		Assert.Equal(20, pool.GetComponent<Basen_obj>().Treser.ilosc);
@@ -153,11 +160,8 @@ public class WaterCasinoTests : World
 	[Fact]
 	public void ABathRideStoppedOverThePoolEndsAfterItsTimeAndThePlayerFallsInAndSwims()
 	{
-		PlayerPrefs.SetString("AchivMent", "00000010000000");
-		You you = StartRun();
+		You you = ToThePool();
 		Org org = Org.instance;
-		DownTo(you, 56);
-		Until(() => you.mOnGround);
 		// A tub on the floor just above the pool, and the player dropped into it.
 		Vector3 top = org.DomyZestaw1[16].transform.position;
 		GameObject tub = org.DomyZestaw1[0].GetComponent<dom>().Obiekt[0].GetComponent<wannaSpawn>().obiektSpam;
