@@ -106,12 +106,21 @@ public static class Program
 		{
 			if (c is Transform) continue;
 			var values = new List<string>();
+			// An engine or plugin part also names the objects it holds (a label's font, a source's clip) and tells its own plain
+			// properties (whether a source plays).
+			bool part = c.GetType().Assembly != typeof(Org).Assembly;
 			foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
 				if (Plain(f.FieldType)) values.Add(f.Name + "=" + Text(f.GetValue(c)));
+				else if (part && typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType))
+					values.Add(f.Name + "=" + Name((UnityEngine.Object)f.GetValue(c)));
+			if (part)
+				foreach (PropertyInfo p in c.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
+					if (Plain(p.PropertyType) && p.GetIndexParameters().Length == 0) values.Add(p.Name + "=" + Text(p.GetValue(c)));
 			Console.WriteLine("  " + c.GetType().Name + ": " + string.Join(", ", values));
 		}
 	}
 
 	static bool Plain(Type t) { return t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(Vector3) || t == typeof(Color); }
+	static string Name(UnityEngine.Object o) { return o ? o.name : "none"; }
 	static string Text(object v) { return v is string ? "\"" + v + "\"" : Convert.ToString(v, CultureInfo.InvariantCulture); }
 }
