@@ -35,7 +35,6 @@ public static partial class Scene
 	/// <summary>The components a scene object has where the scripts ask it for one ("Class.field").</summary>
 	static readonly Dictionary<string, Type[]> parts = new Dictionary<string, Type[]>
 	{
-		{ "ObslMenu.SMSource", new[] { typeof(AudioSource) } }, { "camGlob.ASourceM", new[] { typeof(AudioSource) } },
 		{ "Org.heliS", new[] { typeof(AudioSource) } }, { "End.DestrKont", new[] { typeof(AudioSource) } },
 		{ "MisjeTabl.adObiekt", new[] { typeof(AudioSource) } }, { "AchivSkr.ASource", new[] { typeof(AudioSource) } },
 		{ "btnPlayP.sourceA", new[] { typeof(AudioSource) } }, { "HitCombo.sourceA", new[] { typeof(AudioSource) } },
@@ -190,6 +189,14 @@ public static partial class Scene
 		Get<wyrowanie>("MainMenu").skrMisje = Button<tabelkaBtnn>(menu, "tabelkaBtnn");
 		TekstL1 label = Child(menu, "TekstPlay", typeof(UILabel), typeof(TekstL1)).GetComponent<TekstL1>();
 		label.TexEng = "PLAY"; label.TexDe = "SPIELEN"; label.texRu = "ИГРАТЬ"; label.TexChiny = "开始"; label.texPL = "GRAJ";
+		// The other kinds of label: TekstL2 changes its text and font as TekstL1 does; TekstLL2 and TekstLL3 only the font.
+		TekstL2 label2 = Child(menu, "TekstStore", typeof(UILabel), typeof(TekstL2)).GetComponent<TekstL2>();
+		label2.TexEng = "STORE"; label2.TexDe = "LADEN"; label2.texRu = "МАГАЗИН"; label2.TexChiny = "商店"; label2.texPL = "SKLEP";
+		Child(menu, "TekstRekord", typeof(UILabel), typeof(TekstLL2)).GetComponent<UILabel>().text = "0";
+		Child(menu, "TekstCzas", typeof(UILabel), typeof(TekstLL3)).GetComponent<UILabel>().text = "0:00";
+		// One music source: the menu's and the run's music play on it, the music button mutes it and the pause stops it.
+		om.SMSource = Get<camGlob>("camGlob").ASourceM = Root("ASourceM", typeof(AudioSource));
+		Get<Org>("Org").AsourceMObj = Get<AudioSource>("ASourceM");
 		Button<btnFacebook>(menu, "btnFacebook");
 		Button<btnTwitter>(menu, "btnTwitter");
 		Button<btnOtherGames>(menu, "BtnMoreGames");

@@ -57,6 +57,9 @@ public class MenuTests : World
 		Assert.Equal("WERBUNG ENTFERNEN", Find<AndrObsluga>("AndrObsluga").napis2dolar.text);
 		Assert.Equal("Boxsack", Find<MisjeTabl>("MisjeTabl").stopien[0]);
 		Assert.Equal("SPIELEN", Label("TekstPlay"));
+		Assert.Equal("LADEN", Label("TekstStore"));
+		Assert.Same(LangSkrC.instance.FontDe, Find<UILabel>("TekstRekord").font);
+		Assert.Same(LangSkrC.instance.FontDe, Find<UILabel>("TekstCzas").font);
 		Assert.Equal(Color.green, Find<UISprite>("BtnLeng1").color);
 		Assert.Equal(Color.white, Find<UISprite>("BtnLeng0").color);
 		Do("tap btnOkLeng");
@@ -109,7 +112,7 @@ public class MenuTests : World
 		Assert.Equal(0, PlayerPrefs.GetInt("SoundS"));
 		Do("tap btmMusic");
 		Assert.True(Org.Music);
-		Assert.Equal(0f, Org.AsourceM.volume);
+		Assert.Equal(0f, Menu.SMSource.GetComponent<AudioSource>().volume);
 		Assert.Equal(1, PlayerPrefs.GetInt("MusicM"));
 	}
 
@@ -141,14 +144,17 @@ public class MenuTests : World
 	{
 		LaunchChosen();
 		StartRun();
+		AudioSource music = Find<camGlob>("camGlob").ASourceM.GetComponent<AudioSource>();
 		Do("tap btnPauza");
 		Assert.True(Org.Pauza);
 		Assert.Equal(0f, Time.timeScale);
+		Assert.False(music.isPlaying);
 		Assert.True(GameObject.Find("btnPlayP").activeSelf);
 		Do("tap btnPlayP");
 		EngineLoop.Tick(30);
 		Assert.False(Org.Pauza);
 		Assert.Equal(1f, Time.timeScale);
+		Assert.True(music.isPlaying);
 		Assert.NotNull(GameObject.Find("btnPauza"));
 		Do("tap btnPauza");
 		Do("tap btnKoniecG");
