@@ -18,7 +18,7 @@ public static partial class Scene
 		{ "Achiv.AchivTytul", 14 }, { "Achiv.AchivOpis", 14 },
 		{ "Achiv.MisjeTytuly", 37 }, { "Achiv.MisjeID", 37 }, { "Achiv.KoncowePaski", 3 },
 		{ "Store.ObjOpis", 45 }, { "Store.ObjTytul", 45 }, { "Store.Gwiazdki", 5 }, { "MisjeTabl.Gwiazdka", 5 },
-		{ "End.lewelExpVal", 92 }, { "resetCheck.kolcki", 3 },
+		{ "End.lewelExpVal", 92 },
 		{ "gwUnlock.Gwiazdki", 4 },
 	};
 
@@ -204,8 +204,6 @@ public static partial class Scene
 		Child(menu, "BtnStats");
 		Button<btnLead>(menu, "btnLead");
 		Button<btn_achiv>(menu, "btn_achiv");
-		Button<btnReset>(menu, "btnReset");
-		Child(menu, "resetCheck", typeof(resetCheck));
 		Button<btnKupRemovAd>(menu, "btnKupRemovAd").idZakupu = 4;
 		Get<btnKupRemovAd>("btnKupRemovAd").AndrObj = Obj("AndrObsluga");
 		Child(menu, "Reklama", typeof(Reklama));
@@ -242,6 +240,10 @@ public static partial class Scene
 		end.OrgObj = Obj("Org"); end.OrgS = Get<Org>("Org"); end.MisionObj = missions;
 		play.gameObject.SetActive(false);
 		end.gameObject.SetActive(false);
+		// The run's restart (Org.Reset) and its check, which shows its spikes again at a reset.
+		Button<btnReset>(bar, "btnReset");
+		GameObject check = Child(bar, "resetCheck", typeof(resetCheck));
+		check.GetComponent<resetCheck>().kolcki = new[] { Part(check, "kolcek0", false), Part(check, "kolcek1", false), Part(check, "kolcek2", false) };
 		Button<btn5restart>(Obj("End"), "btn5restart");
 		// The revive offer Org.Zabity shows when a rewarded ad is ready.
 		Get<Org>("Org").BtnReviev = Button<btnReviewUnityAds>(ui, "btnReviewUnityAds").gameObject;

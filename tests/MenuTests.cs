@@ -193,14 +193,26 @@ public class MenuTests : World
 		Do("key escape");
 		Do("tap btn_yesExit");
 		Assert.True(Application.quitRequested);
-		Do("tap btnReset");
-		Assert.True(Org.Reset);
-		Assert.True(Find<resetCheck>("resetCheck").kolcki[0].activeSelf);
 		Org before = Org.instance;
 		Do("tap btn5restart");
 		EngineLoop.Tick(2);
 		Assert.NotSame(before, Org.instance);
 		Assert.True(Org.instance.gameObject.activeInHierarchy);
+	}
+
+	[Fact]
+	public void ResetDuringARunRestartsIt()
+	{
+		base.StartRun();
+		Do("swipe down");
+		Until(() => Org.instance.pietro > 1);
+		Do("tap btnReset");
+		EngineLoop.Tick(2);
+		Assert.Equal(0, Org.instance.pietro);
+		Assert.InRange(Org.instance.PlayerInG.position.y, Org.SpamPoz.y - 0.5f, Org.SpamPoz.y);
+		Assert.True(Find<resetCheck>("resetCheck").kolcki[0].activeSelf);
+		EngineLoop.Tick(30);
+		Assert.False(Org.Reset);
 	}
 
 	[Fact]
