@@ -310,6 +310,9 @@ public static partial class Scene
 			b.AndrObj = Obj("AndrObsluga");
 		}
 		store.BankIos = Child(page, "BankIos");
+		// The iOS bank's coin packs, which ObslugaStoreCS asks the iOS store for.
+		Button<btnTest>(store.BankIos, "btnTest");
+		Button<btn2test>(store.BankIos, "btn2test");
 		GameObject free = Child(store.BankIos, "FreeCoins");
 		Child(free, "FaceLikeKont", typeof(FaceLikeKont));
 		Child(free, "TwiterKont", typeof(TwiterKont));

@@ -125,12 +125,19 @@ public class StoreTests : World, IDisposable
 		Run("frames 2");
 		Assert.Equal(1, PlayerPrefs.GetInt("ReklWylaczone"));
 		Assert.Contains("AdMobAndroid.destroyBanner", log.ToString());
+	}
 
-		// The iOS store's paid coins wait in ObslugaStoreCS.KasaMn until Org adds them.
-		store.GetComponent<ObslugaStoreCS>().KasaMn = 2000;
+	[Fact]
+	public void Job10_IosCoinPacks_PaidOnlyByTheTestsOwnCall()
+	{
+		OpenStore(500);
+		Run("tap BtnStore4", "frames 30", "tap btnTest", "tap btn2test", "frames 5");
+		Assert.Contains("StoreKitBinding.purchaseProduct small_coin_pack_cr x1: unpaid", log.ToString());
+		Assert.Contains("StoreKitBinding.purchaseProduct large_coin_pack_cr x1: unpaid", log.ToString());
+		Assert.Equal(500f, org.TotalCoins);
+		StoreKitManager.purchaseSuccessful("large_coin_pack_cr");
 		Run("frames 1");
-		Assert.Equal(66000f, PlayerPrefs.GetFloat("TotalCoins"));
-		Assert.Equal(0f, store.GetComponent<ObslugaStoreCS>().KasaMn);
+		Assert.Equal(12500f, PlayerPrefs.GetFloat("TotalCoins"));
 	}
 
 	[Fact]
