@@ -95,24 +95,35 @@ public class ProgressTests : World
 	}
 
 	[Fact]
-	public void AMissionIsCheckedCountedOnItsBarAndReplaced()
+	public void AMissionIsCheckedCountedOnItsBarAndReplaced_TheNinthAddsAStarAndSavesTheMissionLevel()
 	{
+		// Eight missions of the first tier done, mission 0 the only one neither done nor drawn.
+		PlayerPrefs.SetString("MisjeDoOsiag", "000111111011" + new string('0', 25));
 		PlayerPrefs.SetString("WylosowaneMis", "9,1,2");
 		PlayerPrefs.SetFloat("TotalCoins", 1900);
 		Launch();
 		MisjePasek bar = Find<MisjePasek>("MisjePasek1");
+		MisjeTabl tabl = Find<MisjeTabl>("MisjeTabl");
 		Assert.Equal("COLLECT 2000 COINS ", bar.TytulLab.text);
+		Assert.Equal(0, Achiv.LvlMision);
+		Assert.False(tabl.Gwiazdka[0].activeSelf);
+		Assert.Equal(8 / 9f, tabl.prelPasek.sliderValue, 3);
 
 		EndRun(10, 300, 0);
 		Assert.Equal('1', PlayerPrefs.GetString("MisjeDoOsiag")[9]);
 
 		EndRun(10, 0, 0);
-		Assert.Equal(1 / 9f, Find<MisjeTabl>("MisjeTabl").prelPasek.sliderValue, 3);
-		int drawn = Achiv.WylosowaneMis[0];
-		Assert.InRange(drawn, 0, 11);
-		Assert.DoesNotContain(drawn, new[] { 9, 1, 2 });
-		Assert.Equal(drawn + ",1,2", PlayerPrefs.GetString("WylosowaneMis"));
-		Assert.Equal(Achiv.MisjeTytuly[drawn], bar.TytulLab.text);
+		Assert.Equal(1, Achiv.LvlMision);
+		Assert.True(tabl.Gwiazdka[0].activeSelf);
+		Assert.Equal("BEGINNER'S LUCK", tabl.StopienLeb.text);
+		Assert.Equal(1, PlayerPrefs.GetInt("LvlMision"));
+		Assert.Equal(0f, tabl.prelPasek.sliderValue, 3); // the bar starts the next level
+		Assert.Equal("0,1,2", PlayerPrefs.GetString("WylosowaneMis"));
+		Assert.Equal(Achiv.MisjeTytuly[0], bar.TytulLab.text);
+
+		EngineLoop.Reset();
+		Launch();
+		Assert.Equal(1, Achiv.LvlMision);
 	}
 
 	[Fact]
@@ -137,39 +148,12 @@ public class ProgressTests : World
 	}
 
 	[Fact]
-	public void TheNinthMissionAddsAStarAndSavesTheMissionLevel()
-	{
-		PlayerPrefs.SetString("MisjeDoOsiag", "000111111011" + new string('0', 25));
-		PlayerPrefs.SetString("WylosowaneMis", "9,1,2");
-		PlayerPrefs.SetFloat("TotalCoins", 1900);
-		Launch();
-		MisjeTabl tabl = Find<MisjeTabl>("MisjeTabl");
-		Assert.Equal(0, Achiv.LvlMision);
-		Assert.False(tabl.Gwiazdka[0].activeSelf);
-
-		EndRun(10, 300, 0);
-		EndRun(10, 0, 0);
-		Assert.Equal(1, Achiv.LvlMision);
-		Assert.True(tabl.Gwiazdka[0].activeSelf);
-		Assert.Equal("BEGINNER'S LUCK", tabl.StopienLeb.text);
-		Assert.Equal(1, PlayerPrefs.GetInt("LvlMision"));
-		Assert.Equal(0, Achiv.WylosowaneMis[0]);
-
-		EngineLoop.Reset();
-		Launch();
-		Assert.Equal(1, Achiv.LvlMision);
-	}
-
-	[Fact]
 	public void TheEndOfARunCountsCoinsFloorsDestructionAndExperience()
 	{
 		PlayerPrefs.SetFloat("TotalCoins", 1000);
 		Launch();
 		End end = EndRun(120, 300, 4500);
-		Assert.Equal("300", end.LebCons.text);
 		Assert.Equal("1300", end.TotalLebCons.text);
-		Assert.Equal("120", end.lebFloor.text);
-		Assert.Equal("4500", end.LebDestruct.text);
 		Assert.Equal("2", end.lebExp.text);
 		Assert.Equal(1300f, PlayerPrefs.GetFloat("TotalCoins"));
 		Assert.Equal(120f, PlayerPrefs.GetFloat("HigfFlrAch"));

@@ -29,7 +29,7 @@ public class RunTests : World
 	}
 
 	[Fact]
-	public void ThePlayerWalksTurnsFallsAndJumpsOrPoundsOnSwipes()
+	public void ThePlayerWalksTurnsFallsAndJumpsOnEverySideSwipeButPoundsOnlyFromTheGround()
 	{
 		You you = StartRun();
 		float x = you.transform.position.x, ground = you.transform.position.y;
@@ -37,27 +37,17 @@ public class RunTests : World
 		EngineLoop.Tick(10);
 		Assert.Equal(right, you.transform.position.x > x);
 		Until(() => you.lewo != right);
-		Swipe("up");
-		Assert.True(you.transform.position.y > ground + 0.1f);
-		Until(() => you.mOnGround);
-		Swipe("down");
-		Assert.True(you.JumpWlocie);
-		Until(() => you.mOnGround && you.transform.position.y < ground - 1);
-	}
-
-	[Fact]
-	public void EverySideSwipeJumpsButADownSwipePoundsOnlyFromTheGround()
-	{
-		You you = StartRun();
 		foreach (string side in new[] { "left", "up", "right" })
 		{
-			float ground = you.transform.position.y;
 			Swipe(side);
 			Assert.True(you.transform.position.y > ground + 0.1f, side);
 			Swipe("down");
 			Assert.False(you.JumpWlocie, side);
 			Until(() => you.mOnGround);
 		}
+		Swipe("down");
+		Assert.True(you.JumpWlocie);
+		Until(() => you.mOnGround && you.transform.position.y < ground - 1);
 	}
 
 	[Fact]

@@ -17,12 +17,6 @@ public class StoreTests : World, IDisposable
 	void IDisposable.Dispose()
 	{
 		Console.SetOut(console);
-		// The plugins' state outlives the scene: products still owned, answers on their way and the ads made ready.
-		foreach (string sku in new List<string>(GoogleIAB.ownedProducts)) GoogleIAB.consumeProduct(sku);
-		EngineLoop.Tick();
-		AdMobAndroid.interstitialReadyForTest = false;
-		Advertisement.readyForTest = false;
-		Org.zabity = Org.Pzabity = false;
 		Dispose();
 	}
 
@@ -93,6 +87,7 @@ public class StoreTests : World, IDisposable
 		Assert.StartsWith("001", Chosen);
 		Assert.Same(store.CashSound, sound.clip);
 		Assert.True(store.GotIt.activeSelf);
+		Assert.False(store.BtnKupObj.activeSelf); // an owned item offers no buy button any more
 
 		Run("tap BTNstLeft", "frames 30", "tap btnSelectStore", "frames 2");
 		Assert.StartsWith("010", Chosen);
@@ -157,6 +152,14 @@ public class StoreTests : World, IDisposable
 		}
 		Assert.Contains("showWebView http://www.facebook.com/samplestudio", log.ToString());
 		Assert.Contains("showWebView https://www.youtube.com/user/samplestudio", log.ToString());
+
+		// A later launch keeps the used buttons hidden.
+		EngineLoop.Reset();
+		Launch();
+		Run("tap btnClickMenu2", "frames 90", "tap BtnStore4", "frames 30");
+		Assert.NotNull(GameObject.Find("FreeCoins"));
+		foreach (string box in boxes) Assert.Null(GameObject.Find(box));
+		Assert.Equal(600f, org.TotalCoins);
 	}
 
 	[Fact]
@@ -181,18 +184,26 @@ public class StoreTests : World, IDisposable
 	}
 
 	[Fact]
-	public void Job13_PlayGames_AsksToSignInAndSendsNothingSignedOut()
+	public void Job13_PlayGames_SignsInOnTheLeaderboardButtonThenShowsBoardsAndSendsScoresAndAchievements()
 	{
-		PlayerPrefs.SetString("AchivMent", "11111111111111");
+		PlayerPrefs.SetString("AchivMent", "10000000000000");
+		PlayerPrefs.SetFloat("HigfFlrAch", 100);
 		Launch(150);
+		Run("tap btn_achiv");
+		Assert.DoesNotContain("showAchievements", log.ToString());
+		Run("tap btnLead");
+		Assert.Contains("PlayGameServices.authenticate", log.ToString());
+		Assert.DoesNotContain("showLeaderboards", log.ToString());
 		Run("tap btnLead", "tap btn_achiv");
+		Assert.Contains("PlayGameServices.showLeaderboards", log.ToString());
+		Assert.Contains("PlayGameServices.showAchievements", log.ToString());
+		// The end of a run sends the best floor (kept, as this run's is lower) and the achievements won, and no other.
+		org.pietro = 40;
 		org.KWyjscie();
 		Run("frames 400");
-		string s = log.ToString();
-		Assert.Contains("PlayGameServices.authenticate", s);
-		Assert.Contains("ZApisujeAchiv", s);
-		foreach (string call in new[] { "showLeaderboards", "showAchievements", "submitScore", "unlockAchievement" })
-			Assert.DoesNotContain(call, s);
+		Assert.Contains("PlayGameServices.submitScore YOUR_LEADERBOARD_ID_HIGHEST_FLOOR 100", log.ToString());
+		Assert.Contains("PlayGameServices.unlockAchievement ACHIEVEMENT_ID_00", log.ToString());
+		Assert.DoesNotContain("ACHIEVEMENT_ID_01", log.ToString());
 	}
 
 	[Fact]
@@ -233,23 +244,16 @@ public class StoreTests : World, IDisposable
 	}
 
 	[Fact]
-	public void Kup_TooFewCoinsOrAnOwnedItem_ChangesNothing()
+	public void Kup_TooFewCoins_SoundsTheErrorAndChangesNothing()
 	{
-		OpenStore(1200);
-		Run("tap BTNstRight", "frames 30", "tap btnKup", "frames 2");
-		Assert.Equal(200f, org.TotalCoins);
-		// An owned item offers no buy button any more.
-		Assert.False(store.BtnKupObj.activeSelf);
-		Run("tap btnKup", "frames 2");
-		Assert.Equal(200f, org.TotalCoins);
-
+		OpenStore(200);
 		Run("tap BtnStore2", "frames 30");
 		sound.Stop();
 		Run("tap btnKup", "frames 2");
 		Assert.Same(store.Error, sound.clip);
 		Assert.True(sound.isPlaying);
-		Assert.Equal(200f, PlayerPrefs.GetFloat("TotalCoins"));
-		Assert.StartsWith("011000000000", Owned);
+		Assert.Equal(200f, org.TotalCoins);
+		Assert.Single(org.StorePlayerObj, true); // the first head only, owned from the start
 	}
 
 	[Fact]
@@ -328,19 +332,5 @@ public class StoreTests : World, IDisposable
 		Launch(120);
 		Assert.Equal(1, PlayerPrefs.GetInt("ReklWylaczone"));
 		Assert.DoesNotContain("createBanner", log.ToString());
-	}
-
-	[Fact]
-	public void SocialReward_IsPaidOnceAcrossLaunches()
-	{
-		OpenStore();
-		Run("tap BtnStore4", "frames 30", "tap getFaceBookLike", "frames 100", "tap getFaceBookLike", "frames 100");
-		Assert.Equal(200f, PlayerPrefs.GetFloat("TotalCoins"));
-		EngineLoop.Reset();
-		Launch();
-		Run("tap btnClickMenu2", "frames 90", "tap BtnStore4", "frames 30", "tap getFaceBookLike", "frames 100");
-		Assert.Null(GameObject.Find("FaceLikeKont"));
-		Assert.NotNull(GameObject.Find("TwiterKont"));
-		Assert.Equal(200f, org.TotalCoins);
 	}
 }

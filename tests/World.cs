@@ -18,6 +18,8 @@ public abstract class World : IDisposable
 	{
 		if (statics == null) statics = Statics();
 		foreach (var kv in statics) kv.Key.SetValue(null, kv.Value);
+		// The store account too is new: nothing bought is owned.
+		foreach (string sku in new List<string>(Prime31.GoogleIAB.ownedProducts)) Prime31.GoogleIAB.consumeProduct(sku);
 		EngineLoop.Reset();
 		PlayerPrefs.UseFile(prefs);
 	}

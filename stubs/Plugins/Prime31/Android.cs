@@ -1,5 +1,5 @@
 // Stand-ins for Prime31's AdMob, Etcetera and Play Game Services plugins: each call is logged. No ad is ever received or ready
-// unless a test sets AdMobAndroid.interstitialReadyForTest; sign-in stays signed out.
+// unless a test sets AdMobAndroid.interstitialReadyForTest; Play Games signs in when the game asks it to (authenticate).
 using System;
 using UnityEngine;
 
@@ -35,8 +35,9 @@ namespace Prime31
 
 	public static class PlayGameServices
 	{
-		public static bool isSignedIn() { return false; }
-		public static void authenticate() { Debug.Log("PlayGameServices.authenticate: signed out"); }
+		static bool signedIn;
+		public static bool isSignedIn() { return signedIn; }
+		public static void authenticate() { signedIn = true; Debug.Log("PlayGameServices.authenticate: signed in"); }
 		public static void showLeaderboards() { Debug.Log("PlayGameServices.showLeaderboards"); }
 		public static void showAchievements() { Debug.Log("PlayGameServices.showAchievements"); }
 		public static void submitScore(string leaderboardId, long score, string scoreTag) { Debug.Log("PlayGameServices.submitScore " + leaderboardId + " " + score); }

@@ -55,13 +55,14 @@ namespace Prime31
 		public static event Action<List<GooglePurchase>, List<GoogleSkuInfo>> queryInventorySucceededEvent;
 		public static event Action<GooglePurchase> purchaseSucceededEvent;
 
-		static readonly List<Action> pending = new List<Action>();
+		// The answers on their way belong to the scene's manager, and go with it.
+		readonly List<Action> pending = new List<Action>();
 		static GoogleIABManager instance;
 
 		internal static void Post(Action a)
 		{
-			pending.Add(a);
 			if (!instance) instance = new GameObject("GoogleIABManager").AddComponent<GoogleIABManager>();
+			instance.pending.Add(a);
 		}
 		internal static void BillingSupported() { if (billingSupportedEvent != null) billingSupportedEvent(); }
 		internal static void InventoryQueried(List<GooglePurchase> purchases, List<GoogleSkuInfo> skus) { if (queryInventorySucceededEvent != null) queryInventorySucceededEvent(purchases, skus); }
