@@ -18,7 +18,7 @@ public static partial class Scene
 		{ "Achiv.AchivTytul", 14 }, { "Achiv.AchivOpis", 14 },
 		{ "Achiv.MisjeTytuly", 37 }, { "Achiv.MisjeID", 37 }, { "Achiv.KoncowePaski", 3 },
 		{ "Store.ObjOpis", 45 }, { "Store.ObjTytul", 45 }, { "Store.Gwiazdki", 5 }, { "MisjeTabl.Gwiazdka", 5 },
-		{ "End.lewelExpVal", 92 }, { "resetCheck.kolcki", 3 },
+		{ "End.lewelExpVal", 92 },
 		{ "gwUnlock.Gwiazdki", 4 },
 	};
 
@@ -35,7 +35,6 @@ public static partial class Scene
 	/// <summary>The components a scene object has where the scripts ask it for one ("Class.field").</summary>
 	static readonly Dictionary<string, Type[]> parts = new Dictionary<string, Type[]>
 	{
-		{ "ObslMenu.SMSource", new[] { typeof(AudioSource) } }, { "camGlob.ASourceM", new[] { typeof(AudioSource) } },
 		{ "Org.heliS", new[] { typeof(AudioSource) } }, { "End.DestrKont", new[] { typeof(AudioSource) } },
 		{ "MisjeTabl.adObiekt", new[] { typeof(AudioSource) } }, { "AchivSkr.ASource", new[] { typeof(AudioSource) } },
 		{ "btnPlayP.sourceA", new[] { typeof(AudioSource) } }, { "HitCombo.sourceA", new[] { typeof(AudioSource) } },
@@ -190,6 +189,14 @@ public static partial class Scene
 		Get<wyrowanie>("MainMenu").skrMisje = Button<tabelkaBtnn>(menu, "tabelkaBtnn");
 		TekstL1 label = Child(menu, "TekstPlay", typeof(UILabel), typeof(TekstL1)).GetComponent<TekstL1>();
 		label.TexEng = "PLAY"; label.TexDe = "SPIELEN"; label.texRu = "ИГРАТЬ"; label.TexChiny = "开始"; label.texPL = "GRAJ";
+		// The other kinds of label: TekstL2 changes its text and font as TekstL1 does; TekstLL2 and TekstLL3 only the font.
+		TekstL2 label2 = Child(menu, "TekstStore", typeof(UILabel), typeof(TekstL2)).GetComponent<TekstL2>();
+		label2.TexEng = "STORE"; label2.TexDe = "LADEN"; label2.texRu = "МАГАЗИН"; label2.TexChiny = "商店"; label2.texPL = "SKLEP";
+		Child(menu, "TekstRekord", typeof(UILabel), typeof(TekstLL2)).GetComponent<UILabel>().text = "0";
+		Child(menu, "TekstCzas", typeof(UILabel), typeof(TekstLL3)).GetComponent<UILabel>().text = "0:00";
+		// One music source: the menu's and the run's music play on it, the music button mutes it and the pause stops it.
+		om.SMSource = Get<camGlob>("camGlob").ASourceM = Root("ASourceM", typeof(AudioSource));
+		Get<Org>("Org").AsourceMObj = Get<AudioSource>("ASourceM");
 		Button<btnFacebook>(menu, "btnFacebook");
 		Button<btnTwitter>(menu, "btnTwitter");
 		Button<btnOtherGames>(menu, "BtnMoreGames");
@@ -197,8 +204,6 @@ public static partial class Scene
 		Child(menu, "BtnStats");
 		Button<btnLead>(menu, "btnLead");
 		Button<btn_achiv>(menu, "btn_achiv");
-		Button<btnReset>(menu, "btnReset");
-		Child(menu, "resetCheck", typeof(resetCheck));
 		Button<btnKupRemovAd>(menu, "btnKupRemovAd").idZakupu = 4;
 		Get<btnKupRemovAd>("btnKupRemovAd").AndrObj = Obj("AndrObsluga");
 		Child(menu, "Reklama", typeof(Reklama));
@@ -235,6 +240,10 @@ public static partial class Scene
 		end.OrgObj = Obj("Org"); end.OrgS = Get<Org>("Org"); end.MisionObj = missions;
 		play.gameObject.SetActive(false);
 		end.gameObject.SetActive(false);
+		// The run's restart (Org.Reset) and its check, which shows its spikes again at a reset.
+		Button<btnReset>(bar, "btnReset");
+		GameObject check = Child(bar, "resetCheck", typeof(resetCheck));
+		check.GetComponent<resetCheck>().kolcki = new[] { Part(check, "kolcek0", false), Part(check, "kolcek1", false), Part(check, "kolcek2", false) };
 		Button<btn5restart>(Obj("End"), "btn5restart");
 		// The revive offer Org.Zabity shows when a rewarded ad is ready.
 		Get<Org>("Org").BtnReviev = Button<btnReviewUnityAds>(ui, "btnReviewUnityAds").gameObject;
@@ -301,6 +310,9 @@ public static partial class Scene
 			b.AndrObj = Obj("AndrObsluga");
 		}
 		store.BankIos = Child(page, "BankIos");
+		// The iOS bank's coin packs, which ObslugaStoreCS asks the iOS store for.
+		Button<btnTest>(store.BankIos, "btnTest");
+		Button<btn2test>(store.BankIos, "btn2test");
 		GameObject free = Child(store.BankIos, "FreeCoins");
 		Child(free, "FaceLikeKont", typeof(FaceLikeKont));
 		Child(free, "TwiterKont", typeof(TwiterKont));
