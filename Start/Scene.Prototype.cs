@@ -266,6 +266,8 @@ public static partial class Scene
 		r.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotation;
 		robotEnemy re = r.GetComponent<robotEnemy>();
 		re.animator = r.GetComponent<Animator>();
+		// The shooting state's clip raises "Strzal" once, 0.3 s in.
+		re.animator.AddCurve("strzela", "Strzal", 0.3f, 0.35f);
 		re.player = player.transform;
 		re.PlayerInside = Part(r, "inside", true).transform;
 		re.LufaL = Mark(r, "LufaL", -0.8f, 0.3f);
@@ -292,6 +294,9 @@ public static partial class Scene
 		ufo.transform.position = new Vector3(37, 3, 0);
 		roboWychUfo u = ufo.GetComponent<roboWychUfo>();
 		u.anim = ufo.GetComponent<Animator>();
+		// Its landing clip fires at 2 s and changes the belly's look at 2.5 s.
+		u.anim.AddCurve(null, "Strzela", 2f, 2.05f);
+		u.anim.AddCurve(null, "Tekstura", 2.5f, 2.55f);
 		u.ludek = Child(ufo, "ludekUfo", typeof(Animator));
 		u.anim2Ludka = u.ludek.GetComponent<Animator>();
 		u.brzuch = Child(ufo, "brzuch", typeof(MeshRenderer));

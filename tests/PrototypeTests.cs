@@ -219,6 +219,23 @@ public class PrototypeTests : World
 	}
 
 	[Fact]
+	public void ARobotsAimedShotKillsThePlayerAndOrganizerRespawnsItAtTheCheckpoint()
+	{
+		LaunchPrototype();
+		robotEnemy r = Find<robotEnemy>("robot");
+		PlayerMoj dead = Player;
+		dead.transform.position = r.transform.position + new Vector3(-2, 0, 0);
+		Run(60);
+		Assert.True(r.widzeCel);
+		for (int i = 0; i < 300 && dead != null; i++) Run();
+		Assert.True(dead == null, "the player is shot");
+		Transform bones = GameObject.Find("kosc0").transform;
+		Assert.InRange(bones.position.x, r.transform.position.x - 3, r.transform.position.x);
+		Run(70);
+		Assert.Equal(Organizer.SpawnPosition.position, Player.transform.position);
+	}
+
+	[Fact]
 	public void FiguresInTheBackPatrolTheirBoundsAndTheLittleManTurnsAtTheWall()
 	{
 		LaunchPrototype();

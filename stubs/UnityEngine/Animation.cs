@@ -1,5 +1,6 @@
 // Stand-in for Unity's Animation, AnimationClip, AnimationState and Animator. Animation plays named states over the loop's time and
-// sends the clips' animation events to its object when their time is reached; the Animator holds its parameters.
+// sends the clips' animation events to its object when their time is reached; the Animator holds its parameters, and the float
+// parameters its controller's clips drive by their curves.
 using System;
 using System.Collections.Generic;
 
@@ -112,6 +113,28 @@ namespace UnityEngine
 		[NonSerialized] readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
 		[NonSerialized] readonly Dictionary<int, float> layerWeights = new Dictionary<int, float>();
 		public float speed = 1f;
+		[NonSerialized] readonly List<Curve> curves = new List<Curve>();
+		class Curve { public string state, parameter; public float from, to, time; }
+
+		/// <summary>
+		/// A controller's clip curve (the scene's own): while the state plays (the bool parameter state holds; null for the default
+		/// state, which plays from the start) the float parameter is 1 from the given time into it until the other, else 0.
+		/// </summary>
+		public void AddCurve(string state, string parameter, float from, float to)
+		{
+			curves.Add(new Curve { state = state, parameter = parameter, from = from, to = to });
+		}
+
+		internal void Advance(float dt)
+		{
+			foreach (Curve c in curves)
+			{
+				bool on = c.state == null || GetBool(c.state);
+				c.time = on ? c.time + dt : 0;
+				parameters[c.parameter] = on && c.time >= c.from && c.time < c.to ? 1f : 0f;
+			}
+		}
+
 		public void SetBool(string name, bool value) { parameters[name] = value; }
 		public bool GetBool(string name) { object v; return parameters.TryGetValue(name, out v) && (bool)v; }
 		public void SetFloat(string name, float value) { parameters[name] = value; }

@@ -36,7 +36,7 @@ namespace UnityEngine
 			Application.quitRequested = false;
 		}
 
-		/// <summary>Runs one frame: Start, FixedUpdate and physics, Update, coroutines, animations, LateUpdate, visibility, destroys.</summary>
+		/// <summary>Runs one frame: Start, FixedUpdate and physics, Update, coroutines, animations and animators, LateUpdate, visibility, destroys.</summary>
 		public static void Tick()
 		{
 			Time.BeginFrame(FrameTime);
@@ -57,6 +57,7 @@ namespace UnityEngine
 				if (c is MonoBehaviour && !c.destroyed && c.go.activeInHierarchy) RunCoroutines((MonoBehaviour)c);
 			foreach (Component c in allComponents.ToArray())
 				if (c is Animation && ((Animation)c).isActiveAndEnabled) ((Animation)c).Advance(Time.deltaTime);
+				else if (c is Animator && ((Animator)c).isActiveAndEnabled) ((Animator)c).Advance(Time.deltaTime);
 			ForEachBehaviour(b => Call(b, "LateUpdate"));
 			Camera.UpdateVisibility();
 			RunDestroys();
