@@ -84,6 +84,7 @@ public static partial class Scene
 		StoreScreen();
 		Game();
 		Run();
+		Loaded();
 		Water();
 		FurniturePools();
 		Hazards();

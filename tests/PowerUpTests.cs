@@ -70,13 +70,6 @@ public class PowerUpTests : World
 		return w;
 	}
 
-	/// <summary>A prefab the game loads from Resources: the blank asset, fresh, to be given its parts.</summary>
-	static GameObject Loaded(string path)
-	{
-		Resources.UnloadAsset(Resources.Load(path, typeof(GameObject)));
-		return (GameObject)Resources.Load(path, typeof(GameObject));
-	}
-
 	static void Pound(You you)
 	{
 		float floor = you.transform.position.y;
@@ -366,36 +359,6 @@ public class PowerUpTests : World
 		Assert.True(you.BedzieBoom);
 	}
 
-	/// <summary>
-	/// The JetPuck room (JetPuck/JetRoom) with its pick-up on the floor, the JetPuck (JetPuck/JetPuck) as its prefab is: the flyer on
-	/// the player's layer with its body, box, sound, figure, barrel, smoke and the shot that breaks tiles below, and its fuel gauge.
-	/// </summary>
-	static void JetPuckPrefabs()
-	{
-		GameObject pick = Trigger(Child(Loaded("JetPuck/JetRoom"), "pickJetPack", typeof(pickJetPack)), 0.3f);
-		pick.transform.localPosition = new Vector3(0, 0.35f - Scene.HouseLength, 0);
-		GameObject jet = Loaded("JetPuck/JetPuck");
-		jet.layer = Scene.LayerPlayer;
-		jet.AddComponent<Rigidbody>().useGravity = false;
-		jet.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
-		jet.AddComponent<BoxCollider>().size = new Vector3(0.24f, 0.24f, 0.24f);
-		jet.AddComponent<AudioSource>();
-		JetPuck j = jet.AddComponent<JetPuck>();
-		j.maska = (1 << Scene.LayerTiles) | (1 << 17);
-		j.KontPlayer = Child(jet, "KontPlayer", typeof(Animation));
-		j.KontPlayTr = j.KontPlayer.transform;
-		j.Lufa = Child(jet, "Lufa").transform;
-		j.Lufa.localPosition = new Vector3(0, -0.15f, 0);
-		j.Dym = Child(jet, "Dym", typeof(ParticleSystem)).GetComponent<ParticleSystem>();
-		GameObject shot = Trigger(EngineLoop.NewPrefab("PociskJuetPuck"), 0.1f);
-		shot.GetComponent<BoxCollider>().size = new Vector3(0.1f, 0.8f, 0.1f);
-		shot.AddComponent<PociskJuetPuck>();
-		shot.AddComponent<Rigidbody>().isKinematic = true;
-		j.PocsikPref = Scene.Fill(shot);
-		Scene.Fill(jet);
-		Loaded("JetPuck/ProgressJet").AddComponent<UISlider>();
-	}
-
 	/// <summary>Holds a finger on the screen after a swipe up, for the given frames.</summary>
 	static void Hold(int frames)
 	{
@@ -411,7 +374,6 @@ public class PowerUpTests : World
 	[Fact]
 	public void TheJetPuckRoomsPickUpTurnsThePlayerIntoAJetpackThatFliesAndShootsOnTouchUntilItsFuelRunsLow()
 	{
-		JetPuckPrefabs();
 		You you = StartRun();
 		dom below = Room(d => d.JetPuck = true);
 		Drop(you, below.JetPRoom.GetComponentInChildren<pickJetPack>().transform.position);
@@ -444,58 +406,6 @@ public class PowerUpTests : World
 		Assert.True(org.prelJetPuck == null);
 	}
 
-	/// <summary>
-	/// The UFO room as its prefab (Ufo/UfoKont) is: the bed (LozkoUfo) whose clip UfoBudzi wakes the UFO, lights the catcher's beam,
-	/// takes the figure in and ends; the sensor that wakes it near the floor; the catcher (Lapacz) with its figure; the flying saucer
-	/// (ufoMobileKont, a still body that eats the tiles it meets) with its figure and its cannon (dzialkoTest) and shot (PociskUfo).
-	/// </summary>
-	static void UfoPrefab()
-	{
-		GameObject kont = Loaded("Ufo/UfoKont");
-		GameObject bed = Child(kont, "Lozko", typeof(LozkoUfo), typeof(Animation), typeof(AudioSource));
-		LozkoUfo l = bed.GetComponent<LozkoUfo>();
-		bed.GetComponent<Animation>().clip = Scene.Clip("UfoBudzi", 6f, "SOundIn", 0.1f, "SoundLoop", 1f, "SoundLight", 1.5f, "Soundtake", 2f,
-			"UfokWciagniety", 2.5f, "SoundMowi", 3f, "Koniec", 6f);
-		bed.GetComponent<Animation>().playAutomatically = false;
-		l.ufoKontener = kont;
-		l.Ufok = Child(bed, "Ufok");
-		l.ufoKol = Child(bed, "ufoKol");
-		l.Ufo = Child(bed, "Ufo").transform;
-		l.Ufo.localPosition = new Vector3(0, -0.4f, 0);
-		l.Glow = Child(bed, "Glow");
-		GameObject sensor = Trigger(Child(kont, "wykryj", typeof(wykryjPlyUfo)), 0.5f);
-		sensor.transform.localPosition = new Vector3(0.8f, -1.1f, 0);
-		sensor.GetComponent<wykryjPlyUfo>().SkrUfo = l;
-		l.Lapacz = Child(kont, "Lapacz", typeof(Lapacz), typeof(BoxCollider));
-		l.Lapacz.GetComponent<BoxCollider>().isTrigger = true;
-		l.Lapacz.GetComponent<BoxCollider>().size = new Vector3(3.8f, 0.8f, 0.4f);
-		l.Lapacz.transform.localPosition = new Vector3(0, -1.1f, 0);
-		l.Lapacz.GetComponent<Lapacz>().LozkoUfoSkr = l;
-		l.Lapacz.GetComponent<Lapacz>().Ludek = Child(l.Lapacz, "Ludek");
-		l.Lapacz.GetComponent<Lapacz>().Ludek.SetActive(false);
-		l.Lapacz.SetActive(false);
-		l.UfoMobile = Trigger(Child(kont, "UfoMobile", typeof(ufoMobileKont), typeof(Rigidbody)), 0.5f);
-		l.UfoMobile.GetComponent<Rigidbody>().isKinematic = true;
-		ufoMobileKont m = l.UfoMobile.GetComponent<ufoMobileKont>();
-		m.LozkoUfoSkr = l;
-		m.Glow = Child(l.UfoMobile, "GlowM");
-		m.Ludek = Child(l.UfoMobile, "LudekM");
-		m.DzilkoObj = Child(l.UfoMobile, "Dzialko", typeof(dzialkoTest));
-		dzialkoTest d = m.Skryptt = m.DzilkoObj.GetComponent<dzialkoTest>();
-		d.ufoSkr = m;
-		d.Lufa = Child(m.DzilkoObj, "Lufa").transform;
-		d.LudaCel = Child(d.Lufa.gameObject, "LudaCel").transform;
-		d.LudaCel.localPosition = new Vector3(0.2f, 0, 0);
-		d.Kont = Child(l.UfoMobile, "Strzaly").transform;
-		d.FireG = Child(m.DzilkoObj, "FireG");
-		GameObject shot = Trigger(EngineLoop.NewPrefab("PociskUfo"), 0.1f);
-		shot.AddComponent<PociskUfo>();
-		shot.AddComponent<Rigidbody>().isKinematic = true;
-		d.Pocisk = Scene.Fill(shot);
-		l.UfoMobile.SetActive(false);
-		Scene.Fill(kont);
-	}
-
 	/// <summary>Drops the player by the sensor of a UFO room below; gives the room's bed.</summary>
 	static LozkoUfo UfoRoom(You you)
 	{
@@ -507,7 +417,6 @@ public class PowerUpTests : World
 	[Fact]
 	public void TheUfoWakesAsThePlayerComesCatchesHimAndFliesDownShootingWhereTouchedUntilItLandsHimAfterFiveSwings()
 	{
-		UfoPrefab();
 		You you = StartRun();
 		LozkoUfo bed = UfoRoom(you);
 		Until(() => bed.wlaczony, 10);
@@ -545,8 +454,6 @@ public class PowerUpTests : World
 	[Fact]
 	public void ExtraFuelAndExtraAmmoLastLongerAreSpentByTheirRidesAndUsedUpBackInTheMenu()
 	{
-		JetPuckPrefabs();
-		UfoPrefab();
 		You you = StartRun(18, 19);
 		Drop(you, Room(d => d.JetPuck = true).JetPRoom.GetComponentInChildren<pickJetPack>().transform.position);
 		Until(() => JetPuck.instance != null, 60);

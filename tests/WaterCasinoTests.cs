@@ -39,70 +39,15 @@ public class WaterCasinoTests : World
 		return you;
 	}
 
-	static GameObject Part(GameObject parent, string name, float x, float y, bool active = true)
+	/// <summary>The start's casino with its last bulb moved off the falling ball's way, to the given x, if any.</summary>
+	static GameObject Casino(float? asideX)
 	{
-		GameObject go = EngineLoop.NewPrefab(name);
-		go.transform.parent = parent.transform;
-		go.transform.localPosition = new Vector3(x, y, 0);
-		go.SetActive(active);
-		return go;
-	}
-
-	/// <summary>A trigger box of the given width and height at a local place, on a layer that rays and touches leave alone.</summary>
-	static GameObject Trigger(GameObject parent, string name, float x, float y, float width, float height)
-	{
-		GameObject go = Part(parent, name, x, y);
-		BoxCollider box = go.AddComponent<BoxCollider>();
-		box.size = new Vector3(width, height, 0.4f);
-		box.isTrigger = true;
-		go.layer = Scene.LayerNoRays;
-		return go;
-	}
-
-	/// <summary>
-	/// A casino as its prefab fills a house from the top: KasynoS; the entry that makes a ball of the player (wlacznikKulki); three
-	/// rows of bulbs (zarowka) that the falling ball passes, and a fourth bulb at the given x off its way, if any; the safe
-	/// (sejf_kasyno) with three coins (moneta4) and its opening clip, whose events sound (Boom) and pay out (Otwarty2); and the exit
-	/// above the floor (WylacznikUlki).
-	/// </summary>
-	static GameObject Casino(float? asideX = null)
-	{
-		GameObject c = EngineLoop.NewPrefab("Kasyno");
-		KasynoS casino = c.AddComponent<KasynoS>();
-		casino.KulZeton = casino.Atom = casino.GumaObj = new GameObject[0];
-		casino.GumaSkr = new Guma[0];
-		(casino.wlacznikKulki = Trigger(c, "wlacznikKulki", 0, -0.3f, 3.8f, 0.1f).AddComponent<wlacznikKulki>()).KasynoSkr = casino;
-		(casino.WylacznikKulki = Trigger(c, "WylacznikUlki", 0, -1.3f, 3.8f, 0.1f).AddComponent<WylacznikUlki>()).KasynoSkr = casino;
-		casino.Zarowki = new GameObject[asideX == null ? 3 : 4];
-		for (int i = 0; i < casino.Zarowki.Length; i++)
-		{
-			GameObject b = casino.Zarowki[i] = i < 3 ? Trigger(c, "zarowka" + i, 0, -0.6f - 0.2f * i, 3.8f, 0.1f)
-				: Trigger(c, "zarowka" + i, asideX.Value, -0.45f, 0.2f, 0.1f);
-			zarowka bulb = b.AddComponent<zarowka>();
-			bulb.KasynoSkr = casino;
-			bulb.KasynoKont = c;
-			bulb.Bulb = Part(b, "Bulb", 0, 0);
-			bulb.Anim = Part(b, "Anim", 0, 0, false);
-			bulb.AnimS = bulb.Anim.AddComponent<tk2dAnimatedSprite>();
-			bulb.Saudio = new AudioSource[4];
-			bulb.AudioPuhh = new AudioClip[3];
-		}
-		GameObject safe = Part(c, "sejf_kasyno", 1.2f, -1.1f);
-		Animation open = safe.AddComponent<Animation>();
-		open.AddClip(Scene.Clip("sejfAnimm", 1f, "Boom", 0.1f, "Otwarty2", 0.5f), "sejfAnimm");
-		open.AddClip(Scene.Clip("sejfReset", 1f), "sejfReset");
-		sejf_kasyno sejf = safe.AddComponent<sejf_kasyno>();
-		sejf.audioS = new AudioSource[4];
-		sejf.Monetki = new GameObject[3];
-		sejf.MonetkiSkr = new moneta4[3];
-		for (int i = 0; i < 3; i++)
-		{
-			sejf.Monetki[i] = Part(safe, "moneta4_" + i, 0, 0, false);
-			sejf.Monetki[i].layer = Scene.LayerCoins;
-			sejf.MonetkiSkr[i] = sejf.Monetki[i].AddComponent<moneta4>();
-		}
-		casino.sejfKasyno = safe;
-		return Scene.Fill(c);
+		GameObject c = Scene.Casino();
+		if (asideX == null) return c;
+		GameObject bulb = c.GetComponent<KasynoS>().Zarowki[2];
+		bulb.transform.localPosition = new Vector3(asideX.Value, -0.45f, 0);
+		bulb.GetComponent<BoxCollider>().size = new Vector3(0.2f, 0.1f, 0.4f);
+		return c;
 	}
 
 	/// <summary>Puts a casino on the top of the given house of the first ones and pounds the player down into it.</summary>
@@ -237,10 +182,8 @@ public class WaterCasinoTests : World
 	{
 		You you = StartRun();
 		Org org = Org.instance;
-		// The casino of the run's second casino floor (the first is a pool) is the one this test builds.
+		// The run's second casino floor (the first is a pool) holds a casino.
 		dom house = org.DomyZestaw1[16].GetComponent<dom>();
-		GameObject prefab = Casino();
-		for (int i = 0; i < house.KasynoObj.Length; i++) house.KasynoObj[i] = prefab;
 		DownTo(you, 111);
 		float coins = End.CollectedCoins;
 		KasynoS casino = house.KasynoObjX.GetComponent<KasynoS>();
@@ -267,13 +210,13 @@ public class WaterCasinoTests : World
 		KasynoS casino = CasinoBelow(you, 1, you.lewo ? -1.7f : 1.7f);
 		Until(() => Org.wKasynie, 60);
 		Until(() => you.enabled && !Org.wKasynie, 120);
-		Assert.Equal(3f, casino.ZarRozb);
+		Assert.Equal(2f, casino.ZarRozb);
 		Assert.False(casino.rozbitySejf);
 		Assert.False(org.CasClear || org.CasinoFast || org.CasinoLong);
 		// Debris flying into the last bulb breaks it too, and the safe opens and pays.
 		GameObject bit = org.skrawki[0];
 		bit.SetActive(true);
-		bit.transform.position = casino.Zarowki[3].transform.position;
+		bit.transform.position = casino.Zarowki[2].transform.position;
 		EngineLoop.Tick(90);
 		Assert.True(casino.rozbitySejf);
 		Assert.Equal(3, End.CollectedCoins);

@@ -1,5 +1,6 @@
-// Stand-in for UnityEngine.Resources: Load gives a blank placeholder asset named as asked. A load that names no type takes it from
-// the list Resources/assets.txt beside the program ("name<TAB>Type" lines); an unlisted name loads as null, as a missing asset does.
+// Stand-in for UnityEngine.Resources: Load gives the prefab the start registered under the name, else a blank placeholder asset named
+// as asked. A load that names no type takes it from the list Resources/assets.txt beside the program ("name<TAB>Type" lines); an
+// unlisted name loads as null, as a missing asset does.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,6 +10,7 @@ namespace UnityEngine
 	public static class Resources
 	{
 		static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
+		static readonly Dictionary<string, Object> registered = new Dictionary<string, Object>();
 		static Dictionary<string, string> listed;
 
 		public static Object Load(string path)
@@ -25,6 +27,7 @@ namespace UnityEngine
 		public static Object Load(string path, Type systemTypeInstance)
 		{
 			Object o;
+			if (registered.TryGetValue(path, out o) && o && systemTypeInstance.IsInstanceOfType(o)) return o;
 			string key = systemTypeInstance.FullName + ":" + path;
 			if (loaded.TryGetValue(key, out o) && o) return o;
 			string name = Path.GetFileName(path);
@@ -38,6 +41,9 @@ namespace UnityEngine
 			return o;
 		}
 		public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
+
+		/// <summary>Puts the start's prefab in the project's Resources folder under the path: a load of it gives it.</summary>
+		public static void Register(string path, Object prefab) { registered[path] = prefab; }
 
 		public static void UnloadAsset(Object assetToUnload)
 		{
