@@ -84,6 +84,7 @@ public static partial class Scene
 		StoreScreen();
 		Game();
 		Run();
+		Missiles();
 		Loaded();
 		Water();
 		FurniturePools();
@@ -573,6 +574,7 @@ public static partial class Scene
 		pound.SetActive(false);
 		you.zgniatacz = pound;
 		HitParts(p, you);
+		PlayerBlasts(you);
 	}
 
 	/// <summary>

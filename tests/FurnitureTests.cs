@@ -148,17 +148,6 @@ public class FurnitureTests : World
 		Assert.Equal(2, Org.TvKount);
 	}
 
-	/// <summary>A blast prefab (bomba, BombaMega, ...): its script on a still trigger sphere, off the player's rays.</summary>
-	static GameObject Blast<T>() where T : MonoBehaviour
-	{
-		GameObject b = EngineLoop.NewPrefab(typeof(T).Name);
-		b.AddComponent<T>();
-		b.AddComponent<SphereCollider>().isTrigger = true;
-		b.AddComponent<Rigidbody>().isKinematic = true;
-		b.layer = Scene.LayerNoRays;
-		return Scene.Fill(b);
-	}
-
 	/// <summary>A metal bomb as its prefab is: a piece of metal furniture with its smoke, and the blast it leaves (bomba).</summary>
 	static bombaMetal MetalBomb(int tile)
 	{
@@ -167,7 +156,7 @@ public class FurnitureTests : World
 			m.Dym = EngineLoop.NewPrefab("Dym");
 			m.Dym.transform.parent = m.transform;
 			m.Dym.SetActive(false);
-			m.BombaMet = Blast<bomba>();
+			m.BombaMet = Scene.Blast<bomba>();
 		});
 	}
 
@@ -219,7 +208,7 @@ public class FurnitureTests : World
 	public void GrowingBlastsBreakTheFloorEnemiesOrFurnitureEachItsOwnAndGo()
 	{
 		StartStill();
-		GameObject[] blasts = { Blast<bomba>(), Blast<BombaMega>(), Blast<bombPromieniowanie>(), Blast<bombaAtom>() };
+		GameObject[] blasts = { Scene.Blast<bomba>(), Scene.Blast<BombaMega>(), Scene.Blast<bombPromieniowanie>(), Scene.Blast<bombaAtom>() };
 		var police = new GameObject[4];
 		var pieces = new Cos_new[4];
 		for (int h = 0; h < 4; h++)

@@ -484,30 +484,12 @@ public class HazardTests : World
 		Until(() => Org.instance.Duszek.transform.position.x == 0, 40);
 	}
 
-	/// <summary>The helicopter's missile (rakieta): a trigger sphere on a still body, flying along x to the right or, ifL, to the left.</summary>
-	static GameObject Missile(bool left)
-	{
-		GameObject m = EngineLoop.NewPrefab("rakieta");
-		rakieta r = m.AddComponent<rakieta>();
-		r.ifL = left;
-		r.speed = 3;
-		r.kol = m.AddComponent<SphereCollider>();
-		r.kol.radius = 0.1f;
-		r.kol.isTrigger = true;
-		m.AddComponent<Rigidbody>().isKinematic = true;
-		r.partklMy = m.AddComponent<ParticleSystem>();
-		m.layer = LayerEnemy;
-		return Scene.Fill(m);
-	}
-
 	[Fact]
 	public void TheHelicopterComesDownToThePlayerWarnsAndFiresAMissileAcrossTheFloor()
 	{
 		You you = StartRun();
 		you.lewo = you.prawo = false;
 		helikopter heli = Org.instance.HelikopSkr;
-		heli.rakietaR = Missile(false);
-		heli.raketaL = Missile(true);
 		Until(() => heli.transform.position.y < you.transform.position.y);
 		float y = heli.transform.position.y;
 		Assert.True(y > you.transform.position.y - 0.1f);
@@ -527,19 +509,19 @@ public class HazardTests : World
 		Save.SaveIntArray("WylosowaneMis", new[] { 10, 2, 5 });
 		You you = StartRun();
 		you.lewo = you.prawo = false;
-		GameObject below = Org.instance.DomyZestaw1[1];
-		Object.Instantiate(Missile(false), new Vector3(-1.9f, below.transform.position.y - 1.5f, 0), Quaternion.identity);
+		GameObject below = Org.instance.DomyZestaw1[1], right = Org.instance.HelikopSkr.rakietaR;
+		Object.Instantiate(right, new Vector3(-1.9f, below.transform.position.y - 1.5f, 0), Quaternion.identity);
 		EngineLoop.Tick(90);
 		Assert.DoesNotContain(below.GetComponentsInChildren<BoxCollider>(true), c => c.gameObject.layer == Scene.LayerTiles && c.gameObject.activeSelf);
 		you.HalkIn();
 		Vector3 at = you.transform.position;
-		var first = (GameObject)Object.Instantiate(Missile(false), at + Vector3.left * 0.3f, Quaternion.identity);
+		var first = (GameObject)Object.Instantiate(right, at + Vector3.left * 0.3f, Quaternion.identity);
 		EngineLoop.Tick(10);
 		Assert.True(you != null && first.GetComponent<rakieta>().zabity);
 		Assert.Contains(Org.instance.Boom3Obj, b => b.activeSelf);
 		Until(() => first == null, 320);
 		you.HalkOut();
-		Object.Instantiate(Missile(true), at + Vector3.right * 0.3f, Quaternion.identity);
+		Object.Instantiate(Org.instance.HelikopSkr.raketaL, at + Vector3.right * 0.3f, Quaternion.identity);
 		Until(() => you == null && Org.Pzabity, 10);
 		Assert.Equal(2, Org.instance.Mision10);
 	}

@@ -223,6 +223,7 @@ public class MenuTests : World
 		Assert.Equal("2", Menu.timeLebHour.text);
 		Assert.Equal("3", Menu.timeLebMin.text);
 		StartRun();
+		Org.instance.HelikopSkr.gameObject.SetActive(false); // its missiles would end a run standing this long
 		EngineLoop.Tick(60 * 61);
 		int played = Org.instance.TimeS;
 		Assert.InRange(played, 60, 63);

@@ -133,7 +133,16 @@ public class PowerUpTests : World
 		Assert.True(money);
 		Assert.False(you.dopalacz || you.GetComponent<Rigidbody>().isKinematic || you.GetComponent<Collider>().isTrigger || you.RakHolderObj.activeSelf);
 		Assert.True(you.KontLudekObg.activeSelf);
-		Assert.NotNull(GameObject.Find("bombaMega(Clone)"));
+		MegaBlastBreaksTheFloorUnder(you);
+	}
+
+	/// <summary>The ride's end: its mega blast (BombaMega) around the player, and the floor under him broken.</summary>
+	static void MegaBlastBreaksTheFloorUnder(You you)
+	{
+		Assert.Equal(you.transform.position, Object.FindObjectOfType<BombaMega>().transform.position);
+		float y = you.transform.position.y;
+		dom under = org.DomyZestaw1S.Single(d => d.gameObject.activeSelf && d.transform.position.y > y && d.transform.position.y - Scene.HouseLength < y);
+		Until(() => Broken(under) > 0, 60);
 	}
 
 	[Fact]
@@ -170,7 +179,7 @@ public class PowerUpTests : World
 		Assert.InRange(Seconds(() => !you.WrakiecieJest), 11f, 11.4f);
 		Assert.True(you.transform.position.y < y - 30);
 		Assert.False(you.dopalacz || Org.Dopalacz || you.RakCzopObj.activeSelf || you.GetComponent<Rigidbody>().isKinematic);
-		Assert.NotNull(GameObject.Find("bombaMega(Clone)"));
+		MegaBlastBreaksTheFloorUnder(you);
 	}
 
 	[Fact]
@@ -251,6 +260,7 @@ public class PowerUpTests : World
 	{
 		You you = StartRun();
 		you.lewo = you.prawo = false;
+		org.HelikopSkr.gameObject.SetActive(false); // its missiles would end a run standing this long
 		LaserZmniejsz laser = Laser(you.transform.position + Vector3.right * 1.5f);
 		Assert.InRange(Seconds(() => Object.FindObjectOfType<PomniejszaczS>() != null), 4.7f, 4.9f);
 		Assert.True(laser.fire.activeSelf);
@@ -307,7 +317,9 @@ public class PowerUpTests : World
 		Assert.Equal(2.7f, you.speed, 3);
 		Until(() => you.mOnGround, 60);
 		Program.Run(new[] { "swipe", "down" });
-		Until(() => GameObject.Find("bomba2(Clone)") != null, 120);
+		// The frozen pound leaves its own blast (bomba), not the ground blast, and it breaks the floor.
+		Until(() => Broken(org.DomyZestaw1S[0]) > 0, 120);
+		Assert.NotNull(Object.FindObjectOfType<bomba>());
 		Assert.Null(org.BobmATab[0]);
 		Until(() => !you.kostekLodu, 1000);
 		Assert.InRange(Time.time - start, 9.95f, 10.05f);
