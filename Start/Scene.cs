@@ -719,8 +719,8 @@ public static partial class Scene
 
 	/// <summary>
 	/// A pool prefab filling a house from its top (its position): Basen_obj with the fish trainer (TresRybek) and its marks, the water
-	/// (BasenWoda, its surface at -0.5, down to the floor at -1.4), the splash surface (WodaPow), the surface that gives debris its
-	/// weight back (basWidaGor), the air above (nadBas), and the drain at the bottom (Kasownik), where the swim ends.
+	/// (BasenWoda, its surface just under the floor above, as deep as the house), the splash surface (WodaPow), the surface that gives
+	/// debris its weight back (basWidaGor), the air above (nadBas), and the drain on the floor (Kasownik), where the swim ends.
 	/// </summary>
 	public static GameObject Pool(string name)
 	{
@@ -728,15 +728,16 @@ public static partial class Scene
 		TresRybek treser = pool.GetComponent<TresRybek>();
 		pool.GetComponent<Basen_obj>().Treser = treser;
 		treser.Basen = pool.transform;
+		const float surface = -0.1f;
 		Vector3 wide = new Vector3(3.8f, 0.05f, 0.4f);
-		GameObject water = Box(pool, "BasenWoda", new Vector3(0, -0.5f, 0), new Vector3(3.8f, 0.9f, 0.4f), LayerWater, true);
-		water.GetComponent<BoxCollider>().center = new Vector3(0, -0.45f, 0);
+		GameObject water = Box(pool, "BasenWoda", new Vector3(0, surface, 0), new Vector3(3.8f, HouseLength + surface, 0.4f), LayerWater, true);
+		water.GetComponent<BoxCollider>().center = new Vector3(0, -(HouseLength + surface) / 2, 0);
 		water.AddComponent<AudioSource>();
 		BasenWoda basen = water.AddComponent<BasenWoda>();
 		basen.Treser = treser;
-		Box(pool, "WodaPow", new Vector3(0, -0.5f, 0), wide, LayerWater, true).AddComponent<WodaPow>();
-		Box(pool, "basWidaGor", new Vector3(0, -0.45f, 0), wide, LayerWater, true).AddComponent<basWidaGor>();
-		Box(pool, "nadBas", new Vector3(0, -0.3f, 0), wide, LayerWater, true).AddComponent<nadBas>();
+		Box(pool, "WodaPow", new Vector3(0, surface, 0), wide, LayerWater, true).AddComponent<WodaPow>();
+		Box(pool, "basWidaGor", new Vector3(0, surface + 0.05f, 0), wide, LayerWater, true).AddComponent<basWidaGor>();
+		Box(pool, "nadBas", new Vector3(0, surface + 0.2f, 0), wide, LayerWater, true).AddComponent<nadBas>();
 		Box(pool, "Kasownik", new Vector3(0, -1.33f, 0), wide, LayerWater, true).AddComponent<Kasownik>().basenSkr = basen;
 		// The fishes' bounds, spawn points and the targets they swim to in turn.
 		treser.gora = Mark(pool, "gora", 0, -0.55f); treser.dol = Mark(pool, "dol", 0, -1.35f);

@@ -28,7 +28,7 @@ public class WaterCasinoTests : World
 		}
 	}
 
-	/// <summary>A run taken down to the first casino floor, which holds a pool (house 16), the player standing above it.</summary>
+	/// <summary>A run taken down to the first casino floor, which holds a pool (house 16), the player standing on the floor over it.</summary>
 	You ToThePool()
 	{
 		// Floor 50 within a minute was earned before: its popup's slow motion is not to fall on the quick way down to the pool.
@@ -36,6 +36,13 @@ public class WaterCasinoTests : World
 		You you = StartRun();
 		DownTo(you, 56);
 		Until(() => you.mOnGround); // a bath ride on the way may leave him falling; he goes into the pool from a stand
+		float top = Org.instance.DomyZestaw1[16].transform.position.y;
+		while (you.transform.position.y > top + 1)
+		{
+			float floor = you.transform.position.y;
+			Do("swipe down");
+			Until(() => you.mOnGround && you.transform.position.y < floor - 1);
+		}
 		return you;
 	}
 
@@ -68,12 +75,12 @@ public class WaterCasinoTests : World
 		GameObject pool = house.GetComponent<dom>().KasynoObjX;
 		Assert.Equal(20, pool.GetComponent<Basen_obj>().Treser.ilosc);
 		float coins = End.CollectedCoins;
-		you.transform.position = house.position + Vector3.down * 0.2f;
-		Until(() => org.Wwodzie && you.JestemWWodzie, 30);
+		Do("swipe down");
+		Until(() => org.Wwodzie && you.JestemWWodzie, 60);
 		Assert.NotNull(GameObject.Find("PluskAnim(Clone)"));
 		Assert.True(Org.wKasynie && !you.enabled && you.Nurek.activeSelf && !you.KontLudekObg.activeSelf);
 		// It floats up to the surface and, swimming up out of the water, falls back in.
-		float surface = house.position.y - 0.5f;
+		float surface = pool.GetComponentInChildren<BasenWoda>().transform.position.y;
 		EngineLoop.Tick(120);
 		Assert.InRange(you.transform.position.y, surface - 0.3f, surface + 0.05f);
 		Do("swipe up");
@@ -81,7 +88,7 @@ public class WaterCasinoTests : World
 		Until(() => you.JestemWWodzie, 60);
 		// The fish come after three seconds, swimming about the pool.
 		Until(() => pool.GetComponentsInChildren<rybka>().Length >= 15, 600);
-		Assert.All(pool.GetComponentsInChildren<rybka>(), f => Assert.InRange(f.transform.position.y, surface - 1, surface));
+		Assert.All(pool.GetComponentsInChildren<rybka>(), f => Assert.InRange(f.transform.position.y, house.position.y - Scene.HouseLength, surface));
 		// Debris in the water floats, and gets its weight back over the surface.
 		Rigidbody bit = org.skrawki[0].GetComponent<Rigidbody>();
 		bit.gameObject.SetActive(true);
@@ -91,7 +98,9 @@ public class WaterCasinoTests : World
 		bit.transform.position = new Vector3(1, surface + 0.05f, 0);
 		EngineLoop.Tick(2);
 		Assert.True(bit.useGravity);
-		// Two dives down reach the drain, which ends the swim on the floor.
+		// Three dives down reach the drain, which ends the swim on the floor.
+		Do("swipe down");
+		EngineLoop.Tick(15);
 		Do("swipe down");
 		EngineLoop.Tick(15);
 		Do("swipe down");
