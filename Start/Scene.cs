@@ -82,6 +82,7 @@ public static partial class Scene
 		named = new Dictionary<string, GameObject>();
 		Launch();
 		Menu();
+		AchievementList();
 		StoreScreen();
 		Game();
 		Run();
