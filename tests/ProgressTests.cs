@@ -18,30 +18,6 @@ public class ProgressTests : World
 		return Find<End>("End");
 	}
 
-	/// <summary>The achievement list as its prefab holds it: fourteen idAchiv rows and the btzZ close button.</summary>
-	static AchivShow OpenList()
-	{
-		GameObject list = EngineLoop.NewPrefab("AchivShow");
-		AchivShow show = list.AddComponent<AchivShow>();
-		show.AchivObj = new idAchiv[14];
-		for (int i = 0; i < 14; i++)
-		{
-			GameObject row = EngineLoop.NewPrefab("idAchiv" + i);
-			row.transform.parent = list.transform;
-			idAchiv id = show.AchivObj[i] = row.AddComponent<idAchiv>();
-			foreach (string part in new[] { "tytul", "Opis", "Puhar" })
-				EngineLoop.NewPrefab(part).transform.parent = row.transform;
-			id.tytul = row.transform.Find("tytul").gameObject.AddComponent<UILabel>();
-			id.Opis = row.transform.Find("Opis").gameObject.AddComponent<UILabel>();
-			id.Puhar = row.transform.Find("Puhar").gameObject;
-		}
-		GameObject close = EngineLoop.NewPrefab("btzZ");
-		close.transform.parent = list.transform;
-		close.AddComponent<btzZ>().Matka = list;
-		close.AddComponent<BoxCollider>();
-		return Object.Instantiate(list).GetComponent<AchivShow>();
-	}
-
 	[Fact]
 	public void AnAchievementPopsUpIsSavedAndListedUntilClosed()
 	{
@@ -57,18 +33,21 @@ public class ProgressTests : World
 		Assert.False(Achiv.AchivObj.activeSelf);
 		Assert.Equal(1f, Time.timeScale);
 
-		AchivShow list = OpenList();
+		GameObject stats = GameObject.Find("BtnStats");
+		Program.Run(new[] { "tap", "BtnStats" });
+		AchivShow list = Find<AchivShow>("AchivShow(Clone)");
 		EngineLoop.Tick(5);
 		Assert.Equal("LIKE A TIGER", list.AchivObj[0].tytul.text);
 		Assert.Equal("DEFEAT 5 POLICE OFFICERS IN A ROW", list.AchivObj[1].Opis.text);
 		Assert.True(list.AchivObj[0].Puhar.activeSelf);
 		Assert.False(list.AchivObj[1].Puhar.activeSelf);
-		GameObject rate = list.napis2;
-		Assert.False(rate.activeSelf);
-		UICamera.Tap(list.transform.Find("btzZ").gameObject);
+		Assert.False(stats.activeSelf);
+		Program.Run(new[] { "tap", "btzZ" });
 		EngineLoop.Tick(30);
 		Assert.True(list == null);
-		Assert.True(rate.activeSelf);
+		Assert.True(stats.activeSelf);
+		Program.Run(new[] { "tap", "BtnStats" });
+		Assert.NotNull(GameObject.Find("AchivShow(Clone)"));
 	}
 
 	[Fact]
