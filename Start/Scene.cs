@@ -81,6 +81,7 @@ public static partial class Scene
 		named = new Dictionary<string, GameObject>();
 		Launch();
 		Menu();
+		AchievementList();
 		StoreScreen();
 		Game();
 		Run();
