@@ -12,12 +12,8 @@ namespace UnityEngine
 		{
 			Write("Exception: ", (ReferenceEquals(context, null) ? "" : "[" + context.GetType().Name + "] ") + e);
 		}
-		public static void DrawRay(Vector3 start, Vector3 dir) { }
-		public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
 		public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration) { }
-		public static void DrawLine(Vector3 start, Vector3 end) { }
 		public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
-		public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
 
 		static void Write(string prefix, object message)
 		{

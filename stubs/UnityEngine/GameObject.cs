@@ -67,7 +67,6 @@ namespace UnityEngine
 			return c;
 		}
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
-		public Component AddComponent(string className) { return AddComponent(EngineLoop.TypeByName(className)); }
 
 		public Component GetComponent(Type type)
 		{

@@ -65,7 +65,6 @@ namespace UnityEngine
 			if (!keysBefore.Contains(name)) keysDown.Add(name);
 			keysHeld.Add(name);
 		}
-		public static void PressKey(KeyCode key) { PressKey(Name(key)); }
 		public static void SetAcceleration(Vector3 value) { accel = value; }
 
 		internal static void EndFrame()

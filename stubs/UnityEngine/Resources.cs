@@ -40,7 +40,6 @@ namespace UnityEngine
 			loaded[key] = o;
 			return o;
 		}
-		public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
 
 		/// <summary>Puts the start's prefab in the project's Resources folder under the path: a load of it gives it.</summary>
 		public static void Register(string path, Object prefab) { registered[path] = prefab; }

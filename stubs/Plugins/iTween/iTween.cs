@@ -33,32 +33,17 @@ public class iTween : MonoBehaviour
 	}
 
 	public static void MoveTo(GameObject target, Hashtable args) { Launch(target, "move", args); }
-	public static void MoveTo(GameObject target, Vector3 position, float time) { Launch(target, "move", Hash("position", position, "time", time)); }
 	public static void ScaleTo(GameObject target, Hashtable args) { Launch(target, "scale", args); }
-	public static void ScaleTo(GameObject target, Vector3 scale, float time) { Launch(target, "scale", Hash("scale", scale, "time", time)); }
 	public static void RotateTo(GameObject target, Hashtable args) { Launch(target, "rotate", args); }
-	public static void RotateTo(GameObject target, Vector3 rotation, float time) { Launch(target, "rotate", Hash("rotation", rotation, "time", time)); }
 	public static void ValueTo(GameObject target, Hashtable args) { Launch(target, "value", args); }
 	public static void ShakePosition(GameObject target, Hashtable args) { Launch(target, "shake", args); }
-	public static void ShakePosition(GameObject target, Vector3 amount, float time) { Launch(target, "shake", Hash("amount", amount, "time", time)); }
 	public static void PunchPosition(GameObject target, Hashtable args) { Launch(target, "punch", args); }
-	public static void PunchPosition(GameObject target, Vector3 amount, float time) { Launch(target, "punch", Hash("amount", amount, "time", time)); }
 
 	/// <summary>Stops and removes every tween on the object.</summary>
 	public static void Stop(GameObject target)
 	{
 		if (!target) return;
 		foreach (iTween t in target.GetComponents<iTween>()) t.Halt();
-	}
-	public static void Stop(GameObject target, string type)
-	{
-		if (!target) return;
-		foreach (iTween t in target.GetComponents<iTween>()) if (t.type == type.ToLowerInvariant().Replace("to", "")) t.Halt();
-	}
-	/// <summary>Stops every tween in the scene.</summary>
-	public static void Stop()
-	{
-		foreach (iTween t in (iTween[])FindObjectsOfType(typeof(iTween))) t.Halt();
 	}
 
 	void Halt() { stopped = true; Destroy(this); }

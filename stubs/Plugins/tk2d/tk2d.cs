@@ -13,7 +13,6 @@ public class tk2dBaseSprite : MonoBehaviour
 	public int spriteId;
 	public void SetSprite(int newSpriteId) { spriteId = newSpriteId; }
 	public tk2dSpriteDefinition GetCurrentSpriteDef() { return new tk2dSpriteDefinition { name = spriteId.ToString() }; }
-	public void Commit() { }
 }
 
 public class tk2dSprite : tk2dBaseSprite { }
