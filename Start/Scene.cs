@@ -86,6 +86,7 @@ public static partial class Scene
 		Run();
 		Water();
 		FurniturePools();
+		Rooms();
 		Hazards();
 		Cameras();
 		FollowCamera();
@@ -466,7 +467,6 @@ public static partial class Scene
 		foreach (string n in new[] { "Org.Dom_Old1", "Org.Dom_Old2", "Org.Dom_Old3", "Org.Dom_Old4", "Org.Dom_Old5", "Org.Dom_Old6",
 			"bombBank.objPart" })
 			sizes[n] = 2;
-		sizes["Org.MebleZest1"] = 40; sizes["Org.MetaloweZest"] = 20;
 		sizes["HitCombo.CzapPolic"] = 3; sizes["PodlogaCzek.AObj1"] = 3; sizes["PodlogaCzek.ASpadaRozjeb1"] = 3; sizes["rybka.sprity"] = 3;
 		parts["Org.kosci"] = parts["HitCombo.CzapPolic"] = new[] { typeof(Rigidbody) };
 		parts["PodlogaCzek.AObj1"] = parts["helikopter.Source3"] = parts["helikopter.Source4"] = new[] { typeof(AudioSource) };
@@ -616,7 +616,7 @@ public static partial class Scene
 			pack.Obiekty[j] = c;
 		}
 		d.MonPack = new[] { pack.gameObject };
-		d.Polic = d.Babcia = d.ObjCosLod = d.ObjLaser = d.HomerObj = d.Obiekt = new GameObject[0];
+		d.HomerObj = d.Obiekt = new GameObject[0];
 		d.KasynoSkr = id == 16;
 		PowerUpRooms(d, id);
 		d.KasynoObj = new GameObject[d.KasynoSkr ? 15 : 0];

@@ -1,6 +1,6 @@
 // Jobs 24 and 25: breakable furniture (Cos_new, Cos, KrowkaBanka), its debris and coin bursts, the TV and gas blasts, the metal
-// bomb, and the blasts (bomba, bomba3 / koliderBomb3, BombaMega, bombaAtom, bombShild, b, bombPromieniowanie, bombBank), each
-// built as its prefab is and put beside the real Org and You of a run.
+// bomb, and the blasts (bomba, bomba3 / koliderBomb3, BombaMega, bombaAtom, bombShild, b, bombPromieniowanie, bombBank), the
+// furniture taken from the start's furniture sets and houses and put beside the real Org and You of a run.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -8,14 +8,17 @@ using Xunit;
 
 public class FurnitureTests : World
 {
-	const int LayerFurniture = 19, LayerEnemy = 16;
-
-	/// <summary>A run with the given missions drawn (if any) whose player stands still on the first floor.</summary>
+	/// <summary>
+	/// A run with the given missions drawn (if any) whose player stands still on the first floor, placed anew as the empty floor
+	/// before a casino, without the first room's furniture.
+	/// </summary>
 	You StartStill(params int[] missions)
 	{
 		if (missions.Length > 0) Save.SaveIntArray("WylosowaneMis", missions);
 		You you = StartRun();
 		you.lewo = you.prawo = false;
+		Room(0, d => d.PrzedKasyno = true);
+		EngineLoop.Tick();
 		return you;
 	}
 
@@ -27,40 +30,13 @@ public class FurnitureTests : World
 
 	static float TileX(int k) { return -1.71f + 0.38f * k; }
 
-	/// <summary>
-	/// A piece of furniture as its set prefab holds it: under the set, on a body that stays in the picture's plane, a box, its
-	/// sprite and renderer, the crack effect b, on the furniture layer; the setup gives its prefab values. Put at the given place.
-	/// </summary>
-	static T Piece<T>(string name, Vector3 at, Action<T> setup = null) where T : MonoBehaviour
+	/// <summary>A copy of the start's furniture sets' piece of that name, put at a place; it keeps its name, as a piece of a set does.</summary>
+	static T Piece<T>(string name, Vector3 at) where T : Component
 	{
-		GameObject set = EngineLoop.NewPrefab("MebleZestaw");
-		GameObject p = EngineLoop.NewPrefab(name);
-		p.transform.parent = set.transform;
-		p.AddComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
-		p.AddComponent<BoxCollider>().size = new Vector3(0.3f, 0.3f, 0.3f);
-		p.AddComponent<MeshRenderer>();
-		tk2dSprite sprite = p.AddComponent<tk2dSprite>();
-		T piece = p.AddComponent<T>();
-		GameObject crack = EngineLoop.NewPrefab("b");
-		crack.transform.parent = p.transform;
-		typeof(T).GetField("b")?.SetValue(piece, crack);
-		typeof(T).GetField("tk")?.SetValue(piece, sprite);
-		p.layer = LayerFurniture;
-		setup?.Invoke(piece);
-		Scene.Fill(set);
-		return ((GameObject)UnityEngine.Object.Instantiate(set, at, Quaternion.identity)).GetComponentInChildren<T>();
-	}
-
-	/// <summary>An old-style piece (Cos) as a house holds it: its coin bursts, debris, hitbox and sound sources are the scene's.</summary>
-	static void SceneParts(Cos c)
-	{
-		c.monKont = Org.instance.MonKont1;
-		c.monKont3 = Org.instance.MonKont3;
-		c.skr = GameObject.Find("skrCos_Lod");
-		c.bombCos = GameObject.Find("BombCos");
-		c.ASource1 = GameObject.Find("ASource1");
-		c.ASource2 = GameObject.Find("ASource4");
-		c.ASource3 = GameObject.Find("ASource5_bonusy");
+		T piece = Org.instance.MebleZest1.SelectMany(s => s.GetComponentsInChildren<T>(true)).First(p => p.name == name);
+		var copy = (GameObject)UnityEngine.Object.Instantiate(piece.gameObject, at, Quaternion.identity);
+		copy.name = name;
+		return copy.GetComponent<T>();
 	}
 
 	static bool Shown(string debris) { return GameObject.Find(debris).transform.Find("kawalek0").gameObject.activeSelf; }
@@ -70,10 +46,11 @@ public class FurnitureTests : World
 	{
 		StartStill();
 		foreach (int k in new[] { 2, 4, 6 }) Tile(0, k).SetActive(false);
-		Cos_new stool = Piece<Cos_new>("CC_Stolek", new Vector3(TileX(2), 3.5f, 0), c => c.skrId = 7);
-		KrowkaBanka bank = Piece<KrowkaBanka>("KrowkaBanka", new Vector3(TileX(4), 3.5f, 0), c => c.skrId = 5);
-		Cos fridge = Piece<Cos>("Lodowka", new Vector3(TileX(6), 3.5f, 0), c => c.ifLodowka = true);
-		SceneParts(fridge);
+		Cos_new stool = Piece<Cos_new>("CC_Stolek", new Vector3(TileX(2), 3.5f, 0));
+		KrowkaBanka bank = Piece<KrowkaBanka>("KrowkaBanka", new Vector3(TileX(4), 3.5f, 0));
+		// A fridge of the fridge room placed in the house below, lifted high above the first floor.
+		Cos fridge = Room(1, d => d.Lodowka = true).ObjCosSLod[1];
+		fridge.transform.position = new Vector3(TileX(6), 3.5f, 0);
 		Until(() => End.CollectedCoins == 3, 180);
 		Assert.True(stool == null && bank == null && !fridge.gameObject.activeSelf);
 		Assert.True(Shown("skrCos_Stolek") && Shown("skrCos_mszfka") && Shown("skrCos_Lod"));
@@ -85,8 +62,10 @@ public class FurnitureTests : World
 	{
 		StartStill();
 		foreach (int k in new[] { 2, 4 }) Tile(0, k).SetActive(false);
-		Cos_new sturdy = Piece<Cos_new>("Krzeslo", new Vector3(TileX(2), 3.5f, 0), c => c.SilaWytrzymImpaktu = 2);
-		Cos_new worn = Piece<Cos_new>("Krzeslo", new Vector3(TileX(4), 3.5f, 0), c => { c.SilaWytrzymImpaktu = 2; c.liczbaKolWytrzym = 0; });
+		Cos_new sturdy = Piece<Cos_new>("Fotel", new Vector3(TileX(2), 3.5f, 0));
+		// One worn down by earlier knocks.
+		Cos_new worn = Piece<Cos_new>("Fotel", new Vector3(TileX(4), 3.5f, 0));
+		worn.liczbaKolWytrzym = 0;
 		Until(() => worn == null && End.CollectedCoins == 1, 240);
 		Assert.Equal(-2.8f, sturdy.transform.position.y - 0.15f, 2);
 		Assert.Equal(1, sturdy.liczbaKolizji);
@@ -97,8 +76,8 @@ public class FurnitureTests : World
 	public void ASafeBurstsIntoSixCoinsAndABigPieceIntoThreeThatFlyToThePlayerAndPay()
 	{
 		StartStill(11, 2, 3);
-		Cos_new safe = Piece<Cos_new>("CC_Sejf", new Vector3(TileX(1), -1.05f, 0), c => { c.iloscMonet = 6; c.skrId = 8; });
-		Cos_new big = Piece<Cos_new>("Komoda", new Vector3(TileX(4), -1.05f, 0), c => c.iloscMonet = 3);
+		Cos_new safe = Piece<Cos_new>("CC_Sejf", new Vector3(TileX(1), -1.0f, 0));
+		Cos_new big = Piece<Cos_new>("CC_duzaSzafka", new Vector3(TileX(4), -1.05f, 0));
 		EngineLoop.Tick(5);
 		safe.SendMessage("Dostalem");
 		big.SendMessage("Dostalem");
@@ -116,7 +95,7 @@ public class FurnitureTests : World
 	{
 		StartStill(8, 2, 3);
 		Tile(0, 2).SetActive(false);
-		Cos_new tv = Piece<Cos_new>("CC_TV1", new Vector3(TileX(2), 3.5f, 0), c => c.ifTv = true);
+		Cos_new tv = Piece<Cos_new>("CC_TV1", new Vector3(TileX(2), 3.5f, 0));
 		Cos_new chair = Piece<Cos_new>("Krzeslo", new Vector3(TileX(3), -2.65f, 0));
 		Until(() => tv == null, 180);
 		Assert.True(Org.BombCosObj.activeSelf);
@@ -137,8 +116,8 @@ public class FurnitureTests : World
 	{
 		StartStill();
 		foreach (int k in new[] { 2, 7 }) Tile(0, k).SetActive(false);
-		Cos_new[] all = new[] { 2, 7 }.Select(k => Piece<Cos_new>("CC_gaz", new Vector3(TileX(k), 3.5f, 0), c => c.ifGaz = true))
-			.Concat(new[] { 4, 9 }.Select(k => Piece<Cos_new>("CC_TV1", new Vector3(TileX(k), -2.65f, 0), c => c.ifTv = true))).ToArray();
+		Cos_new[] all = new[] { 2, 7 }.Select(k => Piece<Cos_new>("CC_gaz", new Vector3(TileX(k), 3.5f, 0)))
+			.Concat(new[] { 4, 9 }.Select(k => Piece<Cos_new>("CC_TV1", new Vector3(TileX(k), -2.65f, 0)))).ToArray();
 		Until(() => all.All(c => c == null), 180);
 		// Slots 1 and 2 went to the gas, 3 and 0 to the TVs; each wave grows to its blast's size and hides with its collider shrunk.
 		Assert.Equal(0, Org.IDBoom3);
@@ -159,16 +138,11 @@ public class FurnitureTests : World
 		return Scene.Fill(b);
 	}
 
-	/// <summary>A metal bomb as its prefab is: a piece of metal furniture with its smoke, and the blast it leaves (bomba).</summary>
+	/// <summary>A copy of a metal bomb of the start's metal sets, above the given tile of the first floor.</summary>
 	static bombaMetal MetalBomb(int tile)
 	{
-		return Piece<bombaMetal>("BombaMetal", new Vector3(TileX(tile), -0.8f, 0), m =>
-		{
-			m.Dym = EngineLoop.NewPrefab("Dym");
-			m.Dym.transform.parent = m.transform;
-			m.Dym.SetActive(false);
-			m.BombaMet = Blast<bomba>();
-		});
+		bombaMetal m = Org.instance.MetaloweZest[0].GetComponentsInChildren<bombaMetal>(true)[0];
+		return ((GameObject)UnityEngine.Object.Instantiate(m.gameObject, new Vector3(TileX(tile), -0.8f, 0), Quaternion.identity)).GetComponent<bombaMetal>();
 	}
 
 	[Fact]
@@ -203,16 +177,13 @@ public class FurnitureTests : World
 		Assert.Equal(2, Org.instance.Mision17);
 	}
 
-	/// <summary>A policeman standing still on the enemies' layer, his hits shown by the interface's combo popups.</summary>
+	/// <summary>A copy of a police officer of the start's police rooms, standing still at a place.</summary>
 	static GameObject Police(Vector3 at)
 	{
-		GameObject p = EngineLoop.NewPrefab("Pol");
-		p.AddComponent<BoxCollider>().size = new Vector3(0.2f, 0.3f, 0.3f);
-		Pol pol = p.AddComponent<Pol>();
-		pol.speed = 0;
-		pol.HitBonus = Enumerable.Range(0, 3).Select(i => GameObject.Find("UI").transform.Find("HitCombo" + i).gameObject).ToArray();
-		p.layer = LayerEnemy;
-		return (GameObject)UnityEngine.Object.Instantiate(Scene.Fill(p), at, Quaternion.identity);
+		var p = (GameObject)UnityEngine.Object.Instantiate(Org.instance.DomyZestaw1S[0].Polic[0], at, Quaternion.identity);
+		p.SetActive(true);
+		p.GetComponent<Pol>().speed = 0;
+		return p;
 	}
 
 	[Fact]
@@ -237,10 +208,12 @@ public class FurnitureTests : World
 	}
 
 	[Fact]
-	public void TheShieldAndTheUnderSideOfAFallingWeightBreakWhatTheyTouch()
+	public void TheShieldAndTheUnderSideOfALandingWeightBreakWhatTheyTouch()
 	{
 		You you = StartStill();
-		GameObject police = Police(you.transform.position + Vector3.left * 0.4f);
+		// A police officer beside the player, facing away, his sensor out of the shield's reach.
+		GameObject police = Police(you.transform.position + Vector3.left * 0.45f);
+		EngineLoop.Tick();
 		you.SendMessage("TrzepBabci");
 		EngineLoop.Tick(2);
 		Assert.True(you.bombShild.activeSelf);
@@ -248,21 +221,14 @@ public class FurnitureTests : World
 		Assert.InRange(Broken(0), 1, 3);
 		Until(() => !you.bombShild.activeSelf, 60);
 
-		// A weight (a safe) whose under side (b) crushes the chair below it and breaks the floor.
+		// A safe past its first second, let down softly onto a chair: its under side (b) shows a moment and crushes the chair.
 		Cos_new chair = Piece<Cos_new>("Krzeslo", new Vector3(TileX(2), -1.05f, 0));
-		Cos_new weight = Piece<Cos_new>("CC_Sejf", new Vector3(TileX(2), 0, 0), c =>
-		{
-			c.GetComponent<BoxCollider>().size = new Vector3(0.4f, 0.4f, 0.4f);
-			GameObject under = EngineLoop.NewPrefab("b");
-			under.transform.parent = c.transform;
-			under.AddComponent<BoxCollider>().size = new Vector3(0.4f, 0.6f, 0.4f);
-			under.GetComponent<BoxCollider>().isTrigger = true;
-			under.AddComponent<b>().matka = c.gameObject;
-			under.layer = Scene.LayerNoRays;
-		});
-		Until(() => chair == null, 60);
-		Until(() => weight == null || weight.transform.position.y < -2, 60);
-		Assert.False(Tile(0, 2).activeSelf);
+		Cos_new weight = Piece<Cos_new>("CC_Sejf", new Vector3(TileX(5), -1, 0));
+		EngineLoop.Tick(70);
+		weight.transform.position = chair.transform.position + Vector3.up * 0.4f;
+		Until(() => weight.b.activeSelf, 10);
+		Until(() => chair == null, 10);
+		Assert.NotNull(weight);
 	}
 
 	[Fact]

@@ -23,10 +23,7 @@ public class PowerUpTests : World
 	/// <summary>The house below the first one, placed again with the room the setter chooses (as Org.SpamDomZestaw1 does).</summary>
 	static dom Room(Action<dom> choose)
 	{
-		dom below = org.DomyZestaw1S[1];
-		choose(below);
-		below.resetGlob = true;
-		below.StartCoroutine(below.Reset());
+		dom below = Room(1, choose);
 		EngineLoop.Tick(2);
 		return below;
 	}
@@ -62,12 +59,10 @@ public class PowerUpTests : World
 		return (GameObject)Object.Instantiate(Scene.Fill(p), at, Quaternion.identity);
 	}
 
-	/// <summary>A wave (boomHalk, boomCold) as the broken box or fridge drops it: a small trigger that grows to twice its size.</summary>
+	/// <summary>A wave (boomHalk, boomCold) of the start's, as the broken box or fridge drops it, at a place.</summary>
 	static GameObject Wave<T>(Vector3 at) where T : Component
 	{
-		GameObject w = Put<T>(at, 1f);
-		w.transform.localScale = Vector3.one * 0.2f;
-		return w;
+		return (GameObject)Object.Instantiate(Scene.Wave<T>(), at, Quaternion.identity);
 	}
 
 	/// <summary>A prefab the game loads from Resources: the blank asset, fresh, to be given its parts.</summary>
@@ -147,6 +142,7 @@ public class PowerUpTests : World
 	public void BoughtUpgradesPlaceThePurpleRocketAndTheMagnetAtTheirFloorsAndThePurpleOneWidensTheCoinsReach()
 	{
 		You you = StartRun(21, 23);
+		Room(0, d => d.PrzedKasyno = true);
 		float n = org.numerPietra;
 		org.PietroRakieta = n;
 		org.OstMagnezPietro = n + 1;
@@ -230,6 +226,24 @@ public class PowerUpTests : World
 		GameObject missed = Wave<boomHalk>(you.transform.position + Vector3.up * 3);
 		EngineLoop.Tick(32);
 		Assert.True(missed == null);
+	}
+
+	[Fact]
+	public void TheBoughtGiantRoomIsPlacedAtItsFloorAndItsBrokenBoxDropsTheWaveThatMakesThePlayerGiant()
+	{
+		You you = StartRun(24);
+		Room(0, d => d.PrzedKasyno = true);
+		// The run gone down to the giant room's floor, 83: the next house placed holds it.
+		org.numerPietra = 83;
+		while (org.numerPietra < 84) Pound(you);
+		dom giant = org.DomyZestaw1S.Single(d => d.Halk);
+		Assert.True(giant.HalkObj.activeSelf && giant.HalkSkr.gameObject.activeSelf);
+		Assert.Equal((giant.IdPietro + 1).ToString(), giant.NumrText.text);
+		Drop(you, giant.HalkSkr.transform.position + Vector3.right * 0.3f);
+		Until(() => you.mOnGround, 60);
+		giant.HalkSkr.SendMessage("Dostalem");
+		Until(() => you.Halk, 30);
+		Assert.False(giant.HalkSkr.gameObject.activeSelf);
 	}
 
 	/// <summary>The shrink laser as its prefab is: the turret seen by the camera, its glow and beam sprites, the muzzle flash, its sound and the shrink shot it fires.</summary>
@@ -327,6 +341,8 @@ public class PowerUpTests : World
 	public void TheFatSuitWalkerDressesThePlayerBiggerAndSlowerAndKeepsHisPoundArmedForTwoMoreBlasts()
 	{
 		You you = StartRun();
+		// The first floor placed anew as the empty one before a casino, without the first room's furniture in the walker's way.
+		Room(0, d => d.PrzedKasyno = true);
 		GameObject walker = Put<Grubas>(you.transform.position + Vector3.left * 1.2f);
 		Grubas fat = walker.GetComponent<Grubas>();
 		fat.XL = -1.5f; fat.XR = 1.5f;
@@ -353,6 +369,7 @@ public class PowerUpTests : World
 	public void AFatPoundLandingOnTwoTilesAtOnceTakesOneOfItsBlasts()
 	{
 		You you = StartRun();
+		Room(0, d => d.PrzedKasyno = true);
 		Put<Grubas>(you.transform.position + Vector3.left * 1.2f).GetComponent<Grubas>().XL = -1.5f;
 		Until(() => you.grubas, 120);
 		you.lewo = you.prawo = false;

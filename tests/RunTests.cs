@@ -101,12 +101,13 @@ public class RunTests : World
 		Save.SaveIntArray("WylosowaneMis", new[] { 5, 2, 3 });
 		You you = StartRun();
 		Org org = Org.instance;
-		// Ten pounds in a row, each breaking the floor under the player.
-		for (int i = 0; i < 10; i++)
+		// Pounds until ten floors are passed: a pound landing on furniture is taken by it, and a later one breaks the floor.
+		for (int i = 0; org.pietro < 11; i++)
 		{
-			float floor = you.transform.position.y;
+			Assert.True(i < 20);
 			Swipe("down");
-			Until(() => you.mOnGround && you.transform.position.y < floor - 1);
+			EngineLoop.Tick(20);
+			Until(() => you.mOnGround);
 		}
 		Assert.True(org.pietro >= 11);
 		Assert.Equal(org.pietro, org.Mision5);

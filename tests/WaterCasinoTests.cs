@@ -18,14 +18,20 @@ public class WaterCasinoTests : World
 	static void Do(string command) { Program.Run(command.Split(' ')); }
 
 
-	/// <summary>Takes the player down the endless houses, a floor at a time, until the given floor is built.</summary>
+	/// <summary>
+	/// Takes the player down the endless houses, a floor at a time, until the given floor is built; his body is off on the way, so
+	/// that the rooms he passes do not touch him.
+	/// </summary>
 	static void DownTo(You you, int floor)
 	{
+		Collider body = you.GetComponent<Collider>();
+		body.enabled = false;
 		while (Org.instance.numerPietra < floor)
 		{
 			you.transform.position += Vector3.down * Scene.HouseLength;
 			EngineLoop.Tick(10);
 		}
+		body.enabled = true;
 	}
 
 	/// <summary>A run taken down to the first casino floor, which holds a pool (house 16), the player standing above it.</summary>
@@ -105,9 +111,14 @@ public class WaterCasinoTests : World
 		return Scene.Fill(c);
 	}
 
-	/// <summary>Puts a casino on the top of the given house of the first ones and pounds the player down into it.</summary>
+	/// <summary>
+	/// Puts a casino on the top of the given house of the first ones, placed anew as the empty floor before a casino as is the
+	/// player's (without the furniture that would take the pound), and pounds the player down into it.
+	/// </summary>
 	static KasynoS CasinoBelow(You you, int house, float? asideX = null)
 	{
+		Room(house - 1, d => d.PrzedKasyno = true);
+		Room(house, d => d.PrzedKasyno = true);
 		float top = Org.instance.DomyZestaw1[house].transform.position.y;
 		var casino = (GameObject)Object.Instantiate(Casino(asideX), new Vector3(0, top, 0), Quaternion.identity);
 		Do("swipe down");

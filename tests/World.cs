@@ -72,6 +72,21 @@ public abstract class World : IDisposable
 		return Player;
 	}
 
+	/// <summary>
+	/// Places house h of the run anew with the room the setter chooses, as Org.SpamDomZestaw1 does: the house cleared (dom.Wylacz),
+	/// its room's flag set, dom.Reset.
+	/// </summary>
+	protected static dom Room(int h, Action<dom> choose)
+	{
+		dom d = Org.instance.DomyZestaw1S[h];
+		d.wylacz = true;
+		d.StartCoroutine(d.Wylacz());
+		choose(d);
+		d.resetGlob = true;
+		d.StartCoroutine(d.Reset());
+		return d;
+	}
+
 	public void Dispose()
 	{
 		EngineLoop.Reset();
