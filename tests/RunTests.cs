@@ -37,6 +37,8 @@ public class RunTests : World
 		EngineLoop.Tick(10);
 		Assert.Equal(right, you.transform.position.x > x);
 		Until(() => you.lewo != right);
+		// The first floor placed anew as the empty one before a casino: the player lands back on the floor, not on furniture.
+		Room(0, d => d.PrzedKasyno = true);
 		foreach (string side in new[] { "left", "up", "right" })
 		{
 			Swipe(side);
@@ -91,12 +93,13 @@ public class RunTests : World
 		Save.SaveIntArray("WylosowaneMis", new[] { 5, 2, 3 });
 		You you = StartRun();
 		Org org = Org.instance;
-		// Ten pounds in a row, each breaking the floor under the player.
-		for (int i = 0; i < 10; i++)
+		// Pounds until ten floors are passed: a pound landing on furniture is taken by it, and a later one breaks the floor.
+		for (int i = 0; org.pietro < 11; i++)
 		{
-			float floor = you.transform.position.y;
+			Assert.True(i < 20);
 			Swipe("down");
-			Until(() => you.mOnGround && you.transform.position.y < floor - 1);
+			EngineLoop.Tick(20);
+			Until(() => you.mOnGround);
 		}
 		Assert.True(org.pietro >= 11);
 		Assert.Equal(org.pietro, org.Mision5);
