@@ -51,7 +51,7 @@ public class PrototypeTests : World
 		return a.isPlaying && a.clip.name == clip;
 	}
 
-	static PlayerMoj Player { get { return Find<PlayerMoj>("PlayerKont"); } }
+	static new PlayerMoj Player { get { return Find<PlayerMoj>("PlayerKont"); } }
 
 	[Fact]
 	public void PlayerWalksJumpsThrowsTheCrateThroughTheGlassAndShootsTheEnemy()
