@@ -50,6 +50,7 @@ public class HazardTests : World
 		Swipe("down");
 		Until(() => !pol.gameObject.activeSelf);
 		Assert.Equal(1, Org.hiyPolic);
+		Assert.Equal("1", GameObject.Find("HitCombo1").GetComponent<HitCombo>().numerL.text);
 		Assert.Equal(1, Org.instance.Mision3);
 		Until(() => you.mOnGround && you.transform.position.y < pol.transform.position.y + 0.5f);
 		BabciaN baba = Room(2, d => d.BBabcia = true).BabciaSkr[0];

@@ -173,7 +173,7 @@ public class RunTests : World
 	}
 
 	[Fact]
-	public void BonusesPopUpForAFloorClearedOfCoinsForDestructionAndForAPoliceHit()
+	public void BonusesPopUpForAFloorClearedOfCoinsAndForDestruction()
 	{
 		You you = StartRun();
 		dom below = DropOnCoinsBelow(you, false);
@@ -182,14 +182,6 @@ public class RunTests : World
 		Assert.Equal("1", Ui("bonusP1").GetComponent<bonusP>().numerL.text);
 		Org.destrScore += 35;
 		Until(() => Org.instance.MegaBouns.activeSelf);
-
-		GameObject police = EngineLoop.NewPrefab("Pol");
-		police.AddComponent<Pol>().HitBonus = Enumerable.Range(0, 3).Select(i => Ui("HitCombo" + i)).ToArray();
-		police = (GameObject)UnityEngine.Object.Instantiate(Scene.Fill(police));
-		EngineLoop.Tick();
-		police.SendMessage("Dostalem");
-		Assert.Equal(1, Org.hiyPolic);
-		Assert.Equal("1", Ui("HitCombo1").GetComponent<HitCombo>().numerL.text);
 	}
 
 	[Fact]
