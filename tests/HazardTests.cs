@@ -35,6 +35,16 @@ public class HazardTests : World
 		Assert.True(pol.gameObject.activeSelf);
 	}
 
+	/// <summary>Once the enemy placed below has come out, stops it, puts the player right above it and pounds.</summary>
+	static void PoundOnto(You you, Component enemy, Action stop)
+	{
+		EngineLoop.Tick(5);
+		stop();
+		you.transform.position = new Vector3(enemy.transform.position.x, you.transform.position.y, 0);
+		EngineLoop.Tick(5);
+		Swipe("down");
+	}
+
 	[Fact]
 	public void APoundThroughTheFloorKillsThePoliceAndTheGrandmaBelowWhoseHeadSpendsIt()
 	{
@@ -43,22 +53,14 @@ public class HazardTests : World
 		you.speed = 0;
 		// The police officer below stands still; the player stands above him.
 		Pol pol = Room(1, d => d.Policja = true).PoliSkr[0];
-		EngineLoop.Tick(5);
-		pol.speed = 0;
-		you.transform.position = new Vector3(pol.transform.position.x, you.transform.position.y, 0);
-		EngineLoop.Tick(5);
-		Swipe("down");
+		PoundOnto(you, pol, () => pol.speed = 0);
 		Until(() => !pol.gameObject.activeSelf);
 		Assert.Equal(1, Org.hiyPolic);
 		Assert.Equal("1", GameObject.Find("HitCombo1").GetComponent<HitCombo>().numerL.text);
 		Assert.Equal(1, Org.instance.Mision3);
 		Until(() => you.mOnGround && you.transform.position.y < pol.transform.position.y + 0.5f);
 		BabciaN baba = Room(2, d => d.BBabcia = true).BabciaSkr[0];
-		EngineLoop.Tick(5);
-		baba.speed = 0;
-		you.transform.position = new Vector3(baba.transform.position.x, you.transform.position.y, 0);
-		EngineLoop.Tick(5);
-		Swipe("down");
+		PoundOnto(you, baba, () => baba.speed = 0);
 		Until(() => baba.zabita);
 		Assert.False(baba.glowa.activeSelf);
 		Assert.False(you.zgniatacz.activeSelf);
