@@ -1,5 +1,5 @@
 // The start: the host's part. It builds the first scene (or, given "prototype", the older prototype's), runs the engine loop at a
-// fixed frame time (1/60 s) and reads typed commands, one a line: tap NAME, touch X Y, swipe left|right|up|down [X Y], tilt X,
+// fixed frame time (1/60 s) and reads typed commands, one a line: tap NAME [frames], touch X Y, swipe left|right|up|down [X Y], tilt X,
 // key NAME [frames], frames N, show NAME, prefs, quit.
 using System;
 using System.Collections.Generic;
@@ -38,7 +38,10 @@ public static class Program
 			case "tap":
 				GameObject target = GameObject.Find(w[1]);
 				if (target == null) { Console.WriteLine("no active object " + w[1]); break; }
-				UICamera.Tap(target);
+				// Held for the frames given (none if not), as a finger on a button is.
+				UICamera.Notify(target, "OnPress", true);
+				EngineLoop.Tick(w.Length > 2 ? int.Parse(w[2]) : 0);
+				UICamera.Release(target);
 				EngineLoop.Tick();
 				break;
 			case "touch":

@@ -9,8 +9,8 @@ using UnityEngine;
 
 public static partial class Scene
 {
-	/// <summary>The layers the prototype's scripts check besides the run's: the touch buttons and the crates the player grabs.</summary>
-	const int LayerUI = 5, LayerCrates = 12;
+	/// <summary>The layers the prototype's scripts check besides the run's: the touch buttons and the crates the player grabs; and the fire's.</summary>
+	const int LayerUI = 5, LayerCrates = 12, LayerFX = 1;
 
 	/// <summary>Builds the prototype's scene and wakes it.</summary>
 	public static void Prototype()
@@ -58,8 +58,12 @@ public static partial class Scene
 		m.PlayerInside.localPosition = new Vector3(0, 0.5f, 0);
 		m.lufa = m.lufa2 = Part(m.PlayerInside.gameObject, "lufa", true).transform;
 		m.lufa.localPosition = new Vector3(0.6f, 0, 0);
+		// The hose sprays from the barrel's place along the model's facing (the hose's local z); its water flies half a second.
 		GameObject hose = Part(m.PlayerInside.gameObject, "sikawka", true);
+		hose.transform.localPosition = m.lufa.localPosition;
+		hose.transform.localRotation = Quaternion.LookRotation(Vector3.right);
 		m.sikawka = hose.AddComponent<ParticleSystem>();
+		m.sikawka.startLifetime = 0.5f;
 		m.sikawka2 = hose.AddComponent<ParticleEmitter>();
 		hose.AddComponent<sikawka>();
 		m.Gun = Part(p, "Gun", true);
@@ -223,11 +227,12 @@ public static partial class Scene
 		e.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotation;
 		e.GetComponent<Enemy>().bomba = ProtoBlast();
 		e.GetComponent<Enemy>().player = player.transform;
+		// Flames as tall as the player, on the effects' layer (TransparentFX), which the player's side rays pass: it walks through.
 		GameObject fire = Root("ogien", typeof(CapsuleCollider), typeof(ParticleSystem), typeof(ogien));
 		fire.tag = "Ogien";
-		fire.transform.position = new Vector3(22, 0.5f, 0);
+		fire.layer = LayerFX;
+		fire.transform.position = new Vector3(22, 1, 0);
 		fire.GetComponent<CapsuleCollider>().isTrigger = true;
-		fire.GetComponent<CapsuleCollider>().height = 1;
 		ogien f = fire.GetComponent<ogien>();
 		f.Pogien = fire.GetComponent<ParticleSystem>();
 		f.moneta = ProtoCoin();

@@ -22,7 +22,10 @@ public class PrototypeTests : World
 	static void Run(int frames = 1) { Checked(() => EngineLoop.Tick(frames)); }
 
 	/// <summary>The start's "key NAME FRAMES": the key held for the frames.</summary>
-	static void Key(string name, int frames = 1) { Checked(() => Program.Run(new[] { "key", name, frames.ToString(CultureInfo.InvariantCulture) })); }
+	static void Key(string name, int frames = 1) { Typed("key " + name + " " + frames.ToString(CultureInfo.InvariantCulture)); }
+
+	/// <summary>A command typed to the start.</summary>
+	static void Typed(string command) { Checked(() => Program.Run(command.Split(' '))); }
 
 	static void Checked(Action frames)
 	{
@@ -97,9 +100,35 @@ public class PrototypeTests : World
 		Run(30);
 		Assert.Equal(0f, Organizer.KontrolX, 3);
 		float y = p.transform.position.y;
-		UICamera.Notify(GameObject.Find("btn4"), "OnPress", true);
-		Run(15);
+		Typed("tap btn4 15");
 		Assert.True(p.transform.position.y > y + 1, "jumped to " + p.transform.position.y);
+	}
+
+	[Fact]
+	public void HoldingBtn3ByTheFireSpraysItOutAndItsCoinComesOut()
+	{
+		LaunchPrototype();
+		Player.transform.position = new Vector3(20.8f, 1, 0);
+		Typed("tap btn3 30");
+		Organizer o = Find<Organizer>("Organizer");
+		Assert.True(Playing(o.AudioSource1, "AudioGaszenie1") || Playing(o.AudioSource1, "AudioGaszenie2"));
+		Run(120);
+		Assert.Null(GameObject.Find("ogien"));
+		Assert.NotNull(GameObject.Find("moneta(Clone)"));
+	}
+
+	[Fact]
+	public void PlayerLandingInTheFireJumpsAndWalksOn()
+	{
+		LaunchPrototype();
+		PlayerMoj p = Player;
+		p.transform.position = new Vector3(21.9f, 4, 0);
+		Run(60);
+		Key("space", 10);
+		Assert.True(p.transform.position.y > 2.5f, "jumped to " + p.transform.position.y);
+		Run(60);
+		Key("right", 20);
+		Assert.True(p.transform.position.x > 23, "walked to " + p.transform.position.x);
 	}
 
 	[Fact]

@@ -36,7 +36,7 @@ namespace UnityEngine
 			Application.quitRequested = false;
 		}
 
-		/// <summary>Runs one frame: Start, FixedUpdate and physics, Update, coroutines, animations and animators, LateUpdate, visibility, destroys.</summary>
+		/// <summary>Runs one frame: Start, FixedUpdate and physics, Update, coroutines, animations, animators and particles, LateUpdate, visibility, destroys.</summary>
 		public static void Tick()
 		{
 			Time.BeginFrame(FrameTime);
@@ -58,6 +58,7 @@ namespace UnityEngine
 			foreach (Component c in allComponents.ToArray())
 				if (c is Animation && ((Animation)c).isActiveAndEnabled) ((Animation)c).Advance(Time.deltaTime);
 				else if (c is Animator && ((Animator)c).isActiveAndEnabled) ((Animator)c).Advance(Time.deltaTime);
+				else if (c is ParticleSystem && c.go.activeInHierarchy) ((ParticleSystem)c).Collide();
 			ForEachBehaviour(b => Call(b, "LateUpdate"));
 			Camera.UpdateVisibility();
 			RunDestroys();

@@ -1,5 +1,5 @@
 // Stand-ins for Unity's renderers, materials, textures, sound, particles and the GUI: they hold their state (enabled, colour,
-// clip, isPlaying...) and do nothing else.
+// clip, isPlaying...) and do nothing else, but that an emitting particle system's particles hit the first collider ahead.
 using System;
 
 namespace UnityEngine
@@ -78,6 +78,14 @@ namespace UnityEngine
 		public float emissionRate = 10f;
 		public float startSize = 1f, startSpeed = 5f, startLifetime = 5f;
 		public Color startColor = Color.white;
+
+		/// <summary>While it emits, its particles fly startSpeed x startLifetime along its forward; the first collider there is sent to its OnParticleCollision.</summary>
+		internal void Collide()
+		{
+			RaycastHit hit;
+			if (enableEmission && emissionRate > 0 && Physics.Raycast(transform.position, transform.forward, out hit, startSpeed * startLifetime))
+				gameObject.SendMessage("OnParticleCollision", hit.collider.gameObject, SendMessageOptions.DontRequireReceiver);
+		}
 	}
 
 	public class ParticleEmitter : Component

@@ -1,6 +1,6 @@
 // Stand-in for Unity's physics, plain: Rigidbody integrates velocity and gravity; Box, Sphere and Capsule colliders have axis-aligned
 // bounds; overlapping bounds raise OnTriggerEnter/Stay/Exit and OnCollisionEnter/Stay/Exit (a moving body is pushed out along the
-// shallowest axis); Physics.Raycast tests the bounds (not those it starts inside). No more than that.
+// shallowest axis); Physics.Raycast tests the bounds (not those it starts inside or on). No more than that.
 using System;
 using System.Collections.Generic;
 
@@ -319,9 +319,9 @@ namespace UnityEngine
 			{
 				if (!Live(c) || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
 				Bounds b = c.bounds;
-				// As in Unity, a ray does not hit a collider it starts inside.
+				// As in Unity, a ray does not hit a collider it starts inside, nor one on whose surface it starts (its origin counts as inside).
 				Vector3 lo = b.min, hi = b.max;
-				if (lo.x < origin.x && origin.x < hi.x && lo.y < origin.y && origin.y < hi.y && lo.z < origin.z && origin.z < hi.z) continue;
+				if (lo.x <= origin.x && origin.x <= hi.x && lo.y <= origin.y && origin.y <= hi.y && lo.z <= origin.z && origin.z <= hi.z) continue;
 				float d = b.RayDistance(origin, dir);
 				if (d < 0 || d > best) continue;
 				best = d; hit = true;

@@ -43,10 +43,9 @@ public class UIAnchor : MonoBehaviour
 
 public class UICamera : MonoBehaviour
 {
-	/// <summary>A tap on the object: pressed, released, clicked.</summary>
-	public static void Tap(GameObject go)
+	/// <summary>The finger lifted off the pressed object: released, clicked.</summary>
+	public static void Release(GameObject go)
 	{
-		Notify(go, "OnPress", true);
 		Notify(go, "OnPress", false);
 		Notify(go, "OnClick", null);
 	}
