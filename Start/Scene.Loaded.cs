@@ -32,15 +32,15 @@ public static partial class Scene
 
 	/// <summary>
 	/// A casino as its prefab fills a house from the top: KasynoS; the entry that makes a ball of the player (wlacznikKulki); three
-	/// rows of bulbs (zarowka) that the falling ball passes; the safe (sejf_kasyno) with three coins (moneta4) and its opening clip,
-	/// whose events sound (Boom) and pay out (Otwarty2); and the exit above the floor (WylacznikUlki).
+	/// rows of bulbs (zarowka) that the falling ball passes; the bumpers, the atom ball and the target walls it meets (CasinoPieces); the
+	/// safe (sejf_kasyno) with three coins (moneta4) and its opening clip, whose events sound (Boom) and pay out (Otwarty2); and the
+	/// exit under the target walls (WylacznikUlki).
 	/// </summary>
 	public static GameObject Casino()
 	{
 		GameObject c = Prefab("Kasyno", typeof(KasynoS));
 		KasynoS casino = c.GetComponent<KasynoS>();
-		casino.KulZeton = casino.Atom = casino.GumaObj = new GameObject[0];
-		casino.GumaSkr = new Guma[0];
+		CasinoPieces(c, casino);
 		(casino.wlacznikKulki = Row(c, "wlacznikKulki", -0.3f).AddComponent<wlacznikKulki>()).KasynoSkr = casino;
 		(casino.WylacznikKulki = Row(c, "WylacznikUlki", -1.3f).AddComponent<WylacznikUlki>()).KasynoSkr = casino;
 		casino.Zarowki = new GameObject[3];
@@ -73,6 +73,61 @@ public static partial class Scene
 		}
 		casino.sejfKasyno = safe;
 		return Fill(c);
+	}
+
+	/// <summary>The layer of the bumpers, off which the ball (kulka) is thrown twice as hard as off the target walls (debris layer).</summary>
+	const int LayerBumpers = 31;
+	/// <summary>The layer of the shots that break the casino's pieces at a touch (zarowka, kulSciana, KulkAtom): the atom ball's blast.</summary>
+	public const int LayerShots = 21;
+
+	/// <summary>
+	/// The casino's pieces the ball meets: two bumpers (Guma) over the sides, with their capsule, light and shield; the atom ball
+	/// (KulkAtom) in the middle, whose hit puts its blast (bombaAtom, on the shots' layer, so that it breaks the pieces in its reach); and
+	/// the floor of two target walls (kulSciana, counted in IloscDoRozw) over the exit, each with its four looks (Rzeton1-4), glows, bulb
+	/// and the text shown as it breaks.
+	/// </summary>
+	static void CasinoPieces(GameObject c, KasynoS casino)
+	{
+		casino.GumaObj = new GameObject[2];
+		casino.GumaSkr = new Guma[2];
+		casino.KulZeton = new GameObject[2];
+		for (int i = 0; i < 2; i++)
+		{
+			GameObject g = casino.GumaObj[i] = Mark(c, "Guma" + i, 2f * i - 1, -0.9f).gameObject;
+			g.layer = LayerBumpers;
+			Guma bumper = casino.GumaSkr[i] = g.AddComponent<Guma>();
+			bumper.MyKol = g.AddComponent<CapsuleCollider>();
+			bumper.MyKol.radius = 0.12f;
+			bumper.MyKol.height = 0.2f;
+			bumper.AudioS = new AudioSource[4];
+			bumper.Swiatelko = Mark(g, "Swiatelko", 0, 0).gameObject;
+			bumper.Swiatelko.SetActive(false);
+			bumper.Tarcza = Mark(g, "Tarcza", 0, 0).gameObject.AddComponent<tk2dSprite>();
+			bumper.Tarcza.scale = new Vector3(2, 2, 1);
+
+			GameObject w = casino.KulZeton[i] = Box(c, "kulSciana" + i, new Vector3(1.9f * i - 0.95f, -1.15f, 0), new Vector3(1.8f, 0.2f, 0.4f),
+				LayerDebris, false);
+			kulSciana wall = w.AddComponent<kulSciana>();
+			wall.KasynoSkr = casino;
+			wall.Asource = new AudioSource[4];
+			// Its Start shows the first look and hides the others.
+			foreach (string n in new[] { "Glow", "GlowZar", "Zarowa", "Rzeton1", "Rzeton2", "Rzeton3", "Rzeton4", "text1" })
+				typeof(kulSciana).GetField(n).SetValue(wall, Mark(w, n, 0, 0).gameObject);
+			wall.GlowS = wall.Glow.AddComponent<tk2dSprite>();
+			wall.GlowZarS = wall.GlowZar.AddComponent<tk2dSprite>();
+			wall.ZarowaS = wall.Zarowa.AddComponent<tk2dSprite>();
+			wall.TextS = wall.text1.AddComponent<tk2dTextMesh>();
+			wall.text1.AddComponent<Animation>();
+		}
+		casino.IloscDoRozw = 2;
+		GameObject a = Mark(c, "KulkAtom", 0, -0.5f).gameObject;
+		a.layer = LayerNoRays;
+		a.AddComponent<SphereCollider>().radius = 0.1f;
+		KulkAtom atom = a.AddComponent<KulkAtom>();
+		atom.AudioS = new AudioSource[4];
+		atom.BombAtom = Blast<bombaAtom>();
+		atom.BombAtom.layer = LayerShots;
+		casino.Atom = new[] { a };
 	}
 
 	/// <summary>The JetPuck room (JetPuck/JetRoom): its pick-up on the floor.</summary>

@@ -179,7 +179,8 @@ public class FurnitureTests : World
 	public void GrowingBlastsBreakTheFloorEnemiesOrFurnitureEachItsOwnAndGo()
 	{
 		StartStill();
-		GameObject[] blasts = { Scene.Blast<bomba>(), Scene.Blast<BombaMega>(), Scene.Blast<bombPromieniowanie>(), Scene.Blast<bombaAtom>() };
+		GameObject[] blasts = { Scene.Blast<bomba>(), Scene.Blast<BombaMega>(), Scene.Blast<bombPromieniowanie>(),
+			Scene.Casino().GetComponent<KasynoS>().Atom[0].GetComponent<KulkAtom>().BombAtom };
 		var police = new GameObject[4];
 		var pieces = new Cos_new[4];
 		for (int h = 0; h < 4; h++)

@@ -199,7 +199,7 @@ public class WaterCasinoTests : World
 	}
 
 	[Fact]
-	public void ACasinoFloorMakesABallOfThePlayerWhoseBulbsOpenTheSafeForCoinsAndLeavesItCleared()
+	public void ACasinoFloorMakesABallOfThePlayerThatLightsABumperBreaksTheBulbsForTheSafeAndTheWallItBouncesOn()
 	{
 		You you = StartRun();
 		Org org = Org.instance;
@@ -208,32 +208,53 @@ public class WaterCasinoTests : World
 		DownTo(you, 111);
 		float coins = End.CollectedCoins;
 		KasynoS casino = house.KasynoObjX.GetComponent<KasynoS>();
+		you.lewo = false;
+		you.prawo = true;
 		you.transform.position = house.transform.position + Vector3.down * 0.1f;
 		Until(() => Org.wKasynie, 30);
 		Assert.True(!you.enabled && you.KulkaObj.activeSelf && you.KulkaSkr.enabled && !you.GetComponent<BoxCollider>().enabled);
 		Assert.True(you.GetComponent<Rigidbody>().useGravity);
+		// Rolling left, the ball lights the left bumper and breaks the bulbs, which open the safe.
+		Until(() => casino.GumaSkr[0].Swiatelko.activeSelf, 30);
 		Until(() => casino.rozbitySejf, 60);
 		Assert.Equal(3f, casino.ZarRozb);
 		Assert.Equal(1, org.ZdobKasyno);
+		// It bounces on the left target wall: each hit shows its next look, the third breaks it.
+		kulSciana wall = casino.KulZeton[0].GetComponent<kulSciana>();
+		Until(() => wall.Rzeton1 == null && wall.Rzeton3.activeSelf, 60);
+		Until(() => wall.Rzeton4.activeSelf, 60);
+		Until(() => wall == null, 60);
+		Assert.Equal(1, casino.IloscDoRozw);
+		// With the right wall standing, leaving does not clear the casino.
 		Until(() => you.enabled, 60);
 		Assert.True(!Org.wKasynie && !you.KulkaObj.activeSelf && you.GetComponent<BoxCollider>().enabled && you.KontLudekObg.activeSelf);
-		Assert.True(org.CasClear && org.CasinoFast && !org.CasinoLong);
-		Assert.InRange(casino.timeS, 1, 5);
+		Assert.False(org.CasClear || org.CasinoFast || org.CasinoLong);
 		Until(() => End.CollectedCoins == coins + 3, 300);
+		// After the safe opened, the bumpers are put away: their capsules off, their shields shrunk to nothing.
+		Until(() => casino.GumaSkr.All(g => !g.MyKol.enabled && g.Tarcza.scale.x == 0), 120);
 	}
 
 	[Fact]
-	public void TheSafeOpensOnlyWhenEveryBulbIsBrokenAndTheExitSetsTheFlagsOfTheCountedTime()
+	public void AnAtomBallsBlastBreaksTheWallsAndTheExitClearsTheCasinoOnlyWithTheSafeOpenTooSettingTheFlagsOfTheCountedTime()
 	{
+		// The casino's achievements were earned before: their popups' slow motion is not to fall on the casinos.
+		PlayerPrefs.SetString("AchivMent", "00011100000000");
 		You you = StartRun();
 		Org org = Org.instance;
 		you.transform.position = new Vector3(0, you.transform.position.y, 0);
 		KasynoS casino = CasinoBelow(you, 1, you.lewo ? -1.7f : 1.7f);
+		casino.timeS = 31;
 		Until(() => Org.wKasynie, 60);
+		// The ball meets the atom ball, whose blast breaks both target walls (and the floor below).
+		Until(() => !casino.Atom[0].activeSelf, 60);
+		Assert.Equal(Scene.LayerShots, GameObject.Find("bombaAtom(Clone)").layer);
+		Until(() => casino.KulZeton.All(w => w == null), 30);
+		Assert.Equal(0, casino.IloscDoRozw);
 		Until(() => you.enabled && !Org.wKasynie, 120);
 		Assert.Equal(2f, casino.ZarRozb);
 		Assert.False(casino.rozbitySejf);
-		Assert.False(org.CasClear || org.CasinoFast || org.CasinoLong);
+		// Left after more than 30 counted seconds, it gives CasinoLong, uncleared as it is.
+		Assert.True(org.CasinoLong && !org.CasClear && !org.CasinoFast);
 		// Debris flying into the last bulb breaks it too, and the safe opens and pays.
 		GameObject bit = org.skrawki[0];
 		bit.SetActive(true);
@@ -242,12 +263,12 @@ public class WaterCasinoTests : World
 		Assert.True(casino.rozbitySejf);
 		Assert.Equal(3, End.CollectedCoins);
 
-		// A casino left after more than 30 counted seconds gives CasinoLong and not CasinoFast, even when cleared.
-		casino = CasinoBelow(you, 2);
-		casino.timeS = 31;
+		// The next casino, cleared within 6 counted seconds, gives CasClear and CasinoFast. The player fell through the first casino's
+		// floor: it is a house lower.
+		casino = CasinoBelow(you, 3);
 		Until(() => Org.wKasynie, 60);
 		Until(() => you.enabled && !Org.wKasynie, 120);
-		Assert.True(org.CasClear && org.CasinoLong && !org.CasinoFast);
+		Assert.True(org.CasClear && org.CasinoFast && casino.timeS < 6);
 	}
 
 	/// <summary>The tutorial shown has stopped the time and is saved as seen; a tap on it closes it and brings the time back.</summary>
@@ -298,7 +319,7 @@ public class WaterCasinoTests : World
 		CasinoBelow(you, 1, aside);
 		Until(() => org.tut3.activeSelf, 60);
 		TapAway(org.tut3, "tut3Byl");
-		Until(() => you.enabled, 120);
+		Until(() => you.enabled, 300);
 		CasinoBelow(you, 2, aside);
 		Until(() => Org.wKasynie, 60);
 		EngineLoop.Tick(30);
