@@ -36,7 +36,7 @@ public static partial class Scene
 	/// <summary>
 	/// A house's rooms: a police officer and a grandma walking its floor, two fridges, the laser room's two turrets on the
 	/// walls with a TV and a gas bottle on the floor, the giant room's box and the older police officer (the room dom.Reset puts
-	/// at a random place, PolStrzObj).
+	/// at a random place, PolStrzObj) with the killing ball behind him.
 	/// </summary>
 	static void HouseRooms(dom d)
 	{
@@ -52,6 +52,7 @@ public static partial class Scene
 		d.HalkSkr.ifLodowka = true;
 		d.HalkSkr.boomLod = Wave<boomHalk>();
 		OldPolice(d.PolStrzObj);
+		Stand(d.PolStrzObj, KillerBall(), 0.4f, OnFloor);
 	}
 
 	/// <summary>
@@ -76,7 +77,8 @@ public static partial class Scene
 	/// <summary>
 	/// Furniture set i: four pieces across the floor, taken in turn from the furniture list, each with its debris set and coins;
 	/// the TV and the gas bottle blast, the washing machine throws its parts, the armchair takes harder knocks, the safe bursts into
-	/// its six coins and crushes what it lands on (its b); every fifth set holds the older grandma on the right instead.
+	/// its six coins and crushes what it lands on (its b); every fifth set holds the older grandma on the right instead, and some a
+	/// pick-up in place of the second piece (PickUpIn).
 	/// </summary>
 	static GameObject FurnitureSet(int i)
 	{
@@ -89,6 +91,7 @@ public static partial class Scene
 		float[] xs = { -1.3f, -0.45f, 0.45f, 1.3f };
 		for (int k = 0; k < xs.Length; k++)
 		{
+			if (k == 1 && PickUpIn(set, i, xs[k])) continue;
 			var (name, skrId, coins) = furniture[(i + 3 * k) % furniture.Length];
 			MonoBehaviour p = name == "KrowkaBanka" ? Piece<KrowkaBanka>(set, name, xs[k]) : (MonoBehaviour)Piece<Cos_new>(set, name, xs[k]);
 			p.GetType().GetField("skrId").SetValue(p, skrId);
@@ -129,19 +132,6 @@ public static partial class Scene
 			m.BombaMet = blast;
 		}
 		return Fill(set);
-	}
-
-	/// <summary>
-	/// A killing ball (kulkaZabi): a trigger sphere on the enemies' layer. No script of the game places it; it is built for the
-	/// job's test.
-	/// </summary>
-	public static GameObject KillerBall()
-	{
-		GameObject b = Prefab("kulkaZabi", typeof(SphereCollider), typeof(kulkaZabi));
-		b.GetComponent<SphereCollider>().radius = 0.1f;
-		b.GetComponent<SphereCollider>().isTrigger = true;
-		b.layer = LayerEnemy;
-		return Fill(b);
 	}
 
 	/// <summary>A wave (boomHalk, boomCold) as the broken box or fridge drops it: a small trigger that grows to twice its size.</summary>

@@ -721,7 +721,8 @@ public static partial class Scene
 	/// <summary>
 	/// A pool prefab filling a house from its top (its position): Basen_obj with the fish trainer (TresRybek) and its marks, the water
 	/// (BasenWoda, its surface just under the floor above, as deep as the house), the splash surface (WodaPow), the surface that gives
-	/// debris its weight back (basWidaGor), the air above (nadBas), and the drain on the floor (Kasownik), where the swim ends.
+	/// debris its weight back (basWidaGor), the air above (nadBas), and the drain on the floor (Kasownik), where the swim ends; the
+	/// boat afloat on the left, which a player falling from the floor above boards before the water, and the seaweed on the right.
 	/// </summary>
 	public static GameObject Pool(string name)
 	{
@@ -753,6 +754,8 @@ public static partial class Scene
 		shark.GetComponent<rybkaSz>().maska = 1 << LayerWalls;
 		treser.RublsaSZ = Fill(shark);
 		treser.KrewObj = Fill(Prefab("Krew", typeof(tk2dSpriteAnimator)));
+		Stand(pool, Boat(), -1.4f, surface + 0.1f);
+		Stand(pool, Seaweed(), 1.4f, 0.45f - HouseLength);
 		return Fill(pool);
 	}
 

@@ -8,11 +8,6 @@ using Object = UnityEngine.Object;
 
 public class HazardTests : World
 {
-	/// <summary>The layer of the enemies' bodies, which the player's side rays pass.</summary>
-	const int LayerEnemy = 16;
-
-
-
 	static void Swipe(string direction) { Program.Run(new[] { "swipe", direction }); }
 
 	/// <summary>The player put in the middle of its floor, stopped there unless walking.</summary>
@@ -166,10 +161,14 @@ public class HazardTests : World
 	public void ABallKillsThePlayerAndCountsForItsMissionWhenThePlayerIsSmall()
 	{
 		Save.SaveIntArray("WylosowaneMis", new[] { 33, 2, 5 });
-		You you = StartRun();
+		You you = Centred(StartRun());
 		you.Pomniejsz = true;
+		// The ball stands in the older police officer's room, behind him.
+		GameObject ball = Room(0, d => d.PolSkrz = true).PolStrzObj.GetComponentInChildren<kulkaZabi>().gameObject;
 		EngineLoop.Tick();
-		Assert.True(Hit(you) == false && Org.Pzabity);
+		you.transform.position = ball.transform.position;
+		EngineLoop.Tick(2);
+		Assert.True(you == null && Org.Pzabity && !ball.activeSelf);
 		Assert.True(Achiv.instance.MisjeDoOsiag[33]);
 		Assert.True(Load.LoadBoolArray("MisjeDoOsiag")[33]);
 	}
@@ -206,11 +205,9 @@ public class HazardTests : World
 		Room(0, d => d.PrzedKasyno = true);
 		you.lewo = true; you.prawo = false;
 		you.Grubas();
-		GameObject prefab = EngineLoop.NewPrefab("przecinak");
-		prefab.AddComponent<BoxCollider>().size = new Vector3(0.3f, 0.3f, 0.3f);
-		prefab.AddComponent<Przecinak>().rotSeed = 90;
-		prefab.layer = LayerEnemy;
-		var saw = ((GameObject)Object.Instantiate(Scene.Fill(prefab), you.transform.position + Vector3.right * 0.8f, Quaternion.identity)).GetComponent<Przecinak>();
+		// The saw of the start's furniture set 11.
+		Przecinak saw = Object.Instantiate(Org.instance.MebleZest1[11].GetComponentsInChildren<Przecinak>(true)[0],
+			you.transform.position + Vector3.right * 0.8f, Quaternion.identity);
 		EngineLoop.Tick(10);
 		Assert.True(saw.transform.eulerAngles.z > 10);
 		Until(() => you == null && Org.Pzabity);
@@ -244,13 +241,9 @@ public class HazardTests : World
 	public void SeaweedHoldsThePlayerWhereItCaughtItShocksItToDeathAndThenCentresTheGhost()
 	{
 		You you = Centred(StartRun(), true);
-		GameObject prefab = EngineLoop.NewPrefab("wodorost");
-		prefab.AddComponent<BoxCollider>().size = new Vector3(0.1f, 0.5f, 0.3f);
-		prefab.GetComponent<BoxCollider>().isTrigger = true;
-		prefab.AddComponent<wodorost>();
-		prefab.layer = LayerEnemy;
-		var weed = ((GameObject)Object.Instantiate(Scene.Fill(prefab), you.transform.position + (you.lewo ? 0.5f : -0.5f) * Vector3.right,
-			Quaternion.identity)).GetComponent<wodorost>();
+		// The seaweed of the start's pools.
+		wodorost weed = Object.Instantiate(Org.instance.BasenObj[0].GetComponentsInChildren<wodorost>(true)[0],
+			you.transform.position + (you.lewo ? 0.5f : -0.5f) * Vector3.right, Quaternion.identity);
 		Until(() => weed.zlapany);
 		Vector3 held = you.transform.position;
 		EngineLoop.Tick(30);

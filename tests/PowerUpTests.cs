@@ -35,28 +35,21 @@ public class PowerUpTests : World
 		you.transform.position = at + Vector3.up * 0.3f;
 	}
 
-	static GameObject Child(GameObject parent, string name, params Type[] parts)
+	/// <summary>
+	/// A copy of what the start's furniture set holds (the elixir in set 1, the shrink pick-up in set 2, the fat-suit walker in
+	/// set 6, the shrink laser in set 7), put into the run at a point.
+	/// </summary>
+	static GameObject Put<T>(int set, Vector3 at) where T : Component
 	{
-		GameObject go = EngineLoop.NewPrefab(name);
-		go.transform.parent = parent.transform;
-		foreach (Type t in parts) go.AddComponent(t);
-		return go;
+		T held = org.MebleZest1[set].GetComponentsInChildren<T>(true)[0];
+		return (GameObject)Object.Instantiate(held.gameObject, at, Quaternion.identity);
 	}
 
-	static GameObject Trigger(GameObject go, float size)
+	/// <summary>The shrink laser's shot, as the start's laser fires it, at a point.</summary>
+	static GameObject Shot(Vector3 at)
 	{
-		BoxCollider box = go.AddComponent<BoxCollider>();
-		box.isTrigger = true;
-		box.size = Vector3.one * size;
-		return go;
-	}
-
-	/// <summary>A prefab made of a script on a trigger box, put into the run at a point.</summary>
-	static GameObject Put<T>(Vector3 at, float size = 0.3f) where T : Component
-	{
-		GameObject p = Trigger(EngineLoop.NewPrefab(typeof(T).Name), size);
-		p.AddComponent<T>();
-		return (GameObject)Object.Instantiate(Scene.Fill(p), at, Quaternion.identity);
+		GameObject shot = org.MebleZest1[7].GetComponentsInChildren<LaserZmniejsz>(true)[0].kula;
+		return (GameObject)Object.Instantiate(shot, at, Quaternion.identity);
 	}
 
 	/// <summary>A wave (boomHalk, boomCold) of the start's, as the broken box or fridge drops it, at a place.</summary>
@@ -204,7 +197,7 @@ public class PowerUpTests : World
 	{
 		Save.SaveIntArray("WylosowaneMis", new[] { 25, 2, 3 });
 		You you = StartRun(25);
-		Put<Halkowanie>(you.transform.position);
+		Put<Halkowanie>(1, you.transform.position);
 		Until(() => you.Halk, 10);
 		EngineLoop.Tick();
 		Assert.True(Org.Halk && you.HalkJa.activeSelf && you.sh2.activeSelf);
@@ -248,34 +241,13 @@ public class PowerUpTests : World
 		Assert.False(giant.HalkSkr.gameObject.activeSelf);
 	}
 
-	/// <summary>The shrink laser as its prefab is: the turret seen by the camera, its glow and beam sprites, the muzzle flash, its sound and the shrink shot it fires.</summary>
-	static LaserZmniejsz Laser(Vector3 at)
-	{
-		GameObject laser = EngineLoop.NewPrefab("LaserZmniejsz");
-		laser.AddComponent<MeshRenderer>();
-		LaserZmniejsz l = laser.AddComponent<LaserZmniejsz>();
-		l.laserCelow = Child(laser, "laserCelow", typeof(tk2dSprite)).GetComponent<tk2dSprite>();
-		l.GlowSzk1 = Child(laser, "GlowSzk1", typeof(tk2dSprite)).GetComponent<tk2dSprite>();
-		l.GlowSzk2 = Child(laser, "GlowSzk2", typeof(tk2dSprite)).GetComponent<tk2dSprite>();
-		l.AudioS = Child(laser, "AudioS", typeof(AudioSource));
-		l.laserPocz = Child(laser, "laserPocz").transform;
-		l.fire = Child(laser, "fire");
-		l.fire.SetActive(false);
-		GameObject shot = Trigger(EngineLoop.NewPrefab("PomniejszaczS"), 0.2f);
-		shot.AddComponent<PomniejszaczS>();
-		// A pick-up, which the player's side rays pass through.
-		shot.layer = Scene.LayerCoins;
-		l.kula = Scene.Fill(shot);
-		return ((GameObject)Object.Instantiate(Scene.Fill(laser), at, Quaternion.identity)).GetComponent<LaserZmniejsz>();
-	}
-
 	[Fact]
 	public void TheShrinkLaserChargesAndFiresARayThatStunsThePlayerAMomentAndShrinksHimFor15Seconds()
 	{
 		You you = StartRun();
 		you.lewo = you.prawo = false;
 		org.HelikopSkr.gameObject.SetActive(false); // its missiles would end a run standing this long
-		LaserZmniejsz laser = Laser(you.transform.position + Vector3.right * 1.5f);
+		LaserZmniejsz laser = Put<LaserZmniejsz>(7, you.transform.position + Vector3.right * 1.5f).GetComponent<LaserZmniejsz>();
 		Assert.InRange(Seconds(() => Object.FindObjectOfType<PomniejszaczS>() != null), 4.7f, 4.9f);
 		Assert.True(laser.fire.activeSelf);
 		Until(() => you.Pomniejsz, 600);
@@ -293,6 +265,9 @@ public class PowerUpTests : World
 		Assert.True(you.duzyJa.activeSelf);
 		Assert.False(you.malyJa.activeSelf || Org.Maly);
 		Assert.Equal(new Vector3(0.24f, 0.24f, 0.24f), you.kol.size);
+		// The shrink pick-up shrinks him as well.
+		GameObject pickUp = Put<Pomniejszanie>(2, you.transform.position);
+		Until(() => you.Pomniejsz && pickUp == null, 10);
 	}
 
 	[Fact]
@@ -300,18 +275,18 @@ public class PowerUpTests : World
 	{
 		Save.SaveIntArray("WylosowaneMis", new[] { 32, 2, 3 });
 		You you = StartRun();
-		Put<Halkowanie>(you.transform.position);
+		Put<Halkowanie>(1, you.transform.position);
 		Until(() => you.Halk, 10);
-		Put<PomniejszaczS>(you.transform.position);
+		Shot(you.transform.position);
 		EngineLoop.Tick(2);
 		Assert.False(you.Halk || you.Pomniejsz);
 		Until(() => you.Pomniejsz, 10);
 		Assert.False(Achiv.instance.MisjeDoOsiag[32]);
 		Until(() => !you.pauza, 120);
-		Put<PomniejszaczS>(you.transform.position);
+		Shot(you.transform.position);
 		EngineLoop.Tick(2);
 		Assert.True(Achiv.instance.MisjeDoOsiag[32]);
-		GameObject missed = Put<PomniejszaczS>(you.transform.position + Vector3.up * 3);
+		GameObject missed = Shot(you.transform.position + Vector3.up * 3);
 		EngineLoop.Tick(178);
 		Assert.NotNull(missed);
 		EngineLoop.Tick(4);
@@ -350,9 +325,7 @@ public class PowerUpTests : World
 		You you = StartRun();
 		// The first floor placed anew as the empty one before a casino, without the first room's furniture in the walker's way.
 		Room(0, d => d.PrzedKasyno = true);
-		GameObject walker = Put<Grubas>(you.transform.position + Vector3.left * 1.2f);
-		Grubas fat = walker.GetComponent<Grubas>();
-		fat.XL = -1.5f; fat.XR = 1.5f;
+		GameObject walker = Put<Grubas>(6, you.transform.position + Vector3.left * 1.2f);
 		float x = walker.transform.position.x;
 		EngineLoop.Tick(10);
 		Assert.InRange(x - walker.transform.position.x, 0.45f, 0.55f);
@@ -377,7 +350,7 @@ public class PowerUpTests : World
 	{
 		You you = StartRun();
 		Room(0, d => d.PrzedKasyno = true);
-		Put<Grubas>(you.transform.position + Vector3.left * 1.2f).GetComponent<Grubas>().XL = -1.5f;
+		Put<Grubas>(6, you.transform.position + Vector3.left * 1.2f);
 		Until(() => you.grubas, 120);
 		you.lewo = you.prawo = false;
 		// x 0 is the seam between two tiles of the first floor.

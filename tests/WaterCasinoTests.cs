@@ -143,23 +143,18 @@ public class WaterCasinoTests : World
 	}
 
 	[Fact]
-	public void TheBoatTakesThePlayerAboardAndJumpsDownThroughTheFloorsOnASwipe()
+	public void ThePoolsBoatTakesAboardThePlayerPoundingIntoItAndJumpsDownThroughTheFloorsOnASwipeOutlivingItsPool()
 	{
-		You you = StartRun();
+		You you = ToThePool();
 		Org org = Org.instance;
-		GameObject ship = EngineLoop.NewPrefab("statek");
-		ship.AddComponent<Rigidbody>().isKinematic = true;
-		BoxCollider box = ship.AddComponent<BoxCollider>();
-		box.size = new Vector3(0.5f, 0.2f, 0.4f);
-		box.isTrigger = true;
-		ship.layer = Scene.LayerNoRays;
-		ship.AddComponent<statek>();
-		// Afloat just ahead of the walking player.
-		float y = you.transform.position.y;
-		Vector3 ahead = you.transform.position + Vector3.right * (you.lewo ? 0.4f : -0.4f);
-		statek boat = ((GameObject)Object.Instantiate(Scene.Fill(ship), ahead, Quaternion.identity)).GetComponent<statek>();
-		Until(() => boat.Lece, 30);
-		Assert.False(you.gameObject.activeSelf);
+		GameObject house = org.DomyZestaw1[16];
+		statek boat = house.GetComponent<dom>().KasynoObjX.GetComponentsInChildren<statek>(true)[0];
+		float y = boat.transform.position.y;
+		// The player pounds through the floor over the boat, afloat at the pool's left, and falls into it before the water.
+		Until(() => Math.Abs(you.transform.position.x - boat.transform.position.x) < 0.1f, 300);
+		Do("swipe down");
+		Until(() => boat.Lece, 60);
+		Assert.False(you.gameObject.activeSelf || you.JestemWWodzie);
 		Assert.Same(boat.transform, org.KamSkr.targetTrans);
 		Assert.Equal(7f, org.odlGPow);
 		Until(() => !boat.WSkoku, 90);
@@ -169,11 +164,11 @@ public class WaterCasinoTests : World
 		Assert.Equal(1.2f, boat.transform.position.x, 3);
 		Assert.Equal(y - 5, boat.transform.position.y, 3);
 		Assert.Equal(boat.transform.position, Org.PozYou);
-		// On the way it broke through the floors below and left their debris about.
+		// The pool's house was taken away above it on the way down; the floors below it broke through, leaving their debris about.
+		Assert.False(house.activeSelf);
 		Assert.Equal(2, org.DomyZestaw1.Count(h => h.transform.position.y < y && h.transform.position.y > y - 5
 			&& h.GetComponentsInChildren<BoxCollider>(true).Any(c => c.gameObject.layer == Scene.LayerTiles && !c.gameObject.activeSelf)));
 		Assert.Contains(org.skrawki, s => s.activeSelf);
-		Assert.True(org.numerPietra > 6);
 	}
 
 	[Fact]

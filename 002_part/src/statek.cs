@@ -43,6 +43,7 @@ public class statek : MonoBehaviour {
 	/// so a second boarding is blocked.
 	/// </summary>
 	public void Wsiadaj (GameObject x) {
+		transform.parent = null;
 		Lece = true;
 		Player = x;
 		SkrPlayer = (You)Player.GetComponent(typeof(You));
