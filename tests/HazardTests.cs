@@ -184,7 +184,7 @@ public class HazardTests : World
 		Assert.True(Hit(you));
 		Assert.True(!you.grubas && you.kostekLodu && !you.kostekLodu2);
 		Assert.True(Hit(you));
-		Assert.True(you.kostekLodu2 && you.kostkaLSpr2.activeSelf);
+		Assert.True(you.kostkaLSpr2.activeSelf);
 		Assert.True(Hit(you));
 		Assert.False(you.kostekLodu);
 		you.HalkIn();

@@ -1157,7 +1157,7 @@ public class You : MonoBehaviour
 			GrubasOf();
 			enemy.gameObject.SendMessage("Dostalem");
 		}
-		else if(kostekLodu==tk && kostekLodu2==tk)
+		else if(kostekLodu==tk && kostkaLSpr2.activeSelf)
 		{
 			enemy.gameObject.SendMessage("Dostalem");
 			StajeSieLodemOf();
