@@ -35,8 +35,8 @@ public static partial class Scene
 
 	/// <summary>
 	/// A house's rooms: a police officer and a grandma walking its floor, two fridges, the laser room's two turrets on the
-	/// walls with a TV and a gas bottle on the floor, the giant room's box and the older police officer (the room dom.Reset puts
-	/// at a random place, PolStrzObj).
+	/// walls with a TV and a gas bottle on the floor, the giant room's box, which the first blast that touches it breaks (its limit
+	/// of knocks 0), and the older police officer (the room dom.Reset puts at a random place, PolStrzObj).
 	/// </summary>
 	static void HouseRooms(dom d)
 	{
@@ -51,6 +51,7 @@ public static partial class Scene
 		d.HalkSkr = OldPiece(d.HalkObj, "HalkSkrzynia", 0, "skrCos_DSzka");
 		d.HalkSkr.ifLodowka = true;
 		d.HalkSkr.boomLod = Wave<boomHalk>();
+		d.HalkSkr.liczbaKolWytrzym = 0;
 		OldPolice(d.PolStrzObj);
 	}
 
@@ -263,7 +264,8 @@ public static partial class Scene
 
 	/// <summary>
 	/// The older grandma (babcia) of a furniture set: her side sensors (cL, cP) turn her, her eyes (czuj3B) see the player ahead of
-	/// her.
+	/// her; she walks (Bidzie) and strikes (BHit), whose event Pizgnij (animBab) shows her strike (zabijaczka, zabijakBaba) a moment,
+	/// as far as she sees on either side.
 	/// </summary>
 	static void OldGrandma(GameObject set, float x)
 	{
@@ -271,7 +273,12 @@ public static partial class Scene
 		b.audioS = Inner(b.gameObject, "audioS");
 		b.audioS.AddComponent<AudioSource>();
 		b.Anim = Inner(b.gameObject, "Kont").AddComponent<Animation>();
+		b.Anim.AddClip(Clip("Bidzie", 1f), "Bidzie");
+		b.Anim.AddClip(Clip("BHit", 1f, "Pizgnij", 0.5f), "BHit");
+		b.Anim.gameObject.AddComponent<animBab>().skr = b;
 		b.Kont = b.Anim.transform;
+		b.zabijaczka = Sensor(b.gameObject, "zabijaczka", Vector3.zero, new Vector3(1.5f, 0.2f, 0.3f), LayerEnemy, false);
+		b.zabijaczka.AddComponent<zabijakBaba>();
 		b.czujka = Sensor(b.gameObject, "cL", new Vector3(0.15f, 0, 0), new Vector3(0.05f, 0.2f, 0.3f), LayerEnemy);
 		b.czujka2 = Sensor(b.gameObject, "cP", new Vector3(-0.15f, 0, 0), new Vector3(0.05f, 0.2f, 0.3f), LayerEnemy);
 		b.czujka.AddComponent<czujka>().skrypt = b.czujka2.AddComponent<czujka>().skrypt = b;
@@ -304,7 +311,8 @@ public static partial class Scene
 	/// <summary>
 	/// Homer's set (Org.HomerZest), which dom.Reset puts in a house: Homer on a falling body, his eyes (czujnik) across the room, his
 	/// animations whose events (HomerAnim) look for a TV, grab and throw it; the TV on his right (a breakable Cos_new that kills in
-	/// flight, wLocieKill) and its remote on his left (homerSkr), whose beam at the TV shocks (promPilot).
+	/// flight, wLocieKill) and its remote on a shelf on his left (homerSkr), over the player's head, whose beam down to the TV shocks
+	/// (promPilot) from the end of the remote's own clip (its event Wlacz) on.
 	/// </summary>
 	static GameObject HomerSet()
 	{
@@ -330,13 +338,14 @@ public static partial class Scene
 		tv.ifTvKill = true;
 		tv.gameObject.AddComponent<wLocieKill>().enabled = false;
 		tv.tag = "Tv";
-		GameObject remote = Box(set, "pilot", new Vector3(-0.6f, OnFloor - 0.05f, 0), Vector3.one * 0.1f, 0, true);
+		GameObject remote = Box(set, "pilot", new Vector3(-0.6f, OnFloor + 0.3f, 0), Vector3.one * 0.1f, 0, true);
 		homerSkr r = remote.AddComponent<homerSkr>();
 		r.Tv = tv.gameObject; r.TvTrans = tv.transform; r.pilot = remote.transform;
 		r.Promien = Sensor(remote, "Promien", Vector3.zero, new Vector3(0.05f, 0.5f, 0.3f), LayerEnemy, false);
 		r.Promien.GetComponent<BoxCollider>().center = new Vector3(0, 0.25f, 0);
 		r.Promien.AddComponent<promPilot>();
 		r.PromTramns = r.Promien.transform;
+		remote.AddComponent<Animation>().clip = Clip("pilot", 1f, "Wlacz", 1f);
 		return Fill(set);
 	}
 

@@ -551,8 +551,9 @@ public static partial class Scene
 
 	/// <summary>
 	/// The player's parts as its prefab holds them: the figure with its big form shown and the small and giant forms hidden, the
-	/// pound trigger under the feet (off until a pound), the other hidden parts, and its values: it walks right from the start,
-	/// stands on tiles and metal, and a jump lifts it at 4 units a second.
+	/// pound trigger under the feet (off until a pound), the other hidden parts (the rocket in its holder), and its values: it walks
+	/// right from the start, stands on tiles and metal, and a jump lifts it at 4 units a second. Its look (AnimSkrypt on the figure)
+	/// plays the walk, jump, ice and revive clips of each form.
 	/// </summary>
 	static void PlayerParts(GameObject p, You you)
 	{
@@ -567,6 +568,7 @@ public static partial class Scene
 			typeof(You).GetField(n).SetValue(you, Part(p, n, false));
 		you.RakHolderObjTrans = you.RakHolderObj.transform;
 		you.RakietaObjTrans = you.RakietaObj.transform;
+		you.RakietaObjTrans.parent = you.RakHolderObjTrans;
 		you.RakietaObj.AddComponent<Animation>();
 		you.RakCzopObj.AddComponent<Animation>();
 		PowerUpParts(p, you);
@@ -576,6 +578,19 @@ public static partial class Scene
 		you.zgniatacz = pound;
 		HitParts(p, you);
 		PlayerBlasts(you);
+		AnimSkrypt look = you.KontLudekObg.AddComponent<AnimSkrypt>();
+		look.yosS = you;
+		look.Anim = Clips(you.duzyJa, "ZIde1", "ZJumpStart", "ZJumpStart2", "ZIceee", "ZIceee2", "Odradzanie");
+		look.AnimMaly = Clips(you.malyJa, "MalyIde", "MalyJumpStart", "MalyJumpStart 2", "ZIceeM");
+		look.AnimHalk = Clips(you.HalkJa, "HIdzie", "HSkacze", "HSkacze2");
+	}
+
+	/// <summary>An animation on a part with the named clips, half a second each.</summary>
+	static Animation Clips(GameObject part, params string[] names)
+	{
+		Animation a = part.AddComponent<Animation>();
+		foreach (string n in names) a.AddClip(Clip(n, 0.5f), n);
+		return a;
 	}
 
 	/// <summary>

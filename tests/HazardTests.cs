@@ -87,7 +87,7 @@ public class HazardTests : World
 	}
 
 	[Fact]
-	public void TheOldGrandmaWalksToThePlayerStopsToStrikeAndVanishesOnceItIsBelow()
+	public void TheOldGrandmaWalksToThePlayerStopsToStrikeThrowsItAndVanishesOnceItIsBelow()
 	{
 		You you = Centred(StartRun());
 		Vector3 at = you.transform.position;
@@ -97,12 +97,9 @@ public class HazardTests : World
 		Until(() => baba.udezam);
 		float x = baba.transform.position.x;
 		Assert.True(x < at.x + 1);
-		EngineLoop.Tick(30);
+		Until(() => you.babciaHit, 60);
 		Assert.Equal(x, baba.transform.position.x, 3);
-		// The player walks off to the left, out of the reach of its pound's blast, and pounds down.
-		you.speed = 2; you.prawo = true; you.lewo = false;
-		EngineLoop.Tick(20);
-		Swipe("down");
+		// Thrown up, the player drops into a pound through the floor.
 		Until(() => baba.uciekl);
 		Assert.True(baba.GetComponent<Rigidbody>().isKinematic);
 		Until(() => !baba.gameObject.activeSelf, 70);
@@ -221,22 +218,20 @@ public class HazardTests : World
 	}
 
 	[Fact]
-	public void TheRemotesBeamStretchesToItsTvAndShocksThePlayerInItToDeath()
+	public void TheRemotesClipSwitchesOnItsBeamToItsTvWhichShocksThePlayerWalkingIntoItToDeath()
 	{
 		You you = StartRun();
-		you.lewo = you.prawo = false;
-		dom d = Room(0, r => r.HomerBol = true);
-		EngineLoop.Tick(10);
-		homerSkr remote = d.HomerZst.GetComponentInChildren<homerSkr>();
-		// The player between the remote and Homer, in the beam's way.
-		Vector3 tv = remote.Tv.transform.position, at = remote.transform.position + Vector3.right * 0.3f;
-		you.transform.position = new Vector3(at.x, you.transform.position.y, 0);
-		remote.SendMessage("Wlacz");
-		EngineLoop.Tick(2);
-		Assert.Equal(2 * Vector3.Distance(tv, remote.transform.position), remote.PromTramns.localScale.y, 3);
-		Assert.True(you.por2.activeSelf && you.pauza);
+		homerSkr remote = Room(1, r => r.HomerBol = true).HomerZst.GetComponentInChildren<homerSkr>();
+		Until(() => remote.Promien.activeSelf, 70);
+		Assert.Equal(2 * Vector3.Distance(remote.Tv.transform.position, remote.transform.position), remote.PromTramns.localScale.y, 3);
+		// The player put down on the left of the remote walks under it into the beam.
+		you.transform.position = remote.transform.position + new Vector3(-0.4f, -0.3f, 0);
+		you.lewo = true; you.prawo = false;
+		Until(() => you.pauza, 30);
+		Assert.True(you.por2.activeSelf);
+		float x = you.transform.position.x;
 		EngineLoop.Tick(30);
-		Assert.Equal(at.x, you.transform.position.x);
+		Assert.Equal(x, you.transform.position.x, 2);
 		Until(() => you == null && Org.Pzabity, 40);
 	}
 

@@ -127,7 +127,7 @@ public class PowerUpTests : World
 		Assert.True(top > y + 2 && you.transform.position.y < y - 30);
 		Assert.True(money);
 		Assert.False(you.dopalacz || you.GetComponent<Rigidbody>().isKinematic || you.GetComponent<Collider>().isTrigger || you.RakHolderObj.activeSelf);
-		Assert.True(you.KontLudekObg.activeSelf);
+		Assert.True(you.KontLudekObg.activeSelf && !you.RakietaObj.activeInHierarchy);
 		MegaBlastBreaksTheFloorUnder(you);
 	}
 
@@ -231,7 +231,7 @@ public class PowerUpTests : World
 	}
 
 	[Fact]
-	public void TheBoughtGiantRoomIsPlacedAtItsFloorAndItsBrokenBoxDropsTheWaveThatMakesThePlayerGiant()
+	public void TheBoughtGiantRoomIsPlacedAtItsFloorAndItsBoxBrokenByAPoundDropsTheWaveThatMakesThePlayerGiant()
 	{
 		You you = StartRun(24);
 		Room(0, d => d.PrzedKasyno = true);
@@ -242,8 +242,8 @@ public class PowerUpTests : World
 		Assert.True(giant.HalkObj.activeSelf && giant.HalkSkr.gameObject.activeSelf);
 		Assert.Equal((giant.IdPietro + 1).ToString(), giant.NumrText.text);
 		Drop(you, giant.HalkSkr.transform.position + Vector3.right * 0.3f);
-		Until(() => you.mOnGround, 60);
-		giant.HalkSkr.SendMessage("Dostalem");
+		EngineLoop.Tick(20);
+		Program.Run(new[] { "swipe", "down" });
 		Until(() => you.Halk, 30);
 		Assert.False(giant.HalkSkr.gameObject.activeSelf);
 	}

@@ -206,6 +206,8 @@ public class RunTests : World
 		Org org = Org.instance;
 		you.ZabijMniee();
 		Until(() => org.touch.Player != you);
+		// The revived player's look plays its revive clip.
+		Assert.True(org.touch.Player.KontLudekObg.GetComponent<AnimSkrypt>().Anim.IsPlaying("Odradzanie"));
 		EngineLoop.Tick(30);
 		Assert.Equal(0, org.Life);
 		// The first game is odd: even with an ad ready no revival is offered.
