@@ -35,8 +35,8 @@ public static partial class Scene
 
 	/// <summary>
 	/// A house's rooms: a police officer and a grandma walking its floor, two fridges, the laser room's two turrets on the
-	/// walls with a TV and a gas bottle on the floor, the giant room's box, which the first blast that touches it breaks (its limit
-	/// of knocks 0), and the older police officer (the room dom.Reset puts at a random place, PolStrzObj).
+	/// walls with a TV and a gas bottle on the floor, the giant room's box and the older police officer (the room dom.Reset puts
+	/// at a random place, PolStrzObj).
 	/// </summary>
 	static void HouseRooms(dom d)
 	{
@@ -51,6 +51,7 @@ public static partial class Scene
 		d.HalkSkr = OldPiece(d.HalkObj, "HalkSkrzynia", 0, "skrCos_DSzka");
 		d.HalkSkr.ifLodowka = true;
 		d.HalkSkr.boomLod = Wave<boomHalk>();
+		// The first blast that touches the box breaks it.
 		d.HalkSkr.liczbaKolWytrzym = 0;
 		OldPolice(d.PolStrzObj);
 	}
