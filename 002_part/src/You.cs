@@ -1145,7 +1145,7 @@ public class You : MonoBehaviour
 	{
 		bool tk=true;
 		// Order matters. Fat suit, then ice, then giant, then boost each absorb the hit before
-		// death is considered. Ice takes two hits: the first cracks it (kostekLodu2) and the
+		// death is considered. Ice takes two hits: the first cracks it (kostkaLSpr2) and the
 		// second breaks it.
 		if(grubas==false && kostekLodu==false && Halk==false && dopalacz==false)
 		{
