@@ -119,7 +119,7 @@ public static partial class Scene
 			wall.TextS = wall.text1.AddComponent<tk2dTextMesh>();
 			wall.text1.AddComponent<Animation>();
 		}
-		casino.IloscDoRozw = 2;
+		casino.IloscDoRozw = casino.KulZeton.Length;
 		GameObject a = Mark(c, "KulkAtom", 0, -0.5f).gameObject;
 		a.layer = LayerNoRays;
 		a.AddComponent<SphereCollider>().radius = 0.1f;
