@@ -1,5 +1,6 @@
-// The start's blasts and missiles: the player's closing blast of a rocket ride (BombaMega) and a frozen player's pound (bomba), and
-// the helicopter's missiles (rakieta), built from the game's own classes as their prefabs hold them.
+// The start's blasts and missiles: the player's closing blast of a rocket ride (BombaMega), a frozen player's pound (bomba) and
+// a revive's blast (bombPromieniowanie), and the helicopter's missiles (rakieta), built from the game's own classes as their
+// prefabs hold them.
 using UnityEngine;
 
 public static partial class Scene
@@ -7,11 +8,15 @@ public static partial class Scene
 	/// <summary>The layer of the enemies' bodies, which the player's side rays pass and the blasts hit.</summary>
 	public const int LayerEnemy = 16;
 
-	/// <summary>The player's blasts: the rocket ride ends in BombaMega, a frozen player's pound leaves bomba instead of Org's BombaA.</summary>
+	/// <summary>
+	/// The player's blasts: the rocket ride ends in BombaMega, a frozen player's pound leaves bomba instead of Org's BombaA, and a
+	/// revive (KurtOdr) hits what stands where the player died with bombPromieniowanie.
+	/// </summary>
 	static void PlayerBlasts(You you)
 	{
 		you.bombaMega = Blast<BombaMega>();
 		you.bomba2 = Blast<bomba>();
+		you.BombPromi = Blast<bombPromieniowanie>();
 	}
 
 	/// <summary>A blast prefab (bomba, BombaMega, ...): its script on a still trigger sphere, off the player's rays.</summary>

@@ -195,7 +195,7 @@ public static partial class Scene
 		catcher.LozkoUfoSkr = l;
 		catcher.Ludek = Part(l.Lapacz, "Ludek", false);
 		l.Lapacz.SetActive(false);
-		l.UfoMobile = Box(kont, "UfoMobile", Vector3.zero, Vector3.one * 0.5f, 0, true);
+		l.UfoMobile = Box(kont, "UfoMobile", Vector3.zero, Vector3.one * 0.5f, LayerVehicles, true);
 		l.UfoMobile.AddComponent<Rigidbody>().isKinematic = true;
 		ufoMobileKont m = l.UfoMobile.AddComponent<ufoMobileKont>();
 		m.LozkoUfoSkr = l;

@@ -103,14 +103,14 @@ public static partial class Scene
 		return Fill(w);
 	}
 
-	/// <summary>The boat (statek): a trigger box on a still body, off the rays, that takes the player aboard.</summary>
+	/// <summary>The boat (statek): a trigger box on a still body, on the vehicles' layer, that takes the player aboard.</summary>
 	public static GameObject Boat()
 	{
 		GameObject ship = Prefab("statek", typeof(Rigidbody), typeof(BoxCollider), typeof(statek));
 		ship.GetComponent<Rigidbody>().isKinematic = true;
 		ship.GetComponent<BoxCollider>().size = new Vector3(0.5f, 0.2f, 0.4f);
 		ship.GetComponent<BoxCollider>().isTrigger = true;
-		ship.layer = LayerNoRays;
+		ship.layer = LayerVehicles;
 		return Fill(ship);
 	}
 }

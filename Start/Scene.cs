@@ -457,8 +457,12 @@ public static partial class Scene
 
 	// ---- A run: the player's parts, the endless houses, the blast, the coins, the popups, the helicopter and the bank ----
 
-	/// <summary>The layers the run's scripts check: floor tiles, walls, blasts and the pound, the player, coins, debris, no rays.</summary>
-	public const int LayerTiles = 8, LayerWalls = 9, LayerBlast = 10, LayerPlayer = 13, LayerCoins = 14, LayerDebris = 19, LayerNoRays = 2;
+	/// <summary>
+	/// The layers the run's scripts check: floor tiles, walls, blasts and the pound, the player, coins, debris, no rays, and the
+	/// vehicles that carry the hidden player (the UFO, the boat), which count the floors and break what they touch as he would.
+	/// </summary>
+	public const int LayerTiles = 8, LayerWalls = 9, LayerBlast = 10, LayerPlayer = 13, LayerCoins = 14, LayerDebris = 19, LayerNoRays = 2,
+		LayerVehicles = 20;
 	/// <summary>The height of a house of the endless stack (dom.dlugosc); its floor of tiles lies at its bottom.</summary>
 	public const float HouseLength = 1.6f;
 	/// <summary>The houses Org.SpamowanieDomu picks from: 0-7 ordinary, 8-14 the money set, 15 after it, 16 the casino, 17-18 metal.</summary>
@@ -735,7 +739,7 @@ public static partial class Scene
 
 	/// <summary>
 	/// A pool prefab filling a house from its top (its position): Basen_obj with the fish trainer (TresRybek) and its marks, the water
-	/// (BasenWoda, its surface just under the floor above, as deep as the house), the splash surface (WodaPow), the surface that gives
+	/// (BasenWoda, from just under the floor above down to its own floor), the splash surface (WodaPow), the surface that gives
 	/// debris its weight back (basWidaGor), the air above (nadBas), and the drain on the floor (Kasownik), where the swim ends; the
 	/// boat afloat on the left, which a player falling from the floor above boards before the water, and the seaweed on the right.
 	/// </summary>
@@ -747,8 +751,10 @@ public static partial class Scene
 		treser.Basen = pool.transform;
 		const float surface = -0.1f;
 		Vector3 wide = new Vector3(3.8f, 0.05f, 0.4f);
-		GameObject water = Box(pool, "BasenWoda", new Vector3(0, surface, 0), new Vector3(3.8f, HouseLength + surface, 0.4f), LayerWater, true);
-		water.GetComponent<BoxCollider>().center = new Vector3(0, -(HouseLength + surface) / 2, 0);
+		// The water ends on the top of the house's floor (0.2 - HouseLength), so that the player under the floor stays out of it.
+		const float depth = HouseLength - 0.2f + surface;
+		GameObject water = Box(pool, "BasenWoda", new Vector3(0, surface, 0), new Vector3(3.8f, depth, 0.4f), LayerWater, true);
+		water.GetComponent<BoxCollider>().center = new Vector3(0, -depth / 2, 0);
 		water.AddComponent<AudioSource>();
 		BasenWoda basen = water.AddComponent<BasenWoda>();
 		basen.Treser = treser;

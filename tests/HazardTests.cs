@@ -215,9 +215,9 @@ public class HazardTests : World
 	}
 
 	[Fact]
-	public void TheRemotesClipSwitchesOnItsBeamToItsTvWhichShocksThePlayerWalkingIntoItToDeath()
+	public void TheRemotesClipSwitchesOnItsBeamToItsTvWhichShocksThePlayerWalkingIntoItToDeathAndTheRevivesBlastDisarmsIt()
 	{
-		You you = StartRun();
+		You you = StartRun(11);
 		homerSkr remote = Room(1, r => r.HomerBol = true).HomerZst.GetComponentInChildren<homerSkr>();
 		Until(() => remote.Promien.activeSelf, 70);
 		Assert.Equal(2 * Vector3.Distance(remote.Tv.transform.position, remote.transform.position), remote.PromTramns.localScale.y, 3);
@@ -229,7 +229,10 @@ public class HazardTests : World
 		float x = you.transform.position.x;
 		EngineLoop.Tick(30);
 		Assert.Equal(x, you.transform.position.x, 2);
-		Until(() => you == null && Org.Pzabity, 40);
+		Until(() => you == null, 40);
+		// Revived where he died, with his one life, the player's blast disarms the beam.
+		Until(() => remote.Promien.GetComponent<promPilot>().zabij, 300);
+		Assert.Equal(0, Org.instance.Life);
 	}
 
 	[Fact]

@@ -437,6 +437,7 @@ public class PowerUpTests : World
 		EngineLoop.Tick(60);
 		Assert.True(org.JestUfo);
 		float y = ufo.transform.position.y;
+		float floor = org.pietro;
 		// A finger dragged down aims the cannon down; it fires every 0.3 s while held.
 		Input.FeedTouch(0, new Vector2(480, 320), TouchPhase.Began);
 		for (int i = 1; i <= 60; i++) { Input.FeedTouch(0, new Vector2(480, 320 - 40 * Math.Min(i, 5)), TouchPhase.Moved); EngineLoop.Tick(); }
@@ -449,6 +450,8 @@ public class PowerUpTests : World
 		Until(() => Player != null, 1800);
 		Assert.Equal(5, ufo.LiczbaPrzesuwan);
 		Assert.True(Player.transform.position.y < y - 20);
+		// The floors the UFO passed with the player in it were counted.
+		Assert.True(org.pietro > floor + 20 / Scene.HouseLength);
 		Assert.Same(Player.transform, org.KamSkr.targetTrans);
 		EngineLoop.Tick(250);
 		Assert.True(ufo == null && org.UfoKontGame == null);

@@ -124,6 +124,18 @@ public class WaterCasinoTests : World
 	}
 
 	[Fact]
+	public void APlayerUnderAPoolsFloorStaysOutOfItsWater()
+	{
+		You you = StartRun();
+		you.GetComponent<Rigidbody>().isKinematic = true;
+		// A pool whose house's floor the player's head touches from below.
+		Bounds body = you.GetComponent<Collider>().bounds;
+		Object.Instantiate(Org.instance.BasenObj[0], new Vector3(0, body.max.y + Scene.HouseLength, 0), Quaternion.identity);
+		EngineLoop.Tick(5);
+		Assert.False(you.JestemWWodzie || Org.instance.Wwodzie);
+	}
+
+	[Fact]
 	public void ABathRideStoppedOverThePoolEndsAfterItsTimeAndThePlayerFallsInAndSwims()
 	{
 		You you = ToThePool();
@@ -159,11 +171,13 @@ public class WaterCasinoTests : World
 		Assert.Equal(7f, org.odlGPow);
 		Until(() => !boat.WSkoku, 90);
 		Assert.Equal(-1.4f, boat.transform.position.x, 3);
+		float floor = org.pietro;
 		Do("swipe down");
 		Until(() => !boat.WSkoku, 90);
 		Assert.Equal(1.2f, boat.transform.position.x, 3);
 		Assert.Equal(y - 5, boat.transform.position.y, 3);
 		Assert.Equal(boat.transform.position, Org.PozYou);
+		Assert.Equal(floor + 3, org.pietro);
 		// The pool's house was taken away above it on the way down; the floors below it broke through, leaving their debris about.
 		Assert.False(house.activeSelf);
 		Assert.Equal(2, org.DomyZestaw1.Count(h => h.transform.position.y < y && h.transform.position.y > y - 5
