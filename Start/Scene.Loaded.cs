@@ -100,9 +100,8 @@ public static partial class Scene
 			bumper.MyKol.radius = 0.12f;
 			bumper.MyKol.height = 0.2f;
 			bumper.AudioS = new AudioSource[4];
-			bumper.Swiatelko = Mark(g, "Swiatelko", 0, 0).gameObject;
-			bumper.Swiatelko.SetActive(false);
-			bumper.Tarcza = Mark(g, "Tarcza", 0, 0).gameObject.AddComponent<tk2dSprite>();
+			bumper.Swiatelko = Inner(g, "Swiatelko", false);
+			bumper.Tarcza = Inner(g, "Tarcza").AddComponent<tk2dSprite>();
 			bumper.Tarcza.scale = new Vector3(2, 2, 1);
 
 			GameObject w = casino.KulZeton[i] = Box(c, "kulSciana" + i, new Vector3(1.9f * i - 0.95f, -1.15f, 0), new Vector3(1.8f, 0.2f, 0.4f),
@@ -112,7 +111,7 @@ public static partial class Scene
 			wall.Asource = new AudioSource[4];
 			// Its Start shows the first look and hides the others.
 			foreach (string n in new[] { "Glow", "GlowZar", "Zarowa", "Rzeton1", "Rzeton2", "Rzeton3", "Rzeton4", "text1" })
-				typeof(kulSciana).GetField(n).SetValue(wall, Mark(w, n, 0, 0).gameObject);
+				typeof(kulSciana).GetField(n).SetValue(wall, Inner(w, n));
 			wall.GlowS = wall.Glow.AddComponent<tk2dSprite>();
 			wall.GlowZarS = wall.GlowZar.AddComponent<tk2dSprite>();
 			wall.ZarowaS = wall.Zarowa.AddComponent<tk2dSprite>();
