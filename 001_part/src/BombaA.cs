@@ -89,6 +89,7 @@ public class BombaA : MonoBehaviour
 				}
 			});
 		}
+		base.StopAllCoroutines();
 		base.StartCoroutine(this.CoroutineMoja());
 	}
 

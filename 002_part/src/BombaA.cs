@@ -40,6 +40,7 @@ public class BombaA : MonoBehaviour
 	     {
 	   		 iTween.ScaleTo(gameObject, new Hashtable { { "x", scala*2 }, { "y", scala*2 }, { "z", scala*2 }, { "time", speed } }); 
 	    }
+	    StopAllCoroutines();
 	    StartCoroutine(CoroutineMoja());
 	    
 	 }

@@ -65,6 +65,7 @@ namespace UnityEngine
 		[NonSerialized] internal List<Coroutine> coroutines = new List<Coroutine>();
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return EngineLoop.StartCoroutine(this, routine); }
+		public void StopAllCoroutines() { foreach (Coroutine co in coroutines) co.done = true; }
 
 		public static void print(object message) { Debug.Log(message); }
 	}
