@@ -15,7 +15,6 @@ public class IKctrl : MonoBehaviour
 
     public virtual void Update()
     {
-        OnAnimatorIK(0);
     }
 
     public virtual void OnAnimatorIK(int layerIndex)

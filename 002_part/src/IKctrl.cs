@@ -12,12 +12,11 @@ public class IKctrl : MonoBehaviour
     public virtual void Start() {}
     public virtual void Update()
     {
-        OnAnimatorIK(0);
     }
     
     /// <summary>
-    /// Pins the left hand to target's pose at full weight; Update also calls this every frame. Does
-    /// nothing while animator is unassigned.
+    /// Pins the left hand to target's pose at full weight. Does nothing while animator is
+    /// unassigned.
     /// </summary>
     public virtual void OnAnimatorIK(int layerIndex)
     {
