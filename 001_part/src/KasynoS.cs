@@ -99,6 +99,7 @@ public class KasynoS : MonoBehaviour
 	public virtual void Resetowane()
 	{
 		a = false;
+		timeS = 0;
 		WSrodku = false;
 		Wychodze = false;
 		// Restores the count to the total taken in Awake.

@@ -64,6 +64,7 @@ public class KasynoS : MonoBehaviour {
 	}
 	public void Resetowane(){
 		a=false;
+		timeS = 0;
 		WSrodku = false;
 		Wychodze = false;
 		// Restores the full target count taken in Awake from KulZeton.Length.
