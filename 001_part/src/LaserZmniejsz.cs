@@ -68,15 +68,15 @@ Move ();
 if(widzialny){
 	Fire ();
 	OdliczanieF ();
-			ExtensionMethods.ColorA(GlowSzk1.color, alphaF);
-		ExtensionMethods.ColorA(GlowSzk2.color, alphaF);
+			GlowSzk1.color = new Color(GlowSzk1.color.r, GlowSzk1.color.g, GlowSzk1.color.b, alphaF);
+		GlowSzk2.color = new Color(GlowSzk2.color.r, GlowSzk2.color.g, GlowSzk2.color.b, alphaF);
 }
 	}
 
 	public virtual void  OdliczanieF (){
 // At skala 1 the glow phase begins. skala holds at 1 until blokada2 is set after the glow has
 // faded out.
-if(skala >= 1){
+if(skala >= 1 & wTyl == false){
 wTyl = true;
 swiatelko = true;
 		
@@ -123,7 +123,7 @@ if(FireB == true){
 // s is cleared on every charging frame, so the shot sound plays once per shot.
 s = false;
 	skala3 = skala3 + odliczanieLS * Time.deltaTime;
-ExtensionMethods.ColorA(laserCelow.color, skala3 /2);
+laserCelow.color = new Color(laserCelow.color.r, laserCelow.color.g, laserCelow.color.b, skala3 /2);
 		// After about 0.5 s the ball spawns at laserPocz with z forced to 0 and the flash shows.
 		// skala4 then falls from 0.5 at 2 per second.
 		if(skala3 > 1){
