@@ -486,5 +486,7 @@ public class PowerUpTests : World
 		Program.Run(new[] { "tap", "btnKoniecG" });
 		EngineLoop.Tick(60);
 		Assert.False(org.StorePlayerObj[18] || org.StorePlayerObj[19] || org.ExtraUfo || org.ExtraJetPuck);
+		bool[] saved = Load.LoadBoolArray("StorePlayerObj");
+		Assert.False(saved[18] || saved[19]);
 	}
 }

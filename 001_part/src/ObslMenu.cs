@@ -410,6 +410,8 @@ public class ObslMenu : MonoBehaviour {
 			Org.instance.UfoByloUzyte = false;
 			Org.instance.WybranySPlayerObj[18] = false;
 			Org.instance.StorePlayerObj[18] = false;
+			Save.SaveBoolArray("StorePlayerObj",Org.instance.StorePlayerObj);
+			Save.SaveBoolArray("WybranySPlayerObj",Org.instance.WybranySPlayerObj);
 		}
 		
 		if(Org.instance.ExtraJetPuck && Org.instance.JetBulUzyty){
@@ -417,6 +419,8 @@ public class ObslMenu : MonoBehaviour {
 			Org.instance.StorePlayerObj[19] = false;
 			Org.instance.JetBulUzyty = false;
 			Org.instance.ExtraJetPuck = false;
+			Save.SaveBoolArray("StorePlayerObj",Org.instance.StorePlayerObj);
+			Save.SaveBoolArray("WybranySPlayerObj",Org.instance.WybranySPlayerObj);
 		}
 		
 		// Checks only missions that are among the drawn ones and not yet achieved. misZalGra lets
