@@ -554,7 +554,7 @@ public class PlayerMoj : MonoBehaviour
 
 	public virtual void Zgniatacz()
 	{
-		if(!mOnGround && GetComponent<Rigidbody>().velocity.y< -0.05f && !zgniatacz.activeSelf)
+		if(!mOnGround && GetComponent<Rigidbody>().velocity.y< -0.05f)
 			zgniatacz.SetActive(true);
 		else
 			zgniatacz.SetActive(false);
@@ -722,6 +722,7 @@ public class PlayerMoj : MonoBehaviour
 			
 		}else{
 			Debug.DrawLine(hit.point, hit.point + mGroundDirection, Color.grey);
+			mOnGround = false;
 		}
 	}
 
@@ -771,11 +772,11 @@ public class PlayerMoj : MonoBehaviour
 		
 		//set the new capped velocity
 		if(absVelX > maxSpeed){
-			GetComponent<Rigidbody>().RigVelX(velocity.x * (maxSpeed / absVelX));
+			velocity.x = velocity.x * (maxSpeed / absVelX);
 		}
 		
 		if(absVelX < speedToStopAt && mStoppingForce == 1){
-			GetComponent<Rigidbody>().RigVelX(0);
+			velocity.x = 0;
 		}
 		GetComponent<Rigidbody>().velocity = velocity;
 		// Reset to full, so a step where Walk takes the wall branch and sets nothing gets full

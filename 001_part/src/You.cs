@@ -1309,12 +1309,12 @@ public class You : MonoBehaviour
 
 		if(tempSpeed > maxSpeed)
 		{
-			GetComponent<Rigidbody>().RigVelX(vel.x * (maxSpeed/tempSpeed));
+			vel.x = vel.x * (maxSpeed/tempSpeed);
 		}
 
 		if(tempSpeed < speedToStopAt && mStoppingForce == 1)
 		{
-			GetComponent<Rigidbody>().RigVelX(0);
+			vel.x = 0;
 		}
 
 

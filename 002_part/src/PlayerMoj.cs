@@ -888,6 +888,7 @@ public class PlayerMoj : UnityEngine.MonoBehaviour
 		else
 		{
 			UnityEngine.Debug.DrawLine(hit.point, hit.point + mGroundDirection, UnityEngine.Color.grey);
+			mOnGround = false;
 		}
 		
 	}
