@@ -123,10 +123,29 @@ virtual public void Update () {
                     il++;
                 }
             }
-            // The target is cleared only when all five slots are empty.
+            // The target is cleared when all five slots are empty, and moves to the nearest
+            // remaining enemy when the current target leaves.
             if (il == 5)
             {
                 target = null;
+            }
+            else if (target == other.gameObject.transform)
+            {
+                for (int i = 0; i <= 4; i++)
+                {
+                    if (wrogowie[i] != null)
+                    {
+                        float dys = Vector3.Distance(wrogowie[i].position, Player.position);
+                        if (odl > dys)
+                        {
+                            odl = dys;
+                            odlId = i;
+                        }
+                    }
+                }
+                target = odlId != 100 ? wrogowie[odlId] : null;
+                odl = 1000000;
+                odlId = 100;
             }
         }
     }

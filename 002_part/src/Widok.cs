@@ -91,7 +91,8 @@ public class Widok : MonoBehaviour {
 				}
 			}
 
-			// The target is cleared only when all five slots are empty.
+			// The target is cleared when all five slots are empty, and moves to the nearest
+			// remaining enemy when the current target leaves.
 			if (ileWolnych == 5) {
 				target = null as Transform;
 			}
