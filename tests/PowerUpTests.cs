@@ -268,6 +268,12 @@ public class PowerUpTests : World
 		// The shrink pick-up shrinks him as well.
 		GameObject pickUp = Put<Pomniejszanie>(2, you.transform.position);
 		Until(() => you.Pomniejsz && pickUp == null, 10);
+		// The elixir, taken while small, gives him his full size back with the giant's.
+		Until(() => !you.pauza, 120);
+		Put<Halkowanie>(1, you.transform.position);
+		Until(() => you.Halk, 10);
+		EngineLoop.Tick();
+		Assert.Equal(new Vector3(0.24f, 0.24f, 0.24f), you.kol.size);
 	}
 
 	[Fact]

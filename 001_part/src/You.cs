@@ -784,6 +784,13 @@ public class You : MonoBehaviour
 			{
 				malyJa.SetActive(false);
 				Pomniejsz = false;
+
+				if(grubas == false && kostekLodu == false)
+				{
+					kol.size = new Vector3(0.24f,0.24f,0.24f);
+					zgniatacz.transform.locPosY(-0.7198994f);
+					RecalcBounds();
+				}
 			}
 
 			Org.Halk = true;
