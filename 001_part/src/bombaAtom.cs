@@ -96,8 +96,8 @@ public class bombaAtom : MonoBehaviour
 
 	public virtual void value2(float x)
 	{
-		this.Swiatelko.color.ColorA(x);
-		this.swiatelko2.color.ColorA(x);
+		this.Swiatelko.color = this.Swiatelko.color.ColorA(x);
+		this.swiatelko2.color = this.swiatelko2.color.ColorA(x);
 		this.Swiatelko.GetCurrentSpriteDef();
 		this.swiatelko2.GetCurrentSpriteDef();
 	}
