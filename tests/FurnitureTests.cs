@@ -164,6 +164,10 @@ public class FurnitureTests : World
 		EngineLoop.Tick(2);
 		Assert.True(shot.Dym.activeSelf);
 		Assert.Equal(2, Org.instance.Mision17);
+		// A second shot into the hissing bomb counts nothing more.
+		UnityEngine.Object.Instantiate(bullet, bullet.transform.position, Quaternion.identity);
+		EngineLoop.Tick(2);
+		Assert.Equal(2, Org.instance.Mision17);
 	}
 
 	/// <summary>A copy of a police officer of the start's police rooms, standing still at a place.</summary>

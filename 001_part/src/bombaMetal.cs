@@ -42,7 +42,7 @@ public class bombaMetal : MonoBehaviour
 	public virtual void  OnTriggerEnter (Collider other)
 	{
 		// A layer 21 trigger lights the fuse at once, without counting.
-		if( other.gameObject.layer==21)
+		if( other.gameObject.layer==21 && odpalony == false)
 		{
 		StartCoroutine(Dostalem());
 		}
