@@ -15,6 +15,11 @@ public class btnLangg : MonoBehaviour
 
     }
 
+    void OnDestroy()
+    {
+        LangSkrC.zmienJezyk -= zmienJezyk;
+    }
+
     void Start()
     {
         zmienJezyk(LangSkrC.WybJezyk);
