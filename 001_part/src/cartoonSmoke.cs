@@ -30,7 +30,9 @@ public class cartoonSmoke : MonoBehaviour {
         // skala grows by timeM each second: timeM 1 removes the smoke after about 1 s, timeM 2
         // after 0.5 s, and timeM 0 never.
         skala += timeM * Time.deltaTime;
-        Parti.startColor.ColorA(Mathf.Lerp(1, 0, skala));
+        Color smokeColor = Parti.startColor;
+        smokeColor.a = Mathf.Lerp(1, 0, skala);
+        Parti.startColor = smokeColor;
 
         if (skala >= 1)
         {
