@@ -875,7 +875,7 @@ if (wylacz)
 		}
 	}
 	
-	if (Wanna && MebleObj!=null) {
+	if (Wanna) {
 		Wanna = false;
 		
 		if (Obiekt.Length>0){
@@ -892,7 +892,10 @@ if (wylacz)
 		yield return new WaitForSeconds(0.1f);
 
 
-		WannaObj.SetActive(false);
+		if (WannaObj != null)
+		{
+			WannaObj.SetActive(false);
+		}
 	}
 }
 

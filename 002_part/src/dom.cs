@@ -660,8 +660,7 @@ public class dom : MonoBehaviour{
 						UnityEngine.Object.Destroy((UnityEngine.Object)(this.JetPRoom));
 					}
 				}
-				// Bath cleanup is gated on MebleObj, not on WannaObj.
-				if(this.Wanna==tak&&this.MebleObj!=(GameObject)(null)){
+				if(this.Wanna==tak){
 					this.Wanna=false;
 					if(this.Obiekt.Length>0){
 						{
@@ -678,7 +677,9 @@ public class dom : MonoBehaviour{
 					// Gives the objects told to shut down a tenth of a second before their parent
 					// is hidden.
 					yield return new WaitForSeconds(0.1f);
-					this.WannaObj.SetActive(false);
+					if(this.WannaObj!=(GameObject)(null)){
+						this.WannaObj.SetActive(false);
+					}
 				}
 			}
 		}
