@@ -55,7 +55,9 @@ public class dymSkr : MonoBehaviour {
             alphaPrzej = Mathf.Lerp(myColor1.a, 0, skala);
             sprite.color = Color.Lerp(sprite.color, myColorCel, predkosc * spedAlpha * Time.deltaTime);
 
-            sprite.color.ColorA(alphaPrzej);
+            Color kolorAlpha = sprite.color;
+            kolorAlpha.a = alphaPrzej;
+            sprite.color = kolorAlpha;
             // Growth rate eases from predkosc toward 0.001 as skala rises, so expansion slows.
             spedo = Mathf.Lerp(predkosc, 0.001F, skala);
             sprite.scale = Vector3.Slerp(sprite.scale, mojaSkala, spedo * Time.deltaTime);
