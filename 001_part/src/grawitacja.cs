@@ -8,10 +8,9 @@ public class grawitacja : MonoBehaviour
     {
     }
 	
-    // Update is called once per frame
-    public virtual void Update ()
+    public virtual void FixedUpdate ()
     {
-        // Extra acceleration each frame, on top of any built-in Rigidbody gravity.
+        // Extra acceleration each physics step, on top of any built-in Rigidbody gravity.
         GetComponent<Rigidbody>().AddForce(Physics.gravity * gravityMultiplier, ForceMode.Acceleration);
     }
 }
