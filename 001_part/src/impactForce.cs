@@ -161,6 +161,7 @@ public class impactForce : MonoBehaviour
             if (!wyslanySaund)
             {
                 wyslanySaund = true;
+                StartCoroutine(saund());
                 Organizer.pac = true;
                 Organizer.pacValue = impactForceV;
             }
@@ -192,6 +193,7 @@ public class impactForce : MonoBehaviour
             if (!wyslanySaund)
             {
                 wyslanySaund = true;
+                StartCoroutine(saund());
                 Organizer.pac = true;
                 Organizer.pacValue = impactForceV;
             }
@@ -224,6 +226,7 @@ public class impactForce : MonoBehaviour
             if (!wyslanySaund)
             {
                 wyslanySaund = true;
+                StartCoroutine(saund());
                 Organizer.pac = true;
                 Organizer.pacValue = impactForceV;
             }
