@@ -57,8 +57,8 @@ public class kontenerKam : MonoBehaviour
 		szaking = true;
 		iTween.ShakePosition(gameObject, new Hashtable 
 		{
-			{ "x", 20.02f }, 
-			{ "y", 20.02f }, 
+			{ "x", 0.02f }, 
+			{ "y", 0.02f }, 
 			{ "z", 0.02f }, 
 			{ "islocal", true }, 
 			{ "time", 1 }, 

@@ -40,9 +40,7 @@ public class kontenerKam : MonoBehaviour {
 	public void Shake2 () {
 		szaking = true;
 		
-		// The x and y amounts here are far larger than in Shake1 or Shake3, so this shake moves
-		// the object much further.
-		iTween.ShakePosition(gameObject, new Hashtable { {"x", 20.02f}, {"y", 20.02f}, {"z", 0.02f}, {"islocal", true}, {"time", 1}, {"easetype", "easeInQuad"}, {"oncomplete", "NaKoniec"} });
+		iTween.ShakePosition(gameObject, new Hashtable { {"x", 0.02f}, {"y", 0.02f}, {"z", 0.02f}, {"islocal", true}, {"time", 1}, {"easetype", "easeInQuad"}, {"oncomplete", "NaKoniec"} });
 		
 		// kurt1 clears szaking after 0.7 s, before the 1 s shake has finished.
 		StartCoroutine(kurt1());
