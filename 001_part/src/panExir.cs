@@ -35,7 +35,8 @@ public class panExir : MonoBehaviour {
         wysun = false;
         // Waits as long as the 0.4 s tween so the card has finished moving before the tween is
         // stopped and the object disabled.
-        yield return new WaitForSeconds(.4f);
+        float koniec = Time.realtimeSinceStartup + .4f;
+        while (Time.realtimeSinceStartup < koniec) yield return null;
         iTween.Stop(karta);
         gameObject.SetActive(false);
     }
