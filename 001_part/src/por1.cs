@@ -51,7 +51,7 @@ public class por1 : MonoBehaviour {
 				skrYou.pauza = true;
 			}
 		
-		if (!( dawaj ) && ( skala <= 1 )){
+		if (!( dawaj ) && ( skala <= (id == 0 ? 1 : 2) )){
 			// With speed 1 the growth takes about one second. Lerp clamps, so an overshoot past 1
 			// still gives skalaP2.
 			skala += speed * Time.deltaTime;
