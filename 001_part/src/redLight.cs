@@ -60,7 +60,7 @@ public class redLight : MonoBehaviour
 		
 		
 		// Mathf.Lerp clamps skala to 0..1, so overshoot past either end does not leak into alpha.
-		spr.color.ColorA (Mathf.Lerp (0f, 1f, skala));
+		spr.color = new Color (spr.color.r, spr.color.g, spr.color.b, Mathf.Lerp (0f, 1f, skala));
 	
 	}
 }
