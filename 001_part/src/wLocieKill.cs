@@ -41,7 +41,7 @@ public class wLocieKill : MonoBehaviour {
                                                 Vector3 kierunek = doPlay - transform.position;
                                                 kierunek = kierunek.normalized;
                                                 
-                                                GetComponent<Rigidbody>().AddRelativeForce(kierunek * 10f, ForceMode.Impulse);
+                                                GetComponent<Rigidbody>().AddForce(kierunek * 10f, ForceMode.Impulse);
                             
                                                 // wLocie is cleared after 0.6 s of flight.
                                                 // Collisions after that do nothing.
