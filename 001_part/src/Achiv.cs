@@ -528,7 +528,7 @@ public class Achiv : MonoBehaviour
 			{
 				index = UnityEngine.Random.Range(0, 36);
 			}
-			while (this.MisjeDoOsiag[index]);
+			while (this.MisjeDoOsiag[index] || ((index == this.WylosowaneMis[0] || index == this.WylosowaneMis[1] || index == this.WylosowaneMis[2]) && this.ZostalaWolnaMisja()));
 		}
 		// With 36 or more completed, none of the branches run, so the slot gets 0, the starting
 		// value of index.
@@ -549,5 +549,15 @@ public class Achiv : MonoBehaviour
 		}
 		// MisWyk mirrors the count as a float. Awake divides it by 9 to get the mission level.
 		this.MisWyk = (float) this.IloscZdobytychMisji;
+	}
+
+	private bool ZostalaWolnaMisja()
+	{
+		for (int i = 0; i < 36; i++)
+		{
+			if (!this.MisjeDoOsiag[i] && i != this.WylosowaneMis[0] && i != this.WylosowaneMis[1] && i != this.WylosowaneMis[2])
+				return true;
+		}
+		return false;
 	}
 }

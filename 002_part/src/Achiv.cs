@@ -575,7 +575,7 @@ public class Achiv : MonoBehaviour
 			while(true)
 			{
 				 los = UnityEngine.Random.Range(0,36);
-				if(MisjeDoOsiag[los] != no)
+				if(MisjeDoOsiag[los] != no && ((los != WylosowaneMis[0] && los != WylosowaneMis[1] && los != WylosowaneMis[2]) || !ZostalaWolnaMisja()))
 				{
 					break;
 				}					
@@ -610,6 +610,15 @@ public class Achiv : MonoBehaviour
 	
 
 	public virtual  void  Main (){
+	}
+
+	private bool ZostalaWolnaMisja (){
+		for(int i = 0; i < 36; i++)
+		{
+			if(!MisjeDoOsiag[i] && i != WylosowaneMis[0] && i != WylosowaneMis[1] && i != WylosowaneMis[2])
+				return true;
+		}
+		return false;
 	}
 
 }
