@@ -132,6 +132,7 @@ public class Cos : MonoBehaviour
 	{
 		petlaRozp = false;
 		GetComponent<Rigidbody>().isKinematic = false;
+		gameObject.transform.parent = myParent;
 		trans.rotation = rotStart;
 		trans.localPosition = pozStart;
 		GetComponent<Rigidbody>().useGravity = true;
