@@ -84,27 +84,27 @@ public class Cos_new : MonoBehaviour {
 		yield return  new WaitForSeconds (1);
 		if (base.name == "CC_Stolek") {
 			ImpetWytrzm = -4;
-			liczbaKolWytrzym = 5;
+			liczbaKolWPocz = liczbaKolWytrzym = 5;
 		} else if (base.name == "CC_pralka") {
 			ImpetWytrzm = 0;
-			liczbaKolWytrzym = 5;
+			liczbaKolWPocz = liczbaKolWytrzym = 5;
 		} else if (base.name == "CC_Stol") {
 			ImpetWytrzm = -5;
-			liczbaKolWytrzym = 3;
+			liczbaKolWPocz = liczbaKolWytrzym = 3;
 		} else if (base.name == "CC_MalaSfka") {
 			ImpetWytrzm = -3;
 		} else if (base.name == "CC_Sejf") {
-			liczbaKolWytrzym = 6;
+			liczbaKolWPocz = liczbaKolWytrzym = 6;
 			ImpetWytrzm = 0;
 		} else if (base.name == "CC_gaz") {
-			liczbaKolWytrzym = 4;
+			liczbaKolWPocz = liczbaKolWytrzym = 4;
 			ImpetWytrzm = 0;
 		} else if (base.name == "CC_duzaSzafka") {
 			szafa = true;
-			liczbaKolWytrzym = 4;
+			liczbaKolWPocz = liczbaKolWytrzym = 4;
 			ImpetWytrzm = -2;
 		} else if (base.name == "CC_TV1") {
-			liczbaKolWytrzym = 4;
+			liczbaKolWPocz = liczbaKolWytrzym = 4;
 			ImpetWytrzm = -1;
 		}
 		WytrzymImpetu = ImpetWytrzm;

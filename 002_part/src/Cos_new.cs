@@ -118,34 +118,34 @@ public class Cos_new : MonoBehaviour  {
 		// bugi impetu spowodowane przez kule
 		if(gameObject.name == ("CC_Stolek")){
 			ImpetWytrzm = -4;
-			liczbaKolWytrzym = 5;
+			liczbaKolWPocz = liczbaKolWytrzym = 5;
 		} 
 		else if(gameObject.name == ("CC_pralka")){
 			ImpetWytrzm = 0;
-			liczbaKolWytrzym = 5;
+			liczbaKolWPocz = liczbaKolWytrzym = 5;
 		}
 		else if(gameObject.name == ("CC_Stol")){
 			ImpetWytrzm = -5;
-			liczbaKolWytrzym = 3;
+			liczbaKolWPocz = liczbaKolWytrzym = 3;
 		}
 		else if(gameObject.name == ("CC_MalaSfka")){
 			ImpetWytrzm = -3;
 		}
 		else if(gameObject.name == ("CC_Sejf")){
-			liczbaKolWytrzym = 6;
+			liczbaKolWPocz = liczbaKolWytrzym = 6;
 			ImpetWytrzm = 0;
 		}
 		else if(gameObject.name == ("CC_gaz")){
-			liczbaKolWytrzym = 4;
+			liczbaKolWPocz = liczbaKolWytrzym = 4;
 			ImpetWytrzm = 0;
 		}
 		else if(gameObject.name == ("CC_duzaSzafka")){ //wdyma sie w cielo
 		szafa = true;
-			liczbaKolWytrzym = 4;
+			liczbaKolWPocz = liczbaKolWytrzym = 4;
 			ImpetWytrzm = -2;
 		}
 		else if(gameObject.name == ("CC_TV1")){ // wpierdala sie w sciane
-			liczbaKolWytrzym = 4;
+			liczbaKolWPocz = liczbaKolWytrzym = 4;
 			ImpetWytrzm = -1;
 		}
 		 // The impact floor only takes effect here. Objects with other names keep the default of
