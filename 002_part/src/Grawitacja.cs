@@ -12,10 +12,14 @@ public class grawitacja : MonoBehaviour
 	{
 	}
 
+	public virtual void Update()
+	{
+	}
+
 	/// <summary>
 	/// Acceleration mode adds extra gravity that does not depend on mass.
 	/// </summary>
-	public virtual void Update() => GetComponent<Rigidbody>().AddForce(Physics.gravity * gravityMultiplier, ForceMode.Acceleration);
+	public virtual void FixedUpdate() => GetComponent<Rigidbody>().AddForce(Physics.gravity * gravityMultiplier, ForceMode.Acceleration);
 
 	public virtual void Main()
 	{
