@@ -108,9 +108,16 @@ public class HazardTests : World
 		you.speed = 0;
 		dom d = Room(0, r => r.HomerBol = true);
 		EngineLoop.Tick();
+		Homer homer = d.HomerZst.GetComponentInChildren<Homer>();
+		// On the side away from the TV he finds none, and stops three seconds after he set off.
+		you.transform.position = new Vector3(-1.7f, you.transform.position.y, 0);
+		Until(() => homer.ide);
+		float start = Time.time;
+		Until(() => !homer.ide, 200);
+		Assert.InRange(Time.time - start, 2.95f, 3.05f);
+		Assert.Equal(0.19f, homer.myKolider.size.y);
 		// The player stands on the side of Homer's TV.
 		you.transform.position = new Vector3(1.7f, you.transform.position.y, 0);
-		Homer homer = d.HomerZst.GetComponentInChildren<Homer>();
 		GameObject tv = d.HomerZst.GetComponentInChildren<homerSkr>().Tv;
 		Until(() => homer.ide);
 		Until(() => homer.bedeRzuc);

@@ -231,11 +231,16 @@ public class Homer : MonoBehaviour
             ide = true;
             KontAnim.GetComponent<Animation>().CrossFade("Idzie");
 
-            // The collider grows to standing height; Reset puts it back to 0.19.
+            // The collider grows to standing height; the stop below and Reset put it back to 0.19.
             myKolider.size = new Vector3(myKolider.size.x, 0.5f, myKolider.size.z);
             yield return new WaitForSeconds(3);
             if (!bedeRzuc)
+            {
                 KontAnim.GetComponent<Animation>().CrossFade("Stoi");
+                ide = false;
+                GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionX | RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
+                myKolider.size = new Vector3(myKolider.size.x, 0.19f, myKolider.size.z);
+            }
         }
     }
 

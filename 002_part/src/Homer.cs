@@ -230,10 +230,17 @@ public class Homer : MonoBehaviour {
             i.y = j = c;
             Vector3 l;
             myKolider.size = l = i;
+            yield return new WaitForSeconds(3);
+            if (!bedeRzuc)
+            {
+                KontAnim.GetComponent<Animation>().CrossFade("Stoi");
+                ide = false;
+                GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotation | RigidbodyConstraints.FreezePositionX | RigidbodyConstraints.FreezePositionZ;
+                Vector3 k = myKolider.size;
+                k.y = 0.19f;
+                myKolider.size = k;
+            }
         }
-        yield return new WaitForSeconds(3);
-        if (!bedeRzuc)
-            KontAnim.GetComponent<Animation>().CrossFade("Stoi");
     }
 
     public virtual void Sprawdz()
