@@ -25,6 +25,7 @@ public class JetPuck : MonoBehaviour
 	public int PociskId;
 	public float Czesttli=0.1f;
 	bool laduje;
+	int strzelajNr;
 	public bool naladowany;
 	public bool blokada;
 	public Transform KontPlayTr;
@@ -393,10 +394,11 @@ public class JetPuck : MonoBehaviour
 	/// below must follow the array length.
 	/// </summary>
 	public virtual IEnumerator	 Strzelaj (){
+		int nr = ++strzelajNr;
 		KontPlayer.GetComponent<Animation> ().CrossFade ("wGore", 0.1f);
 		KontPlayer.GetComponent<Animation> ().CrossFadeQueued ("Leci", 0.3f);
 
-	while (dotyk) {
+	while (dotyk && nr == strzelajNr) {
 			if (PociskId < PociskiObj.Length && naladowany==false) {
 
 				PociskiObj[PociskId] =Instantiate(PocsikPref, Lufa.position, Lufa.rotation);

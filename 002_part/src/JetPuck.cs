@@ -27,6 +27,7 @@ public class JetPuck : MonoBehaviour {
 	public int PociskId;
 	public float Czesttli = 0.1f;
 	private bool laduje;
+	private int strzelajNr;
 	public bool naladowany;
 	public bool blokada;
 	public Transform KontPlayTr;
@@ -310,9 +311,10 @@ public class JetPuck : MonoBehaviour {
 	/// ticks reactivate those five in a ring, 0 to 4.
 	/// </summary>
 	IEnumerator Strzelaj() {
+		int nr = ++strzelajNr;
 		KontPlayer.GetComponent<Animation>().CrossFade("wGore",0.1f);
 		KontPlayer.GetComponent<Animation>().CrossFadeQueued("Leci",0.3f); 
-		while (dotyk == true) { 
+		while (dotyk == true && nr == strzelajNr) { 
 			if (PociskId < PociskiObj.Length && !naladowany ) {
 				PociskiObj[PociskId] = (GameObject) Instantiate(PocsikPref,Lufa.position,Lufa.rotation);
 				PociskiSkr[PociskId] = (PociskJuetPuck)PociskiObj[PociskId].GetComponent(typeof(PociskJuetPuck));
