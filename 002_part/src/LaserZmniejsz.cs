@@ -128,7 +128,7 @@ public class LaserZmniejsz : MonoBehaviour
 		bool flag = true;
 		// skala ramps 0 to 1 at odliczanie per second, so about 3.3 s at 0.3. Reaching 1 starts
 		// the glow phase.
-		if (skala >= 1)
+		if (skala >= 1 && !wTyl)
 		{
 			wTyl = true;
 			swiatelko = true;
