@@ -469,6 +469,8 @@ public class ObslMenu : MonoBehaviour
 		Org.instance.JetBulUzyty=false;
 		Org.instance.ExtraJetPuck=false;
 		}
+		Save.SaveBoolArray("StorePlayerObj",Org.instance.StorePlayerObj);
+		Save.SaveBoolArray("WybranySPlayerObj",Org.instance.WybranySPlayerObj);
 		
 		bool zrobiony=false;
 		for(int a=0;a<=Achiv.instance.WylosowaneMis.Length-1;a++)
