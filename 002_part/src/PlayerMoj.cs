@@ -689,9 +689,13 @@ public class PlayerMoj : UnityEngine.MonoBehaviour
 		{
 			// The object is enabled only while airborne and falling faster than 0.05; in every
 			// other case it is disabled.
-			if (!(GetComponent<UnityEngine.Rigidbody>().velocity.y >= -0.05f) && !this.zgniatacz.activeSelf)
+			if (!(GetComponent<UnityEngine.Rigidbody>().velocity.y >= -0.05f))
 			{
-				this.zgniatacz.SetActive(true);
+				if (!this.zgniatacz.activeSelf)
+				{
+					this.zgniatacz.SetActive(true);
+				}
+				
 				return;
 			}
 			
