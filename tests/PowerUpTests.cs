@@ -175,6 +175,8 @@ public class PowerUpTests : World
 	public void AMagnetInAHouseWidensEveryCoinsReachFor16Seconds()
 	{
 		You you = StartRun();
+		// The helicopter's volleys are drawn at random; standing still for 16 s, the player is kept out of them.
+		Org.instance.HelikopSkr.gameObject.SetActive(false);
 		dom below = Room(d => d.Magnez = true);
 		Drop(you, below.MagnezObj.transform.position);
 		Until(() => Org.MamMagnez, 30);

@@ -34,6 +34,7 @@ public class PodlogaCzek : MonoBehaviour
 				} else {
 						if (!Org.Dopalacz) {
 								rand = Random.Range (0, 3);
+								rand2 = Random.Range (0.8f, 1.5f);
 								AObj1 [rand].GetComponent<AudioSource> ().clip = ASpadaNorm;
 								AObj1 [rand].GetComponent<AudioSource> ().pitch = rand2;
 								AObj1 [rand].GetComponent<AudioSource> ().Play ();

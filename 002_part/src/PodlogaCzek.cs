@@ -38,10 +38,11 @@ public class PodlogaCzek : MonoBehaviour {
             {
                 
                  rand = Random.Range(0, 3);
+                rand2 = Random.Range(0.8f, 1.5f );
                 AObj1[(int)rand].GetComponent<AudioSource>().clip = ASpadaNorm;
                 
-                // rand2 is not drawn in this branch, so the pitch is whatever the last boosted
-                // landing left, and 0 if there has been none yet.
+                // rand2 is drawn in this branch too, so the pitch stays in the same range as a
+                // boosted landing.
                 AObj1[(int)rand].GetComponent<AudioSource>().pitch = rand2; 
                 AObj1[(int)rand].GetComponent<AudioSource>().Play();
             }
