@@ -95,6 +95,16 @@ public class Widok : MonoBehaviour {
 			// remaining enemy when the current target leaves.
 			if (ileWolnych == 5) {
 				target = null as Transform;
+			} else if (target == other.gameObject.transform) {
+				for (i = 0; i <= 4; i++) {
+					if (wrogowie[i] != null && Vector3.Distance(wrogowie[i].position, Player.position) < odl) {
+						odl   = Vector3.Distance(wrogowie[i].position, Player.position);
+						odlId = (int)i;
+					}
+				}
+				target = (odlId != 100) ? wrogowie[odlId] : null as Transform;
+				odl    = (float)1000000;
+				odlId  = 100;
 			}
 		}
 	}
