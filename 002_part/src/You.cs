@@ -511,6 +511,14 @@ public class You : MonoBehaviour
 			{
 				malyJa.SetActive(false);
 				Pomniejsz=false;
+				if(grubas==false && kostekLodu==false)
+				{
+					kol.size = new Vector3(0.24f, 0.24f, 0.24f);
+					Vector3 pozZgniatacza=zgniatacz.transform.localPosition;
+					pozZgniatacza.y=-0.7198994f;
+					zgniatacz.transform.localPosition=pozZgniatacza;
+					RecalcBounds();
+				}
 			}
 			Org.Halk=true;
 			Org.Maly=false;
