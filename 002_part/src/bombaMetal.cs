@@ -44,9 +44,9 @@ public class bombaMetal : MonoBehaviour
 	
 	public void OnTriggerEnter(Collider other)
 	{
-		if(other.gameObject.layer == 21)//Pociski przedm13_31 
+		if(other.gameObject.layer == 21 && !odpalony)//Pociski przedm13_31 
 		{
-			// The trigger path does not check odpalony, so repeat hits can start extra Dostalem
+			// The trigger path also checks odpalony, so repeat hits do not start extra Dostalem
 			// runs.
 			StartCoroutine(Dostalem());
 		}
