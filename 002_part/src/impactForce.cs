@@ -124,6 +124,7 @@ public class impactForce : MonoBehaviour
             if (!(this.wyslanySaund))
             {
                 wyslanySaund = true;
+                StartCoroutine(saund());
                 Organizer.pac = true;
                 Organizer.pacValue = m;
             }
@@ -147,6 +148,7 @@ public class impactForce : MonoBehaviour
             if (!(this.wyslanySaund))
             {
                 wyslanySaund = true;
+                StartCoroutine(saund());
                 Organizer.pac = true;
                 Organizer.pacValue = n;
             }
@@ -170,6 +172,7 @@ public class impactForce : MonoBehaviour
             if (!(this.wyslanySaund))
             {
                 wyslanySaund = true;
+                StartCoroutine(saund());
                 Organizer.pac = true;
                 Organizer.pacValue = y;
             }
