@@ -53,8 +53,8 @@ public class por1 : MonoBehaviour { public Color Color1;
         skrYou.pauza = true;
 		}
     // skala goes up at speed per second; with speed 1 the growth takes 1 second and it stops at
-    // skala just over 1.
-    if(dawaj == false && skala <= 1)
+    // skala just over 1 (for id other than 0 it continues to 2).
+    if(dawaj == false && (skala <= 1 || (id != 0 && skala < 2)))
    {
        
         skala += speed * Time.deltaTime;
@@ -103,8 +103,7 @@ public class por1 : MonoBehaviour { public Color Color1;
         Vector3 tmpSkalaKY;
         kontur.scale = tmpSkalaKY = skalaKonturu2;
     }
-    // With id other than 0, skala must reach 2, but the growth above stops near 1, so that end
-    // only comes if skala is set elsewhere.
+    // With id other than 0, skala must reach 2, which the growth above continues to.
     if(skala >= 1 && id == 0)
     {
         gameObject.SetActive(false);
