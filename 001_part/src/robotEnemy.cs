@@ -145,18 +145,18 @@ public class robotEnemy : MonoBehaviour
 		
 		
 		if (zainteresowany == true) {
-			// skala grows 0.2 per second, so lookWeight takes 5 s to reach 0.8. Fading out takes
-			// the same 5 s.
+			// lookWeight moves 0.16 a second from wherever it is, so it takes 5 s to reach 0.8.
+			// Fading out takes the same 5 s.
 			if (lookWeight < 0.8f) {
 				skala += Time.deltaTime * 0.2f;
 				skala2 = 0f;
-				lookWeight = Mathf.Lerp (0f, 0.8f, (skala));
+				lookWeight = Mathf.MoveTowards (lookWeight, 0.8f, Time.deltaTime * 0.2f * 0.8f);
 			}
 		} else {
 			if (lookWeight > 0f) {
 				skala2 += Time.deltaTime * 0.2f;
 				skala = 0f;
-				lookWeight = Mathf.Lerp (0.8f, 0f, (skala2));
+				lookWeight = Mathf.MoveTowards (lookWeight, 0f, Time.deltaTime * 0.2f * 0.8f);
 			}
 		}
 	}

@@ -116,19 +116,19 @@ public class robotEnemy : MonoBehaviour {
 		StartCoroutine(OddanieStrzalu());
 		}
 		
-		// skala and skala2 rise 0.2 per second, so lookWeight takes 5 s to go from 0 to 0.8 and 5
-		// s to come back. Each direction resets the other's progress.
+		// lookWeight moves 0.16 a second from wherever it is, toward 0.8 while interested and back
+		// toward 0 otherwise, so a whole turn takes 5 s each way.
 		if(zainteresowany == true){
 			if(!(lookWeight >= 0.8f)){
 			skala += Time.deltaTime * 0.2f;
 			skala2 = 0;
-			lookWeight = Mathf.Lerp(0f, 0.8f, skala);
+			lookWeight = Mathf.MoveTowards(lookWeight, 0.8f, Time.deltaTime * 0.2f * 0.8f);
 			}
 		}else{
 			if(!(lookWeight <= 0)){
 			skala2 += Time.deltaTime * 0.2f;
 			skala = 0;
-			lookWeight = Mathf.Lerp(0.8f, 0f, skala2);
+			lookWeight = Mathf.MoveTowards(lookWeight, 0f, Time.deltaTime * 0.2f * 0.8f);
 			}
 		}
 	}
