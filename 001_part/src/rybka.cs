@@ -36,6 +36,8 @@ public class rybka : MonoBehaviour
 	public float RandPoz2;
 	public bool newTarget;
 
+	private Transform widzianyTarget;
+
 	public TresRybek Treser;
 
 	public GameObject[] sprity;
@@ -292,10 +294,10 @@ public class rybka : MonoBehaviour
 		{
 			float wait_time = UnityEngine.Random.Range(0.26f, 0.38f);
 			yield return new WaitForSeconds(wait_time);
-			// A Unity object converts to bool by whether it exists, so this reacts only when
-			// WybTarget appears or disappears, not when it becomes a different object.
-			if (newTarget != (bool)Treser.WybTarget)
+			// Reacts when WybTarget becomes a different object.
+			if (widzianyTarget != Treser.WybTarget)
 			{
+				widzianyTarget = Treser.WybTarget;
 				newTarget = (bool)Treser.WybTarget;
           
 				

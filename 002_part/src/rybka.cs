@@ -53,6 +53,8 @@ public class rybka : MonoBehaviour
 
     public bool newTarget;
 
+    private Transform widzianyTarget;
+
     public TresRybek Treser;
 
     public GameObject[] sprity;
@@ -282,8 +284,9 @@ public class rybka : MonoBehaviour
             yield return new WaitForSeconds(Rand3);
             // Reacts to a target change only after a random 0.16 to 2.28 second delay, so fish
             // turn at different moments.
-            if (!RuntimeServices.EqualityOperator(newTarget, Treser.WybTarget))
+            if (widzianyTarget != Treser.WybTarget)
             {
+                widzianyTarget = Treser.WybTarget;
                 newTarget = (bool)Treser.WybTarget;
                 float Rand4 = UnityEngine.Random.Range(0.16f, 2.28f);
                 yield return new WaitForSeconds(Rand4);
