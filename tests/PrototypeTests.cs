@@ -73,7 +73,8 @@ public class PrototypeTests : World
 		Run(5);
 		Transform crate = GameObject.Find("skrzynka").transform;
 		Assert.Same(p.nosidlo.transform, crate.parent);
-		Key("z", 10);
+		Key("z", 55);
+		Assert.InRange(p.moc, 0.85f, 1f);
 		Run(60);
 		Assert.Null(GameObject.Find("szyba"));
 		Assert.True(Playing(o.AudioSource2, "SoundSzklo") || Playing(o.AudioSource2, "SoundSzklo2"));

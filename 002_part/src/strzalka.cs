@@ -110,7 +110,7 @@ public class strzalka : MonoBehaviour
 					skala = 0;
 				}
 				skala += 1 * Time.deltaTime;
-				moc = 0.7f;
+				moc = Mathf.Lerp(0, 1, skala);
 			}
 			else
 			{
