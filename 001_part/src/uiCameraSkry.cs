@@ -75,6 +75,10 @@ public class uiCameraSkry : MonoBehaviour
 	/// about 0.33 s.
 	/// </summary>
 	public virtual void  ZmiekczaniePrzekaznika (){
+		if((przekaznikX != 0f))	{
+			bb = false;
+			cc = false;
+		}
 		if((((przekaznikX > 0f)	&&	(przekaznikX != 0f))	&&	(liczba < 1f)))	{
 			if((!a))	{
 				liczba = 0f;

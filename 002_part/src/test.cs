@@ -30,6 +30,11 @@ public class test : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
+		if (integerr != 0)
+		{
+			bb = false;
+			cc = false;
+		}
 		if (!(integerr <= 0) && integerr != 0 && !(liczba >= 1))
 		{
 			if (!a)

@@ -93,6 +93,10 @@ public class uiCameraSkry : MonoBehaviour
 	/// </summary>
 	public virtual void ZmiekczaniePrzekaznika ()
 	{
+		if(przekaznikX != 0){
+			bb = false;
+			cc = false;
+		}
 		// Because of the < 1 check, the ramp can overshoot to about 1.0 after ten 0.1 steps, then
 		// stops.
 		if (przekaznikX > 0 && przekaznikX != 0 && liczba < 1) {
@@ -119,7 +123,7 @@ public class uiCameraSkry : MonoBehaviour
 			liczba = liczba - 0.1f;
 		}
 		// liczbaTeraz holds the value at release so the lerp starts from it; bb and cc make sure
-		// it is captured only once.
+		// it is captured once per release.
 		if(przekaznikX == 0){
 			if(liczba > 0){
 				if(bb == false){
