@@ -25,9 +25,9 @@ public class wLocieKill : MonoBehaviour {
 				                  Org.PozYou.y + Random.Range(-0.21f, 0.91f), Org.PozYou.z);
 			Vector3 kierunek = (pozRand - transform.position);
 						 kierunek = kierunek.normalized;
-			// AddRelativeForce takes the world direction in local space, so the impulse direction
-			// depends on this body's rotation.
-			GetComponent<Rigidbody>().AddRelativeForce(kierunek * (float) 10,ForceMode.Impulse);
+			// AddForce takes the world direction in world space, so the impulse direction
+			// does not depend on this body's rotation.
+			GetComponent<Rigidbody>().AddForce(kierunek * (float) 10,ForceMode.Impulse);
 			yield return new WaitForSeconds(0.6f);
 			wLocie = false;
 		}
