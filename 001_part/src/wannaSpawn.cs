@@ -25,6 +25,7 @@ public class wannaSpawn : MonoBehaviour
 			pozRot = obiket.transform.localEulerAngles;
 		}else	if((obiket != null	&&	nowyZrob == true	&&	obiket.GetComponent<Rigidbody>() != null	&&	obiket.GetComponent<Rigidbody>().isKinematic == false))	{
 			obiket.SetActive(true);
+			nowyZrob = false;
 			obiket.transform.position = this.transform.position;
 			obiket.transform.PosX(UnityEngine.Random.Range(-1.3f,0.9f));
 			obiket.transform.rotation = transform.rotation;

@@ -28,6 +28,7 @@ public class wannaSpawn : MonoBehaviour {
 			pozRot      = obiket.transform.localEulerAngles;
 		} else if (obiket != null && (nowyZrob == prawda && obiket.GetComponent<Rigidbody>() && ! obiket.GetComponent<Rigidbody>().isKinematic)) {
 			obiket.SetActive(true);
+			nowyZrob = false;
 			obiket.transform.position = transform.position;
 			// Only x is randomised, within -1.3 to 0.9 world units; y and z keep the spawner's
 			// position.
