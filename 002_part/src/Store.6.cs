@@ -3,9 +3,9 @@ using System.Collections;
 
 public partial class Store : MonoBehaviour
 {
-	internal sealed partial class od : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class PowerupsSlide : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
-		internal sealed partial class oe : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class PowerupsSlideEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			/// <summary>
 			/// Carousel x for ids 11 to 19, indexed by id - 11, so it must keep nine entries, e.g.
@@ -34,40 +34,40 @@ public partial class Store : MonoBehaviour
 				case 2:
 					// Wrap to the far side after the 0.2 s slide past the first item, so the loop
 					// below shows item 19.
-					aoz = -15.21483f;
-					apa = apd.PowerUps.transform.localPosition;
-					apa.x = aoz;
-					apd.PowerUps.transform.localPosition = apa;
-					apd.PlayerId = 19;
+					wrapBelowX = -15.21483f;
+					wrapBelowPos = store.PowerUps.transform.localPosition;
+					wrapBelowPos.x = wrapBelowX;
+					store.PowerUps.transform.localPosition = wrapBelowPos;
+					store.PlayerId = 19;
 					break;
 				case 3:
 					// Wrap to the first side after the slide past the last item; item 11 is
 					// selected but the coroutine ends here without showing it.
-					apb = 1.093217f;
-					apc = apd.PowerUps.transform.localPosition;
-					apc.x = apb;
-					apd.PowerUps.transform.localPosition = apc;
-					apd.PlayerId = 11;
+					wrapAboveX = 1.093217f;
+					wrapAbovePos = store.PowerUps.transform.localPosition;
+					wrapAbovePos.x = wrapAboveX;
+					store.PowerUps.transform.localPosition = wrapAbovePos;
+					store.PlayerId = 11;
 					YieldDefault(1);
 					return false;
 				default:
 					// Nothing happens unless PlayerId differs from PlaIdW and PodstrId is 2, or
 					// Odswiez is set; Odswiez skips every slide below and only refreshes the
 					// buttons.
-					if ((apd.PlayerId == apd.PlaIdW || apd.PodstrId != 2) && !apd.Odswiez)
+					if ((store.PlayerId == store.PlaIdW || store.PodstrId != 2) && !store.Odswiez)
 					{
 						YieldDefault(1);
 						return false;
 					}
-					if (apd.Odswiez)
+					if (store.Odswiez)
 					{
-						apd.ObslugaBtnowLebeliCenItd(apd.PlayerId);
+						store.ObslugaBtnowLebeliCenItd(store.PlayerId);
 					}
 					// An id at or below 10 means stepping back past the first item: slide beyond
 					// it, then wrap to the last item in state 2.
-					if (apd.PlayerId <= 10 && !apd.Odswiez)
+					if (store.PlayerId <= 10 && !store.Odswiez)
 					{
-						apd.PlaIdW = apd.PlayerId;
+						store.PlaIdW = store.PlayerId;
 						MovePowerUps(1.536372f, 0.2f);
 						return Yield(2, new UnityEngine.WaitForSeconds(0.2f));
 					}
@@ -76,7 +76,7 @@ public partial class Store : MonoBehaviour
 
 				for (int id = 11; id <= 19; id++)
 				{
-					if (apd.PlayerId == id && !apd.Odswiez)
+					if (store.PlayerId == id && !store.Odswiez)
 					{
 						ShowItem(id, ItemPositions[id - 11]);
 					}
@@ -84,9 +84,9 @@ public partial class Store : MonoBehaviour
 
 				// An id of 20 or more means stepping forward past the last item; state 3 wraps it
 				// to 11.
-				if (apd.PlayerId >= 20 && !apd.Odswiez)
+				if (store.PlayerId >= 20 && !store.Odswiez)
 				{
-					apd.PlaIdW = apd.PlayerId;
+					store.PlaIdW = store.PlayerId;
 					MovePowerUps(-15.21483f, 0.2f);
 					return Yield(3, new UnityEngine.WaitForSeconds(0.23f));
 				}
@@ -97,25 +97,25 @@ public partial class Store : MonoBehaviour
 
 			private void ShowItem(int id, float x)
 			{
-				apd.KupLebel.SetActive(false);
-				apd.GotIt.SetActive(false);
-				apd.UnlockEarly.SetActive(false);
-				apd.UnlockErlAndroid.SetActive(false);
-				apd.UnlockMision.SetActive(false);
-				apd.BtnKupObj.SetActive(false);
-				apd.BtnSelectObj.SetActive(false);
-				apd.LExpLock.SetActive(false);
-				apd.Gwiazdki[1].SetActive(false);
-				apd.Gwiazdki[2].SetActive(false);
-				apd.Gwiazdki[3].SetActive(false);
-				apd.Gwiazdki[4].SetActive(false);
+				store.KupLebel.SetActive(false);
+				store.GotIt.SetActive(false);
+				store.UnlockEarly.SetActive(false);
+				store.UnlockErlAndroid.SetActive(false);
+				store.UnlockMision.SetActive(false);
+				store.BtnKupObj.SetActive(false);
+				store.BtnSelectObj.SetActive(false);
+				store.LExpLock.SetActive(false);
+				store.Gwiazdki[1].SetActive(false);
+				store.Gwiazdki[2].SetActive(false);
+				store.Gwiazdki[3].SetActive(false);
+				store.Gwiazdki[4].SetActive(false);
 				// Recording the shown id makes the guard at the top wait until PlayerId changes
 				// again.
-				apd.PlaIdW = id;
-				apd.OpisLabel.text = apd.ObjOpis[apd.PlayerId];
-				apd.TytulLabel.text = apd.ObjTytul[apd.PlayerId];
+				store.PlaIdW = id;
+				store.OpisLabel.text = store.ObjOpis[store.PlayerId];
+				store.TytulLabel.text = store.ObjTytul[store.PlayerId];
 				MovePowerUps(x, 0.4f);
-				apd.ObslugaBtnowLebeliCenItd(apd.PlayerId);
+				store.ObslugaBtnowLebeliCenItd(store.PlayerId);
 			}
 
 			private void MovePowerUps(float x, float time)
@@ -125,42 +125,42 @@ public partial class Store : MonoBehaviour
 				((System.Collections.Hashtable)args).Add((object)"time", (object)time);
 				((System.Collections.Hashtable)args).Add((object)"islocal", (object)true);
 				((System.Collections.Hashtable)args).Add((object)"easetype", (object)"spring");
-				iTween.MoveTo(apd.PowerUps, (System.Collections.Hashtable)args);
+				iTween.MoveTo(store.PowerUps, (System.Collections.Hashtable)args);
 			}
 		}
 	}
 	[System.Serializable]
-	internal sealed partial class of : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class UpgradesSlide : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
-		internal Store ape;
+		internal Store store;
 
-		public of(Store self_)
+		public UpgradesSlide(Store self_)
 		{
-			 ape = self_;
+			 store = self_;
 		}
 
 		public
 		override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return (System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds>)new Store.of.og(ape);
+			return (System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds>)new Store.UpgradesSlide.UpgradesSlideEnumerator(store);
 		}
 
 		[System.Serializable]
-		internal sealed partial class og : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class UpgradesSlideEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
-			internal float apf;
+			internal float wrapBelowX;
 
-			internal UnityEngine.Vector3 apg;
+			internal UnityEngine.Vector3 wrapBelowPos;
 
-			internal float aph;
+			internal float wrapAboveX;
 
-			internal UnityEngine.Vector3 api;
+			internal UnityEngine.Vector3 wrapAbovePos;
 
-			internal Store apj;
+			internal Store store;
 
-			public og(Store self_)
+			public UpgradesSlideEnumerator(Store self_)
 			{
-				 apj = self_;
+				 store = self_;
 			}
 		}
 	}

@@ -7,9 +7,9 @@ using UnityEngine;
 
 public partial class Store : MonoBehaviour
 {
-    internal sealed partial class of : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class UpgradesSlide : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class og : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class UpgradesSlideEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             /// <summary>
             /// Resumable state machine: _state 0 is the first entry, 2 and 3 resume after a
@@ -18,7 +18,7 @@ public partial class Store : MonoBehaviour
             /// </summary>
             public override bool MoveNext()
             {
-                bool aux = true;
+                bool tak = true;
                 switch (this._state)
                 {
                     case 0:
@@ -29,40 +29,40 @@ public partial class Store : MonoBehaviour
                         // Resumed after the 0.2s slide-out: jump the strip instantly to the far
                         // left edge and pretend item 27 was chosen, so the slide-in below runs
                         // from the opposite side.
-                        this.apf = -12.68942f;
-                        this.apg = this.apj.Upgrades.transform.localPosition;
-                        this.apg.x = this.apf;
-                        this.apj.Upgrades.transform.localPosition = this.apg;
-                        this.apj.PlayerId = 27;
+                        this.wrapBelowX = -12.68942f;
+                        this.wrapBelowPos = this.store.Upgrades.transform.localPosition;
+                        this.wrapBelowPos.x = this.wrapBelowX;
+                        this.store.Upgrades.transform.localPosition = this.wrapBelowPos;
+                        this.store.PlayerId = 27;
                         return this.SlideUpgrades();
                     case 3:
                         // Resumed after the 0.24s slide for ids 28 and up: snap to the right edge
                         // and pretend item 21 was chosen, but finish without sliding again.
-                        this.aph = 1.093217f;
-                        this.api = this.apj.Upgrades.transform.localPosition;
-                        this.api.x = this.aph;
-                        this.apj.Upgrades.transform.localPosition = this.api;
-                        this.apj.PlayerId = 21;
+                        this.wrapAboveX = 1.093217f;
+                        this.wrapAbovePos = this.store.Upgrades.transform.localPosition;
+                        this.wrapAbovePos.x = this.wrapAboveX;
+                        this.store.Upgrades.transform.localPosition = this.wrapAbovePos;
+                        this.store.PlayerId = 21;
                         this.YieldDefault(1);
                         return false;
                 }
                 // Nothing to do unless the chosen item changed on page 3, or a refresh was
                 // requested; Odswiez set forces a label/button refresh even for the same item.
-                if ((this.apj.PlayerId == this.apj.PlaIdW || this.apj.PodstrId != 3) && this.apj.Odswiez != aux)
+                if ((this.store.PlayerId == this.store.PlaIdW || this.store.PodstrId != 3) && this.store.Odswiez != tak)
                 {
                     this.YieldDefault(1);
                     return false;
                 }
                 // A refresh only rebuilds buttons and labels; every slide branch below is skipped
                 // while Odswiez is true.
-                if (this.apj.Odswiez == aux)
-                    this.apj.ObslugaBtnowLebeliCenItd(this.apj.PlayerId);
+                if (this.store.Odswiez == tak)
+                    this.store.ObslugaBtnowLebeliCenItd(this.store.PlayerId);
                 // Ids 20 and below belong to the PowerUps page; move it out first and come back in
                 // state 2 after the same 0.2s the tween takes.
-                if (this.apj.PlayerId <= 20 && !this.apj.Odswiez)
+                if (this.store.PlayerId <= 20 && !this.store.Odswiez)
                 {
-                    this.apj.PlaIdW = this.apj.PlayerId;
-                    iTween.MoveTo(this.apj.PowerUps, new Hash() { { "x", 1.536372f }, { "time", 0.2f }, { "islocal", true }, { "easetype", "spring" } });
+                    this.store.PlaIdW = this.store.PlayerId;
+                    iTween.MoveTo(this.store.PowerUps, new Hash() { { "x", 1.536372f }, { "time", 0.2f }, { "islocal", true }, { "easetype", "spring" } });
                     return this.Yield(2, new WaitForSeconds(0.2f));
                 }
                 return this.SlideUpgrades();
@@ -77,161 +77,161 @@ public partial class Store : MonoBehaviour
             {
                 // PlaIdW is updated here so a second tap on the same item is ignored by the check
                 // at the top of MoveNext.
-                if (this.apj.PlayerId == 21 && !this.apj.Odswiez)
+                if (this.store.PlayerId == 21 && !this.store.Odswiez)
                 {
-                    this.apj.KupLebel.SetActive(false);
-                    this.apj.GotIt.SetActive(false);
-                    this.apj.UnlockEarly.SetActive(false);
-                    this.apj.UnlockErlAndroid.SetActive(false);
-                    this.apj.UnlockMision.SetActive(false);
-                    this.apj.BtnKupObj.SetActive(false);
-                    this.apj.BtnSelectObj.SetActive(false);
-                    this.apj.LExpLock.SetActive(false);
+                    this.store.KupLebel.SetActive(false);
+                    this.store.GotIt.SetActive(false);
+                    this.store.UnlockEarly.SetActive(false);
+                    this.store.UnlockErlAndroid.SetActive(false);
+                    this.store.UnlockMision.SetActive(false);
+                    this.store.BtnKupObj.SetActive(false);
+                    this.store.BtnSelectObj.SetActive(false);
+                    this.store.LExpLock.SetActive(false);
                     // Index 0 of Gwiazdki is never touched here; the array must hold at least five
                     // entries.
-                    this.apj.Gwiazdki[1].SetActive(false);
-                    this.apj.Gwiazdki[2].SetActive(false);
-                    this.apj.Gwiazdki[3].SetActive(false);
-                    this.apj.Gwiazdki[4].SetActive(false);
-                    this.apj.PlaIdW = 21;
+                    this.store.Gwiazdki[1].SetActive(false);
+                    this.store.Gwiazdki[2].SetActive(false);
+                    this.store.Gwiazdki[3].SetActive(false);
+                    this.store.Gwiazdki[4].SetActive(false);
+                    this.store.PlaIdW = 21;
                     // ObjOpis and ObjTytul are indexed by PlayerId, so both need entries up to the
                     // highest id used.
-                    this.apj.OpisLabel.text = this.apj.ObjOpis[this.apj.PlayerId];
-                    this.apj.TytulLabel.text = this.apj.ObjTytul[this.apj.PlayerId];
-                    iTween.MoveTo(this.apj.Upgrades, new Hash() { { "x", 0.0006904065f }, { "time", 0.4f }, { "islocal", true }, { "easetype", "spring" } });
-                    this.apj.ObslugaBtnowLebeliCenItd(this.apj.PlayerId);
+                    this.store.OpisLabel.text = this.store.ObjOpis[this.store.PlayerId];
+                    this.store.TytulLabel.text = this.store.ObjTytul[this.store.PlayerId];
+                    iTween.MoveTo(this.store.Upgrades, new Hash() { { "x", 0.0006904065f }, { "time", 0.4f }, { "islocal", true }, { "easetype", "spring" } });
+                    this.store.ObslugaBtnowLebeliCenItd(this.store.PlayerId);
                 }
-                if (this.apj.PlayerId == 22 && !this.apj.Odswiez)
+                if (this.store.PlayerId == 22 && !this.store.Odswiez)
                 {
-                    this.apj.KupLebel.SetActive(false);
-                    this.apj.GotIt.SetActive(false);
-                    this.apj.UnlockEarly.SetActive(false);
-                    this.apj.UnlockErlAndroid.SetActive(false);
-                    this.apj.UnlockMision.SetActive(false);
-                    this.apj.BtnKupObj.SetActive(false);
-                    this.apj.BtnSelectObj.SetActive(false);
-                    this.apj.LExpLock.SetActive(false);
-                    this.apj.Gwiazdki[1].SetActive(false);
-                    this.apj.Gwiazdki[2].SetActive(false);
-                    this.apj.Gwiazdki[3].SetActive(false);
-                    this.apj.Gwiazdki[4].SetActive(false);
-                    this.apj.PlaIdW = 22;
-                    this.apj.OpisLabel.text = this.apj.ObjOpis[this.apj.PlayerId];
-                    this.apj.TytulLabel.text = this.apj.ObjTytul[this.apj.PlayerId];
-                    iTween.MoveTo(this.apj.Upgrades, new Hash() { { "x", -1.523303f }, { "time", 0.4f }, { "islocal", true }, { "easetype", "spring" } });
-                    this.apj.ObslugaBtnowLebeliCenItd(this.apj.PlayerId);
+                    this.store.KupLebel.SetActive(false);
+                    this.store.GotIt.SetActive(false);
+                    this.store.UnlockEarly.SetActive(false);
+                    this.store.UnlockErlAndroid.SetActive(false);
+                    this.store.UnlockMision.SetActive(false);
+                    this.store.BtnKupObj.SetActive(false);
+                    this.store.BtnSelectObj.SetActive(false);
+                    this.store.LExpLock.SetActive(false);
+                    this.store.Gwiazdki[1].SetActive(false);
+                    this.store.Gwiazdki[2].SetActive(false);
+                    this.store.Gwiazdki[3].SetActive(false);
+                    this.store.Gwiazdki[4].SetActive(false);
+                    this.store.PlaIdW = 22;
+                    this.store.OpisLabel.text = this.store.ObjOpis[this.store.PlayerId];
+                    this.store.TytulLabel.text = this.store.ObjTytul[this.store.PlayerId];
+                    iTween.MoveTo(this.store.Upgrades, new Hash() { { "x", -1.523303f }, { "time", 0.4f }, { "islocal", true }, { "easetype", "spring" } });
+                    this.store.ObslugaBtnowLebeliCenItd(this.store.PlayerId);
                 }
-                if (this.apj.PlayerId == 23 && !this.apj.Odswiez)
+                if (this.store.PlayerId == 23 && !this.store.Odswiez)
                 {
-                    this.apj.KupLebel.SetActive(false);
-                    this.apj.GotIt.SetActive(false);
-                    this.apj.UnlockEarly.SetActive(false);
-                    this.apj.UnlockErlAndroid.SetActive(false);
-                    this.apj.UnlockMision.SetActive(false);
-                    this.apj.BtnKupObj.SetActive(false);
-                    this.apj.BtnSelectObj.SetActive(false);
-                    this.apj.LExpLock.SetActive(false);
-                    this.apj.Gwiazdki[1].SetActive(false);
-                    this.apj.Gwiazdki[2].SetActive(false);
-                    this.apj.Gwiazdki[3].SetActive(false);
-                    this.apj.Gwiazdki[4].SetActive(false);
-                    this.apj.PlaIdW = 23;
-                    this.apj.OpisLabel.text = this.apj.ObjOpis[this.apj.PlayerId];
-                    this.apj.TytulLabel.text = this.apj.ObjTytul[this.apj.PlayerId];
-                    iTween.MoveTo(this.apj.Upgrades, new Hash() { { "x", -2.977234f }, { "time", 0.4f }, { "islocal", true }, { "easetype", "spring" } });
-                    this.apj.OpisLabel.text = this.apj.ObjOpis[this.apj.PlayerId];
-                    this.apj.TytulLabel.text = this.apj.ObjTytul[this.apj.PlayerId];
-                    this.apj.ObslugaBtnowLebeliCenItd(this.apj.PlayerId);
+                    this.store.KupLebel.SetActive(false);
+                    this.store.GotIt.SetActive(false);
+                    this.store.UnlockEarly.SetActive(false);
+                    this.store.UnlockErlAndroid.SetActive(false);
+                    this.store.UnlockMision.SetActive(false);
+                    this.store.BtnKupObj.SetActive(false);
+                    this.store.BtnSelectObj.SetActive(false);
+                    this.store.LExpLock.SetActive(false);
+                    this.store.Gwiazdki[1].SetActive(false);
+                    this.store.Gwiazdki[2].SetActive(false);
+                    this.store.Gwiazdki[3].SetActive(false);
+                    this.store.Gwiazdki[4].SetActive(false);
+                    this.store.PlaIdW = 23;
+                    this.store.OpisLabel.text = this.store.ObjOpis[this.store.PlayerId];
+                    this.store.TytulLabel.text = this.store.ObjTytul[this.store.PlayerId];
+                    iTween.MoveTo(this.store.Upgrades, new Hash() { { "x", -2.977234f }, { "time", 0.4f }, { "islocal", true }, { "easetype", "spring" } });
+                    this.store.OpisLabel.text = this.store.ObjOpis[this.store.PlayerId];
+                    this.store.TytulLabel.text = this.store.ObjTytul[this.store.PlayerId];
+                    this.store.ObslugaBtnowLebeliCenItd(this.store.PlayerId);
                 }
-                if (this.apj.PlayerId == 24 && !this.apj.Odswiez)
+                if (this.store.PlayerId == 24 && !this.store.Odswiez)
                 {
-                    this.apj.KupLebel.SetActive(false);
-                    this.apj.GotIt.SetActive(false);
-                    this.apj.UnlockEarly.SetActive(false);
-                    this.apj.UnlockErlAndroid.SetActive(false);
-                    this.apj.UnlockMision.SetActive(false);
-                    this.apj.BtnKupObj.SetActive(false);
-                    this.apj.BtnSelectObj.SetActive(false);
-                    this.apj.LExpLock.SetActive(false);
-                    this.apj.Gwiazdki[1].SetActive(false);
-                    this.apj.Gwiazdki[2].SetActive(false);
-                    this.apj.Gwiazdki[3].SetActive(false);
-                    this.apj.Gwiazdki[4].SetActive(false);
-                    this.apj.PlaIdW = 24;
-                    this.apj.OpisLabel.text = this.apj.ObjOpis[this.apj.PlayerId];
-                    this.apj.TytulLabel.text = this.apj.ObjTytul[this.apj.PlayerId];
-                    iTween.MoveTo(this.apj.Upgrades, new Hash() { { "x", -4.858008f }, { "time", 0.4f }, { "islocal", true }, { "easetype", "spring" } });
-                    this.apj.OpisLabel.text = this.apj.ObjOpis[this.apj.PlayerId];
-                    this.apj.TytulLabel.text = this.apj.ObjTytul[this.apj.PlayerId];
-                    this.apj.ObslugaBtnowLebeliCenItd(this.apj.PlayerId);
+                    this.store.KupLebel.SetActive(false);
+                    this.store.GotIt.SetActive(false);
+                    this.store.UnlockEarly.SetActive(false);
+                    this.store.UnlockErlAndroid.SetActive(false);
+                    this.store.UnlockMision.SetActive(false);
+                    this.store.BtnKupObj.SetActive(false);
+                    this.store.BtnSelectObj.SetActive(false);
+                    this.store.LExpLock.SetActive(false);
+                    this.store.Gwiazdki[1].SetActive(false);
+                    this.store.Gwiazdki[2].SetActive(false);
+                    this.store.Gwiazdki[3].SetActive(false);
+                    this.store.Gwiazdki[4].SetActive(false);
+                    this.store.PlaIdW = 24;
+                    this.store.OpisLabel.text = this.store.ObjOpis[this.store.PlayerId];
+                    this.store.TytulLabel.text = this.store.ObjTytul[this.store.PlayerId];
+                    iTween.MoveTo(this.store.Upgrades, new Hash() { { "x", -4.858008f }, { "time", 0.4f }, { "islocal", true }, { "easetype", "spring" } });
+                    this.store.OpisLabel.text = this.store.ObjOpis[this.store.PlayerId];
+                    this.store.TytulLabel.text = this.store.ObjTytul[this.store.PlayerId];
+                    this.store.ObslugaBtnowLebeliCenItd(this.store.PlayerId);
                 }
-                if (this.apj.PlayerId == 25 && !this.apj.Odswiez)
+                if (this.store.PlayerId == 25 && !this.store.Odswiez)
                 {
-                    this.apj.KupLebel.SetActive(false);
-                    this.apj.GotIt.SetActive(false);
-                    this.apj.UnlockEarly.SetActive(false);
-                    this.apj.UnlockErlAndroid.SetActive(false);
-                    this.apj.UnlockMision.SetActive(false);
-                    this.apj.BtnKupObj.SetActive(false);
-                    this.apj.BtnSelectObj.SetActive(false);
-                    this.apj.LExpLock.SetActive(false);
-                    this.apj.Gwiazdki[1].SetActive(false);
-                    this.apj.Gwiazdki[2].SetActive(false);
-                    this.apj.Gwiazdki[3].SetActive(false);
-                    this.apj.Gwiazdki[4].SetActive(false);
-                    this.apj.PlaIdW = 25;
-                    this.apj.OpisLabel.text = this.apj.ObjOpis[this.apj.PlayerId];
-                    this.apj.TytulLabel.text = this.apj.ObjTytul[this.apj.PlayerId];
-                    iTween.MoveTo(this.apj.Upgrades, new Hash() { { "x", -7.007676f }, { "time", 0.4f }, { "islocal", true }, { "easetype", "spring" } });
-                    this.apj.ObslugaBtnowLebeliCenItd(this.apj.PlayerId);
+                    this.store.KupLebel.SetActive(false);
+                    this.store.GotIt.SetActive(false);
+                    this.store.UnlockEarly.SetActive(false);
+                    this.store.UnlockErlAndroid.SetActive(false);
+                    this.store.UnlockMision.SetActive(false);
+                    this.store.BtnKupObj.SetActive(false);
+                    this.store.BtnSelectObj.SetActive(false);
+                    this.store.LExpLock.SetActive(false);
+                    this.store.Gwiazdki[1].SetActive(false);
+                    this.store.Gwiazdki[2].SetActive(false);
+                    this.store.Gwiazdki[3].SetActive(false);
+                    this.store.Gwiazdki[4].SetActive(false);
+                    this.store.PlaIdW = 25;
+                    this.store.OpisLabel.text = this.store.ObjOpis[this.store.PlayerId];
+                    this.store.TytulLabel.text = this.store.ObjTytul[this.store.PlayerId];
+                    iTween.MoveTo(this.store.Upgrades, new Hash() { { "x", -7.007676f }, { "time", 0.4f }, { "islocal", true }, { "easetype", "spring" } });
+                    this.store.ObslugaBtnowLebeliCenItd(this.store.PlayerId);
                 }
-                if (this.apj.PlayerId == 26 && !this.apj.Odswiez)
+                if (this.store.PlayerId == 26 && !this.store.Odswiez)
                 {
-                    this.apj.KupLebel.SetActive(false);
-                    this.apj.GotIt.SetActive(false);
-                    this.apj.UnlockEarly.SetActive(false);
-                    this.apj.UnlockErlAndroid.SetActive(false);
-                    this.apj.UnlockMision.SetActive(false);
-                    this.apj.BtnKupObj.SetActive(false);
-                    this.apj.BtnSelectObj.SetActive(false);
-                    this.apj.LExpLock.SetActive(false);
-                    this.apj.Gwiazdki[1].SetActive(false);
-                    this.apj.Gwiazdki[2].SetActive(false);
-                    this.apj.Gwiazdki[3].SetActive(false);
-                    this.apj.Gwiazdki[4].SetActive(false);
-                    this.apj.PlaIdW = 26;
-                    this.apj.OpisLabel.text = this.apj.ObjOpis[this.apj.PlayerId];
-                    this.apj.TytulLabel.text = this.apj.ObjTytul[this.apj.PlayerId];
-                    iTween.MoveTo(this.apj.Upgrades, new Hash() { { "x", -8.785682f }, { "time", 0.4f }, { "islocal", true }, { "easetype", "spring" } });
-                    this.apj.ObslugaBtnowLebeliCenItd(this.apj.PlayerId);
+                    this.store.KupLebel.SetActive(false);
+                    this.store.GotIt.SetActive(false);
+                    this.store.UnlockEarly.SetActive(false);
+                    this.store.UnlockErlAndroid.SetActive(false);
+                    this.store.UnlockMision.SetActive(false);
+                    this.store.BtnKupObj.SetActive(false);
+                    this.store.BtnSelectObj.SetActive(false);
+                    this.store.LExpLock.SetActive(false);
+                    this.store.Gwiazdki[1].SetActive(false);
+                    this.store.Gwiazdki[2].SetActive(false);
+                    this.store.Gwiazdki[3].SetActive(false);
+                    this.store.Gwiazdki[4].SetActive(false);
+                    this.store.PlaIdW = 26;
+                    this.store.OpisLabel.text = this.store.ObjOpis[this.store.PlayerId];
+                    this.store.TytulLabel.text = this.store.ObjTytul[this.store.PlayerId];
+                    iTween.MoveTo(this.store.Upgrades, new Hash() { { "x", -8.785682f }, { "time", 0.4f }, { "islocal", true }, { "easetype", "spring" } });
+                    this.store.ObslugaBtnowLebeliCenItd(this.store.PlayerId);
                 }
-                if (this.apj.PlayerId == 27 && !this.apj.Odswiez)
+                if (this.store.PlayerId == 27 && !this.store.Odswiez)
                 {
-                    this.apj.KupLebel.SetActive(false);
-                    this.apj.GotIt.SetActive(false);
-                    this.apj.UnlockEarly.SetActive(false);
-                    this.apj.UnlockErlAndroid.SetActive(false);
-                    this.apj.UnlockMision.SetActive(false);
-                    this.apj.BtnKupObj.SetActive(false);
-                    this.apj.BtnSelectObj.SetActive(false);
-                    this.apj.LExpLock.SetActive(false);
-                    this.apj.Gwiazdki[1].SetActive(false);
-                    this.apj.Gwiazdki[2].SetActive(false);
-                    this.apj.Gwiazdki[3].SetActive(false);
-                    this.apj.Gwiazdki[4].SetActive(false);
-                    this.apj.PlaIdW = 27;
-                    this.apj.OpisLabel.text = this.apj.ObjOpis[this.apj.PlayerId];
-                    this.apj.TytulLabel.text = this.apj.ObjTytul[this.apj.PlayerId];
-                    iTween.MoveTo(this.apj.Upgrades, new Hash() { { "x", -10.31539f }, { "time", 0.4f }, { "islocal", true }, { "easetype", "spring" } });
-                    this.apj.ObslugaBtnowLebeliCenItd(this.apj.PlayerId);
+                    this.store.KupLebel.SetActive(false);
+                    this.store.GotIt.SetActive(false);
+                    this.store.UnlockEarly.SetActive(false);
+                    this.store.UnlockErlAndroid.SetActive(false);
+                    this.store.UnlockMision.SetActive(false);
+                    this.store.BtnKupObj.SetActive(false);
+                    this.store.BtnSelectObj.SetActive(false);
+                    this.store.LExpLock.SetActive(false);
+                    this.store.Gwiazdki[1].SetActive(false);
+                    this.store.Gwiazdki[2].SetActive(false);
+                    this.store.Gwiazdki[3].SetActive(false);
+                    this.store.Gwiazdki[4].SetActive(false);
+                    this.store.PlaIdW = 27;
+                    this.store.OpisLabel.text = this.store.ObjOpis[this.store.PlayerId];
+                    this.store.TytulLabel.text = this.store.ObjTytul[this.store.PlayerId];
+                    iTween.MoveTo(this.store.Upgrades, new Hash() { { "x", -10.31539f }, { "time", 0.4f }, { "islocal", true }, { "easetype", "spring" } });
+                    this.store.ObslugaBtnowLebeliCenItd(this.store.PlayerId);
                 }
                 // Ids 28 and up push the strip off to the left quickly (0.1s), then state 3 wraps
                 // it around to the right edge after 0.24s, giving the 0.1s tween time to finish
                 // before the snap.
-                if (this.apj.PlayerId >= 28 && !this.apj.Odswiez)
+                if (this.store.PlayerId >= 28 && !this.store.Odswiez)
                 {
-                    this.apj.PlaIdW = this.apj.PlayerId;
-                    iTween.MoveTo(this.apj.Upgrades, new Hash() { { "x", -12.68942f }, { "time", 0.1f }, { "islocal", true }, { "easetype", "spring" } });
+                    this.store.PlaIdW = this.store.PlayerId;
+                    iTween.MoveTo(this.store.Upgrades, new Hash() { { "x", -12.68942f }, { "time", 0.1f }, { "islocal", true }, { "easetype", "spring" } });
                     return this.Yield(3, new WaitForSeconds(0.24f));
                 }
                 this.YieldDefault(1);
@@ -245,17 +245,17 @@ public partial class Store : MonoBehaviour
     /// the same Store.
     /// </summary>
     [Serializable]
-    internal sealed class oh : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class BankScroll : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Store store;
 
-        public oh(Store self_)
+        public BankScroll(Store self_)
         {
             this.store = self_;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
-            => new Store.oh.BankScrollEnumerator(this.store);
+            => new Store.BankScroll.BankScrollEnumerator(this.store);
 
         [Serializable]
         internal sealed class BankScrollEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
@@ -289,7 +289,7 @@ public partial class Store : MonoBehaviour
             /// </summary>
             public override bool MoveNext()
             {
-                bool avt = true;
+                bool tak = true;
                 switch (this._state)
                 {
                     case 0:
@@ -304,7 +304,7 @@ public partial class Store : MonoBehaviour
                         this.iosStartPos.x = this.iosStartX;
                         this.store.BankIos.transform.localPosition = this.iosStartPos;
                         this.store.PlayerId = 32;
-                        return this.ShowIosBank(avt);
+                        return this.ShowIosBank(tak);
                     case 3:
                         // Resumed after sliding past the last iOS item: snap to the right edge as
                         // item 31. It then falls through to the Android check, which exits while
@@ -314,7 +314,7 @@ public partial class Store : MonoBehaviour
                         this.iosEndPos.x = this.iosEndX;
                         this.store.BankIos.transform.localPosition = this.iosEndPos;
                         this.store.PlayerId = 31;
-                        return this.SlideAndroidBank(avt);
+                        return this.SlideAndroidBank(tak);
                     case 4:
                         this.androidStartX = -4.178004f;
                         this.androidStartPos = this.store.BankAndroid.transform.localPosition;
@@ -335,7 +335,7 @@ public partial class Store : MonoBehaviour
                 // everything else goes to the Android handler, which does its own checks.
                 if (this.store.PlayerId == this.store.PlaIdW || this.store.PodstrId != 4 || this.store.OrgS.AndroidWer)
                 {
-                    return this.SlideAndroidBank(avt);
+                    return this.SlideAndroidBank(tak);
                 }
                 // Ids 30 and below leave the bank page; slide out in 0.2s and resume in state 2.
                 if (this.store.PlayerId <= 30)
@@ -344,14 +344,14 @@ public partial class Store : MonoBehaviour
                     iTween.MoveTo(this.store.BankIos, new Hash() { { "x", 1.610938f }, { "time", 0.2f }, { "islocal", true }, { "easetype", "spring" } });
                     return this.Yield(2, new WaitForSeconds(0.2f));
                 }
-                return this.ShowIosBank(avt);
+                return this.ShowIosBank(tak);
             }
 
             /// <summary>
             /// Unlike the Android page, item 31 shows panel1 to panel3 and item 32 hides them, so
             /// these panels belong to the first iOS item.
             /// </summary>
-            private bool ShowIosBank(bool avt)
+            private bool ShowIosBank(bool tak)
             {
                 if (this.store.PlayerId == 31)
                 {
@@ -407,18 +407,18 @@ public partial class Store : MonoBehaviour
                     iTween.MoveTo(this.store.BankIos, new Hash() { { "x", -4.2941f }, { "time", 0.1f }, { "islocal", true }, { "easetype", "spring" } });
                     return this.Yield(3, new WaitForSeconds(0.24f));
                 }
-                return this.SlideAndroidBank(avt);
+                return this.SlideAndroidBank(tak);
             }
 
             /// <summary>
             /// Acts only for a new item on page 4 when AndroidWer is true; on the iOS path PlaIdW
             /// already equals PlayerId by the time this runs, so it exits there.
             /// </summary>
-            private bool SlideAndroidBank(bool avt)
+            private bool SlideAndroidBank(bool tak)
             {
                 if (this.store.PlayerId != this.store.PlaIdW && this.store.PodstrId == 4)
                 {
-                    if (this.store.OrgS.AndroidWer == avt)
+                    if (this.store.OrgS.AndroidWer == tak)
                     {
                         if (this.store.PlayerId <= 30)
                         {
