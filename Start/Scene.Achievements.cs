@@ -1,4 +1,4 @@
-// The achievement list (job 15): the AchivShow prefab with its fourteen idAchiv slots and the btzZ close button, which the
+// The achievement list: the AchivShow prefab with its fourteen idAchiv slots and the btzZ close button, which the
 // menu's BtnStats opens on a tap.
 using UnityEngine;
 

@@ -1,4 +1,4 @@
-// The pick-ups and hazards that no script of the game places (jobs 26, 27, 28), built as their prefabs would hold them and stood
+// The pick-ups and hazards that no script of the game places, built as their prefabs would hold them and stood
 // where the start puts them: the elixir (Halkowanie), the shrink pick-up (Pomniejszanie), the fat-suit walker (Grubas), the shrink
 // laser (LaserZmniejsz) with its shot (PomniejszaczS) and the saw (Przecinak) in some of the furniture sets; the killing ball
 // (kulkaZabi) in the older police officer's room; the seaweed (wodorost) and the boat (statek) in the pools.

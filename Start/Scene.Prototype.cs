@@ -1,4 +1,4 @@
-// The older prototype's own scene (job 32, "dotnet run --project Start -- prototype"), built from its classes as its scene would
+// The older prototype's own scene ("dotnet run --project Start -- prototype"), built from its classes as its scene would
 // hold them: Organizer, the player (PlayerMoj with sterowanie, its view and gun, grabber, carrier and aim arrow), the touch controls,
 // the following camera, a level along x (a coin, a crate, a pane of glass, a checkpoint, an enemy's room, a fire, a robot's room,
 // the robots coming out and the UFO robot) and the figures walking in the back. Art is a blank placeholder; any other empty

@@ -1,4 +1,4 @@
-// The houses' rooms and what they hold, built from the game's own classes as their prefabs would hold them (jobs 23, 24, 25, 27):
+// The houses' rooms and what they hold, built from the game's own classes as their prefabs would hold them:
 // the furniture sets a furniture room puts in (Org.MebleZest1) with the older grandma in some, the metal sets with their bombs
 // (Org.MetaloweZest), Homer's set (Org.HomerZest), the moving laser (Org.laserPoz), and in each house the police, the grandma,
 // the fridges, the laser room's turrets with its TV and gas bottle, the giant room's box and the older police officer.

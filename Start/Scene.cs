@@ -810,7 +810,7 @@ public static partial class Scene
 		you.KulkaSkr.enabled = false;
 	}
 
-	// ---- The power-ups (job 26): the player's parts they use and the houses' rooms that hold them ----
+	// ---- The power-ups: the player's parts they use and the houses' rooms that hold them ----
 
 	/// <summary>
 	/// The player's parts the power-ups use: the rocket's colour switch (MyRakiet), the flash of the shrink ray (por1, which stuns

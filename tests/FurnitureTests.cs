@@ -1,4 +1,4 @@
-// Jobs 24 and 25: breakable furniture (Cos_new, Cos, KrowkaBanka), its debris and coin bursts, the TV and gas blasts, the metal
+// Breakable furniture (Cos_new, Cos, KrowkaBanka), its debris and coin bursts, the TV and gas blasts, the metal
 // bomb, and the blasts (bomba, bomba3 / koliderBomb3, BombaMega, bombaAtom, bombShild, b, bombPromieniowanie, bombBank), the
 // furniture taken from the start's furniture sets and houses and put beside the real Org and You of a run.
 using System;

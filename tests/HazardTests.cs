@@ -1,4 +1,4 @@
-// Job 27: the hazards and enemies of a run beside the real Org and You, most of them in the rooms of the start's houses as dom.Reset
+// The hazards and enemies of a run beside the real Org and You, most of them in the rooms of the start's houses as dom.Reset
 // shows them; You.Dostalem's shields and the stomp that kills an enemy.
 using System;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Jobs 1-7: launch, language, sound and music, menu pages, pause, exit and restart, play time.
+// Launch, language, sound and music, menu pages, pause, exit and restart, play time.
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// Job 26: the power-ups beside the real Org and You of a run: the bath, the rockets, the magnet, the giant, the shrink, the ice, the
+// The power-ups beside the real Org and You of a run: the bath, the rockets, the magnet, the giant, the shrink, the ice, the
 // fat suit, the JetPuck and the UFO; each one's effect and its end after its time.
 using System;
 using System.Linq;

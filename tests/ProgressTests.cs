@@ -1,4 +1,4 @@
-// Jobs 15-17: achievements, missions and the end of a run, driven through Org, Achiv, MisjeTabl, MisjePasek and End.
+// Achievements, missions and the end of a run, driven through Org, Achiv, MisjeTabl, MisjePasek and End.
 using System.Linq;
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// The older prototype's scripts (job 32) in its own scene as the start builds it ("-- prototype"): its player, controls, camera,
+// The older prototype's scripts in its own scene as the start builds it ("-- prototype"): its player, controls, camera,
 // enemies, robots and shots.
 using System;
 using System.Globalization;

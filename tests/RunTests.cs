@@ -1,4 +1,4 @@
-// Jobs 18-23 and 30: a run started from the menu, the player, breaking floors, the endless houses, coins, bonuses, death and revive.
+// A run started from the menu, the player, breaking floors, the endless houses, coins, bonuses, death and revive.
 using System;
 using System.Linq;
 using UnityEngine;

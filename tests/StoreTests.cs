@@ -1,4 +1,4 @@
-// Jobs 8-14 from the start: the store, buying with coins, bank purchases, social coins, links and rating, Play Games and ads.
+// From the start: the store, buying with coins, bank purchases, social coins, links and rating, Play Games and ads.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -43,7 +43,7 @@ public class StoreTests : World, IDisposable
 	}
 
 	[Fact]
-	public void Job8_StoreBrowsing_TabsArrowsSwipesLocksAndInfo()
+	public void StoreBrowsing_TabsArrowsSwipesLocksAndInfo()
 	{
 		OpenStore();
 		Assert.Equal("Classic", store.TytulLabel.text);
@@ -77,7 +77,7 @@ public class StoreTests : World, IDisposable
 	}
 
 	[Fact]
-	public void Job9_BuyingWithCoins_SavesTheItemAndSelectsAHead()
+	public void BuyingWithCoins_SavesTheItemAndSelectsAHead()
 	{
 		OpenStore(1500);
 		Run("tap BTNstRight", "frames 30", "tap btnKup", "frames 2");
@@ -95,7 +95,7 @@ public class StoreTests : World, IDisposable
 	}
 
 	[Fact]
-	public void Job10_BankPurchases_PaidOnlyByTheTestsOwnCall()
+	public void BankPurchases_PaidOnlyByTheTestsOwnCall()
 	{
 		Launch();
 		org.AndroidWer = true; // the Android build's bank page
@@ -123,7 +123,7 @@ public class StoreTests : World, IDisposable
 	}
 
 	[Fact]
-	public void Job10_IosCoinPacks_PaidOnlyByTheTestsOwnCall()
+	public void IosCoinPacks_PaidOnlyByTheTestsOwnCall()
 	{
 		OpenStore(500);
 		Run("tap BtnStore4", "frames 30", "tap btnTest", "tap btn2test", "frames 5");
@@ -136,7 +136,7 @@ public class StoreTests : World, IDisposable
 	}
 
 	[Fact]
-	public void Job11_SocialButtons_OpenThePageAndPayTwoHundredCoins()
+	public void SocialButtons_OpenThePageAndPayTwoHundredCoins()
 	{
 		OpenStore();
 		Run("tap BtnStore4", "frames 30");
@@ -163,7 +163,7 @@ public class StoreTests : World, IDisposable
 	}
 
 	[Fact]
-	public void Job12_LinksOpenTheirPages_AndRatingIsAskedOnceAtTheEnd()
+	public void LinksOpenTheirPages_AndRatingIsAskedOnceAtTheEnd()
 	{
 		Launch();
 		Run("tap ReklamaDh2", "tap Reklama", "tap btnFacebook", "tap btnTwitter", "tap BtnMoreGames", "tap BtnRate");
@@ -184,7 +184,7 @@ public class StoreTests : World, IDisposable
 	}
 
 	[Fact]
-	public void Job13_PlayGames_SignsInOnTheLeaderboardButtonThenShowsBoardsAndSendsScoresAndAchievements()
+	public void PlayGames_SignsInOnTheLeaderboardButtonThenShowsBoardsAndSendsScoresAndAchievements()
 	{
 		PlayerPrefs.SetString("AchivMent", "10000000000000");
 		PlayerPrefs.SetFloat("HigfFlrAch", 100);
@@ -207,7 +207,7 @@ public class StoreTests : World, IDisposable
 	}
 
 	[Fact]
-	public void Job14_Ads_BannerInterstitialAndReviveOffer()
+	public void Ads_BannerInterstitialAndReviveOffer()
 	{
 		PlayerPrefs.SetInt("ReklWylaczone", 1);
 		Launch(120);

@@ -1,4 +1,4 @@
-// Jobs 28, 29 and 31: the pool of the casino floors with its fish, the boat, the casino (ball, bulbs, safe, exit), the tutorials and
+// The pool of the casino floors with its fish, the boat, the casino (ball, bulbs, safe, exit), the tutorials and
 // slow motion, each beside the real Org and You of a run.
 using System;
 using System.Linq;
