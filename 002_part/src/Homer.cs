@@ -89,27 +89,18 @@ public class Homer : MonoBehaviour {
         DobraGlowa.SetActive(true);
         zlaGlowa.SetActive(false);
         trans.localPosition = pozPocz;
-        float c = rotPocz;
-        Vector3 d;
-        Vector3 g = d = Kont.localEulerAngles;
-        float i;
-        g.y = i = c;
-        Vector3 j;
-        Kont.localEulerAngles = j = g;
+        Vector3 g = Kont.localEulerAngles;
+        g.y = rotPocz;
+        Kont.localEulerAngles = g;
         tVZaslpeka.SetActive(false);
         czujnikTv.SetActive(false);
         KontAnim.GetComponent<Animation>().Play("OglTv");
         bedeRzuc = false;
         rzycamAA = false;
         czujnik.SetActive(true);
-        float l;
-        c = l = 0.19f;
-        Vector3 r;
-        Vector3 s = r = myKolider.size;
-        float @as;
-        s.y = @as = c;
-        Vector3 bb;
-        myKolider.size = bb = s;
+        Vector3 s = myKolider.size;
+        s.y = 0.19f;
+        myKolider.size = s;
         GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotation | RigidbodyConstraints.FreezePositionX | RigidbodyConstraints.FreezePositionZ;
         ide = false;
         GetComponent<Rigidbody>().isKinematic = false;
@@ -131,13 +122,9 @@ public class Homer : MonoBehaviour {
                // against that before changing the value 180.
                if (Kont.localRotation.y != 0 && randLiczba == 1)
                {
-                   int c = 0;
-                   Quaternion d;
-                   Quaternion g = d = Kont.localRotation;
-                   float i;
-                   g.y = i = c;
-                   Quaternion j;
-                   Kont.localRotation = j = g;
+                   Quaternion g = Kont.localRotation;
+                   g.y = 0;
+                   Kont.localRotation = g;
                    randLiczba = 2;
                }
         }
@@ -148,13 +135,9 @@ public class Homer : MonoBehaviour {
             trans.Translate(-speed * Time.deltaTime, 0, 0);
                 if (Kont.localRotation.y != 180 && randLiczba == 1)
                 {
-                    int c = 180;
-                    Quaternion d;
-                    Quaternion g = d = Kont.localRotation;
-                    float i;
-                    g.y = i = c;
-                    Quaternion j;
-                    Kont.localRotation = j = g;
+                    Quaternion g = Kont.localRotation;
+                    g.y = 180;
+                    Kont.localRotation = g;
                     randLiczba = 2;
                 }
         }
@@ -222,14 +205,9 @@ public class Homer : MonoBehaviour {
             ide = true;
             KontAnim.GetComponent<Animation>().CrossFade("Idzie");
 
-            float f;
-            float c = f = 0.5f;
-            Vector3 h;
-            Vector3 i = h = myKolider.size;
-            float j;
-            i.y = j = c;
-            Vector3 l;
-            myKolider.size = l = i;
+            Vector3 i = myKolider.size;
+            i.y = 0.5f;
+            myKolider.size = i;
             yield return new WaitForSeconds(3);
             if (!bedeRzuc)
             {

@@ -19,17 +19,7 @@ public partial class Store : MonoBehaviour
 				iTween.MoveTo(BankIos, new Hash{{"x",1.610938f},{"time",0.2f},{"islocal",true},{"easetype","spring"}});
 				yield return new WaitForSeconds(0.2f);
 
-				float numPtr;
-				float num = numPtr = -4.178004f;
-
-				Vector3 vector;
-				Vector3 vector2 = vector = BankIos.transform.localPosition;
-
-				float numPtr2;
-				vector2.x = numPtr2 = num;
-
-				Vector3 vector3;
-				BankIos.transform.localPosition = vector3 = vector2;
+				SetLocalX(BankIos, -4.178004f);
 				PlayerId = 32;				
 			}
 			
@@ -88,17 +78,7 @@ public partial class Store : MonoBehaviour
 				iTween.MoveTo(BankIos, new Hash{{"x",-4.2941f},{"time",0.1f},{"islocal",true},{"easetype","spring"}});
 				yield return new WaitForSeconds(0.24f);
 
-				float numPtr3;
-				float num3 = numPtr3 = 1.57972f;
-
-				Vector3 vector4;
-				Vector3 vector5 = vector4 = BankIos.transform.localPosition;
-
-				float numPtr4;
-				vector5.x = numPtr4 = num3;
-
-				Vector3 vector6;
-				BankIos.transform.localPosition = vector6 = vector5;
+				SetLocalX(BankIos, 1.57972f);
 				PlayerId = 31;				
 			}
 		}
@@ -113,17 +93,7 @@ public partial class Store : MonoBehaviour
 				iTween.MoveTo(BankAndroid, new Hash{{"x",1.610938f},{"time",0.2f},{"islocal",true},{"easetype","spring"}});
 				yield return new WaitForSeconds(0.2f);
 
-				float numPtr;
-				float num = numPtr = -4.178004f;
-
-				Vector3 vector;
-				Vector3 vector2 = vector = BankAndroid.transform.localPosition;
-
-				float numPtr2;
-				vector2.x = numPtr2 = num;
-
-				Vector3 vector3;
-				BankAndroid.transform.localPosition = vector3 = vector2;
+				SetLocalX(BankAndroid, -4.178004f);
 				PlayerId = 32;
 				
 			}
@@ -175,17 +145,7 @@ public partial class Store : MonoBehaviour
 				iTween.MoveTo(BankAndroid, new Hash{{"x",-4.2941f},{"time",0.1f},{"islocal",true},{"easetype","spring"}});
 				yield return new WaitForSeconds(0.24f);
 
-				float numPtr3;
-				float num3 = numPtr3 = 1.57972f;
-
-				Vector3 vector4;
-				Vector3 vector5 = vector4 = BankAndroid.transform.localPosition;
-
-				float numPtr4;
-				vector5.x = numPtr4 = num3;
-
-				Vector3 vector6;
-				BankAndroid.transform.localPosition = vector6 = vector5;
+				SetLocalX(BankAndroid, 1.57972f);
 				
 				PlayerId = 31;				
 			}

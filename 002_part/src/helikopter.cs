@@ -100,14 +100,9 @@ public virtual IEnumerator Move()
         // pause is running.
         if (Org.PozYou.y < trans.position.y && Org.intro == @if && !dajFory)
         {
-            float i;
-            float a = i = trans.position.y - speed * Time.deltaTime;
-            Vector3 j;
-            Vector3 c = j = trans.position;
-            float l;
-            c.y = l = a;
-            Vector3 r;
-            trans.position = r = c;
+            Vector3 c = trans.position;
+            c.y = trans.position.y - speed * Time.deltaTime;
+            trans.position = c;
 
             // Squared distance, so the threshold 20 is about 4.5 units. Example: at odleglosc 10
             // the volume is 0.01 + 0.6 = 0.61; below 6 it goes above 1.
@@ -155,14 +150,9 @@ public virtual IEnumerator Strzelaj()
 
         if (kierR == 1)
     {
-            float j;
-            float a = j = trans.position.y + odl;
-            Vector3 l;
-            Vector3 c = l = LufaR.transform.position;
-            float r;
-            c.y = r = a;
-            Vector3 s;
-            LufaR.transform.position = s = c;
+            Vector3 c = LufaR.transform.position;
+            c.y = trans.position.y + odl;
+            LufaR.transform.position = c;
 
             ostrzegR.SetActive(true);
             ostrzegR.SendMessage("anim", LufaR);
@@ -184,14 +174,9 @@ public virtual IEnumerator Strzelaj()
             }
     }else if (kierR == 2)
     {
-            float y;
-            float a = y = trans.position.y + odl;
-            Vector3 z;
-            Vector3 c = z = LufaL.transform.position;
-            float @as;
-            c.y = @as = a;
-            Vector3 bb;
-            LufaL.transform.position = bb = c;
+            Vector3 c = LufaL.transform.position;
+            c.y = trans.position.y + odl;
+            LufaL.transform.position = c;
 
             ostrzegL.SetActive(true);
             ostrzegL.SendMessage("anim", LufaL);
