@@ -121,11 +121,11 @@ public partial class Store : MonoBehaviour
 			private void MovePowerUps(float x, float time)
 			{
 				Boo.Lang.Hash args = new Boo.Lang.Hash();
-				((System.Collections.Hashtable)args).Add((object)"x", (object)x);
-				((System.Collections.Hashtable)args).Add((object)"time", (object)time);
-				((System.Collections.Hashtable)args).Add((object)"islocal", (object)true);
-				((System.Collections.Hashtable)args).Add((object)"easetype", (object)"spring");
-				iTween.MoveTo(store.PowerUps, (System.Collections.Hashtable)args);
+				args.Add("x", x);
+				args.Add("time", time);
+				args.Add("islocal", true);
+				args.Add("easetype", "spring");
+				iTween.MoveTo(store.PowerUps, args);
 			}
 		}
 	}

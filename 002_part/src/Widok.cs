@@ -17,7 +17,7 @@ public class Widok : MonoBehaviour {
 	{
 		 // Sentinels: 1000000 as "no distance yet" and 100 as "no index"; both are restored after
 		 // each pick.
-		 odl   = (float)1000000;
+		 odl   = 1000000;
 		 odlId = 100;
 	}
 
@@ -35,7 +35,7 @@ public class Widok : MonoBehaviour {
 		Vector3 kierunek = GunHolder.position - celForCel.position;
 		kierunek.z = 0;
 		Quaternion obrot = Quaternion.LookRotation(kierunek,
-			                         new Vector3((float) 0F, (float) 0F, (float) 1F));
+			                         new Vector3(0F, 0F, 1F));
 		// The factor 70 makes the slerp reach its target almost at once at normal frame rates.
 		GunHolder.rotation = Quaternion.Slerp(GunHolder.rotation, obrot, Time.deltaTime * 70F);
 	}
@@ -58,17 +58,17 @@ public class Widok : MonoBehaviour {
 
 					if (odl <= dystans) {
 					} else {
-						odl   = (float)dystans;
-						odlId = (int)i;
+						odl   = dystans;
+						odlId = i;
 					}
 				}
 			}
-			odl = (float)1000000;
+			odl = 1000000;
 
 			if (odlId != 100){
 				target   = wrogowie[odlId] as Transform;
 			} else {
-				target   = null as Transform;
+				target   = null;
 			}
 			odlId    = 100;
 		}
@@ -77,7 +77,7 @@ public class Widok : MonoBehaviour {
 	public virtual void OnTriggerExit(Collider other) {
 		if (other.gameObject.tag == "Enemy") {
 			float  ileWolnych;
-			ileWolnych = (float) 0F;
+			ileWolnych = 0F;
 			int    i;
 			for (i                                      = 0; i <= 4; i++) {
 				if (wrogowie[i] == other.gameObject.transform) {
@@ -87,23 +87,23 @@ public class Widok : MonoBehaviour {
 			}
 			for (i = 0; i <= 4; i++) {
 				if (wrogowie[i] == null) {
-					ileWolnych = (float) (ileWolnych + (1));
+					ileWolnych = ileWolnych + 1;
 				}
 			}
 
 			// The target is cleared when all five slots are empty, and moves to the nearest
 			// remaining enemy when the current target leaves.
 			if (ileWolnych == 5) {
-				target = null as Transform;
+				target = null;
 			} else if (target == other.gameObject.transform) {
 				for (i = 0; i <= 4; i++) {
 					if (wrogowie[i] != null && Vector3.Distance(wrogowie[i].position, Player.position) < odl) {
 						odl   = Vector3.Distance(wrogowie[i].position, Player.position);
-						odlId = (int)i;
+						odlId = i;
 					}
 				}
-				target = (odlId != 100) ? wrogowie[odlId] : null as Transform;
-				odl    = (float)1000000;
+				target = (odlId != 100) ? wrogowie[odlId] : null;
+				odl    = 1000000;
 				odlId  = 100;
 			}
 		}

@@ -178,7 +178,7 @@ public class dom : MonoBehaviour{
 				}
 			}
 		}
-		if(this.HalkObj!=(GameObject)(null)){
+		if(this.HalkObj!=null){
 			this.HalkSkrSpr=((tk2dSprite)(this.HalkObj.GetComponent(typeof(tk2dSprite))));
 		}
 	}
@@ -206,19 +206,19 @@ public class dom : MonoBehaviour{
 				this.bonus=false;
 				this.skucha=false;
 				this.podlogaDotknieta=false;
-				if(this.TlaObj!=(GameObject)(null)){
+				if(this.TlaObj!=null){
 					this.TlaObj.SetActive(true);
 				}
-				if(this.RakietaZ==tak&&this.RakietaZObj!=(GameObject)(null)){
+				if(this.RakietaZ==tak&&this.RakietaZObj!=null){
 					this.RakietaZObj.SetActive(true);
 				}
-				else if(this.RakietaF==tak&&this.RakietaFObj!=(GameObject)(null)){
+				else if(this.RakietaF==tak&&this.RakietaFObj!=null){
 					this.RakietaFObj.SetActive(true);
 				}
-				if(this.PrzedKasyno==tak&&this.PrzedKasynoObj!=(GameObject)(null)){
+				if(this.PrzedKasyno==tak&&this.PrzedKasynoObj!=null){
 					this.PrzedKasynoObj.SetActive(true);
 				}
-				if(this.PolSkrz==tak&&this.PolStrzObj!=(GameObject)(null)){
+				if(this.PolSkrz==tak&&this.PolStrzObj!=null){
 					this.PolStrzObj.SetActive(true);
 					// Random.Range with float bounds is inclusive, so x falls in [-1.4, 1.2];
 					// positive x faces the object with y = -180 and zero or negative x keeps y =
@@ -307,16 +307,16 @@ public class dom : MonoBehaviour{
 						this.OrgSkr.MetalZID=0;
 					}
 				}
-				if(this.Magnez==tak&&this.MagnezObj!=(GameObject)(null)){
+				if(this.Magnez==tak&&this.MagnezObj!=null){
 					this.MagnezObj.SetActive(true);
 				}
 				if(this.Meble==tak){
 					// Any furniture set left from a previous cycle is destroyed before a new one
 					// is made, so at most one exists per floor.
-					if(this.MebleZst!=(GameObject)(null)){
-						UnityEngine.Object.Destroy((UnityEngine.Object)(this.MebleZst));
+					if(this.MebleZst!=null){
+						UnityEngine.Object.Destroy(this.MebleZst);
 					}
-					if(this.MebleObj!=(GameObject)(null)){
+					if(this.MebleObj!=null){
 						this.MebleZst=((GameObject)(UnityEngine.Object.Instantiate(this.OrgSkr.MebleZest1[this.OrgSkr.MebleZest1Id],this.objElem.position,this.objElem.rotation)));
 						this.MebleZst.transform.parent=this.objElem;
 						this.OrgSkr.MebleZest1Id=this.OrgSkr.MebleZest1Id+1;
@@ -326,7 +326,7 @@ public class dom : MonoBehaviour{
 						}
 					}
 				}
-				if(this.Halk==tak&&this.HalkObj!=(GameObject)(null)){
+				if(this.Halk==tak&&this.HalkObj!=null){
 					this.HalkObj.SetActive(true);
 					this.HalkSkr.Reset();
 					// The sprite id depends on the global HalkMagnez state; ids 82 and 205 must
@@ -341,7 +341,7 @@ public class dom : MonoBehaviour{
 					this.HalkMTlo.transform.parent=this.objElem;
 				}
 				if(this.Lodowka==tak){
-					if(this.LodowkaObj!=(GameObject)(null)){
+					if(this.LodowkaObj!=null){
 						this.LodowkaObj.SetActive(true);
 					}
 					if(this.ObjCosLod.Length>0){
@@ -357,7 +357,7 @@ public class dom : MonoBehaviour{
 					}
 				}
 				if(this.Laser==tak){
-					if(this.LaserObj!=(GameObject)(null)){
+					if(this.LaserObj!=null){
 						this.LaserObj.SetActive(true);
 					}
 					if(this.ObjLaser.Length>0){
@@ -373,7 +373,7 @@ public class dom : MonoBehaviour{
 					}
 				}
 				if(this.Wanna==tak){
-					if(this.WannaObj!=(GameObject)(null)){
+					if(this.WannaObj!=null){
 						this.WannaObj.SetActive(true);
 					}
 					if(this.Obiekt.Length>0){
@@ -394,7 +394,7 @@ public class dom : MonoBehaviour{
 					this.HomerZst.transform.localPosition=new Vector3(losHomer,this.HomerZst.transform.localPosition.y,this.HomerZst.transform.localPosition.z);
 				}
 				if(this.Policja==tak){
-					if(this.PolicjaObj!=(GameObject)(null)){
+					if(this.PolicjaObj!=null){
 						this.PolicjaObj.SetActive(true);
 					}
 					if(this.Polic.Length>0){
@@ -414,7 +414,7 @@ public class dom : MonoBehaviour{
 					}
 				}
 				if(this.BBabcia==tak){
-					if(this.BBabciaObj!=(GameObject)(null)){
+					if(this.BBabciaObj!=null){
 						this.BBabciaObj.SetActive(true);
 					}
 					if(this.Babcia.Length>0){
@@ -432,7 +432,7 @@ public class dom : MonoBehaviour{
 					}
 				}
 				if(this.Kasa==tak){
-					if(this.KasaObj!=(GameObject)(null)){
+					if(this.KasaObj!=null){
 						this.KasaObj.SetActive(true);
 					}
 					if(this.MonKont!=(Transform)(null)){
@@ -481,7 +481,7 @@ public class dom : MonoBehaviour{
 				if(!(Org.instance.EndS.HigfFlrAch<=25)&&this.IdPietro+1==Org.instance.EndS.HigfFlrAch){
 					this.Rekord=true;
 				}
-				if(this.Rekord==tak&&this.RekordObj!=(GameObject)(null)){
+				if(this.Rekord==tak&&this.RekordObj!=null){
 					this.RekordObj.SetActive(true);
 					this.rekordText.text=(this.IdPietro+1).ToString();
 					this.rekordText.Commit();
@@ -532,7 +532,7 @@ public class dom : MonoBehaviour{
 				this.podlogaDotknieta=false;
 				this.RakietaZ=false;
 				this.RakietaF=false;
-				if(this.RakietaZObj!=(GameObject)(null)){
+				if(this.RakietaZObj!=null){
 					if(this.RakietaZObj.activeSelf==tak){
 						this.RakietaZObj.SetActive(false);
 					}
@@ -545,86 +545,86 @@ public class dom : MonoBehaviour{
 				if(this.Rekord==tak){
 					this.Rekord=false;
 				}
-				if(this.RekordObj!=(GameObject)(null)&&this.RekordObj.activeSelf==tak){
+				if(this.RekordObj!=null&&this.RekordObj.activeSelf==tak){
 					this.RekordObj.SetActive(false);
 				}
 				if(this.LaserPion==tak){
 					this.LaserPion=false;
-					UnityEngine.Object.Destroy((UnityEngine.Object)(this.LaserPionObj));
+					UnityEngine.Object.Destroy(this.LaserPionObj);
 				}
 				if(this.PrzedKasyno==tak){
 					this.PrzedKasyno=false;
-					if(this.PrzedKasynoObj!=(GameObject)(null)){
+					if(this.PrzedKasynoObj!=null){
 						this.PrzedKasynoObj.SetActive(false);
 					}
 				}
 				if(this.Kasyno==tak){
 					this.Kasyno=false;
 					if(this.KasynoSkr==tak){
-						UnityEngine.Object.Destroy((UnityEngine.Object)(this.KasynoObjX));
+						UnityEngine.Object.Destroy(this.KasynoObjX);
 						// Unloads the texture loaded for the pool before clearing the material,
 						// then frees any assets no longer referenced.
 						Resources.UnloadAsset(this.OrgSkr.ObslMenuS.MaterialUpdt.mainTexture);
 						this.OrgSkr.ObslMenuS.MaterialUpdt.mainTexture=((Texture)(null));
 						Resources.UnloadUnusedAssets();
-						this.KasynoObjX=(GameObject)(null);
+						this.KasynoObjX=null;
 					}
 				}
-				if(this.HomerBol==tak&&this.HomerZst!=(GameObject)(null)){
-					UnityEngine.Object.Destroy((UnityEngine.Object)(this.HomerZst));
+				if(this.HomerBol==tak&&this.HomerZst!=null){
+					UnityEngine.Object.Destroy(this.HomerZst);
 					this.HomerBol=false;
 				}
-				if(this.Metalowe==tak&&this.MetaloweObj!=(GameObject)(null)){
+				if(this.Metalowe==tak&&this.MetaloweObj!=null){
 					this.Metalowe=false;
-					UnityEngine.Object.Destroy((UnityEngine.Object)(this.MetaloweObj));
+					UnityEngine.Object.Destroy(this.MetaloweObj);
 				}
-				if(this.TlaObj!=(GameObject)(null)){
+				if(this.TlaObj!=null){
 					this.TlaObj.SetActive(false);
 				}
 				if(this.Halk==tak){
 					this.Halk=false;
-					if(this.HalkObj!=(GameObject)(null)){
+					if(this.HalkObj!=null){
 						this.HalkObj.SetActive(false);
-						if(this.HalkMTlo!=(GameObject)(null)){
-							UnityEngine.Object.Destroy((UnityEngine.Object)(this.HalkMTlo));
+						if(this.HalkMTlo!=null){
+							UnityEngine.Object.Destroy(this.HalkMTlo);
 						}
 					}
 				}
-				if(this.PolSkrz==tak&&this.PolStrzObj!=(GameObject)(null)){
+				if(this.PolSkrz==tak&&this.PolStrzObj!=null){
 					this.PolSkrz=false;
 					this.PolStrzObj.SetActive(false);
 				}
 				if(this.Magnez==tak){
 					this.Magnez=false;
-					if(this.MagnezObj!=(GameObject)(null)){
+					if(this.MagnezObj!=null){
 						this.MagnezObj.SetActive(false);
 					}
 				}
 				if(this.Ufo==tak){
 					this.Ufo=false;
 					// The UFO is destroyed only when the global UfoKontGame is unset.
-					if(this.UfoObj!=(GameObject)(null)&&Org.instance.UfoKontGame==(GameObject)(null)){
-						UnityEngine.Object.Destroy((UnityEngine.Object)(this.UfoObj));
+					if(this.UfoObj!=null&&Org.instance.UfoKontGame==null){
+						UnityEngine.Object.Destroy(this.UfoObj);
 					}
 				}
 				if(this.Kasa==tak){
 					this.Kasa=false;
-					if(this.KasaObj!=(GameObject)(null)){
+					if(this.KasaObj!=null){
 						this.KasaObj.SetActive(false);
 					}
 					if(this.KasaDomRak==tak){
-						UnityEngine.Object.Destroy((UnityEngine.Object)(this.KasaRakiet));
+						UnityEngine.Object.Destroy(this.KasaRakiet);
 					}
 				}
-				if(this.Laser==tak&&this.LaserObj!=(GameObject)(null)){
+				if(this.Laser==tak&&this.LaserObj!=null){
 					this.Laser=false;
 					this.LaserObj.SetActive(false);
 				}
-				if(this.Meble==tak&&this.MebleObj!=(GameObject)(null)&&this.MebleZst!=(GameObject)(null)){
-					UnityEngine.Object.Destroy((UnityEngine.Object)(this.MebleZst));
+				if(this.Meble==tak&&this.MebleObj!=null&&this.MebleZst!=null){
+					UnityEngine.Object.Destroy(this.MebleZst);
 					this.Meble=false;
 				}
-				if(this.Lodowka==tak&&this.LodowkaObj!=(GameObject)(null)){
+				if(this.Lodowka==tak&&this.LodowkaObj!=null){
 					this.Lodowka=false;
 					this.LodowkaObj.SetActive(false);
 				}
@@ -656,8 +656,8 @@ public class dom : MonoBehaviour{
 				}
 				if(this.JetPuck==tak){
 					this.JetPuck=false;
-					if(this.JetPRoom!=(GameObject)(null)){
-						UnityEngine.Object.Destroy((UnityEngine.Object)(this.JetPRoom));
+					if(this.JetPRoom!=null){
+						UnityEngine.Object.Destroy(this.JetPRoom);
 					}
 				}
 				if(this.Wanna==tak){
@@ -667,7 +667,7 @@ public class dom : MonoBehaviour{
 							var i = 0;
 							while(i <= this.Obiekt.Length-1){
 								var a = i;
-								if(this.Obiekt[a]!=(GameObject)(null)){
+								if(this.Obiekt[a]!=null){
 									this.Obiekt[a].SendMessage("Wylacz");
 								}
 								i++;
@@ -677,7 +677,7 @@ public class dom : MonoBehaviour{
 					// Gives the objects told to shut down a tenth of a second before their parent
 					// is hidden.
 					yield return new WaitForSeconds(0.1f);
-					if(this.WannaObj!=(GameObject)(null)){
+					if(this.WannaObj!=null){
 						this.WannaObj.SetActive(false);
 					}
 				}
@@ -691,7 +691,7 @@ public class dom : MonoBehaviour{
 		/// </summary>
 		public virtual void SprawdzajCzyBonus(){
 		var tak = true;
-		if(!(this.LiczbaMonetTemp>0)&&!this.podlogaDotknieta&&!this.bonus&&this.MebleObj!=(GameObject)(null)&&this.dawaj==tak){
+		if(!(this.LiczbaMonetTemp>0)&&!this.podlogaDotknieta&&!this.bonus&&this.MebleObj!=null&&this.dawaj==tak){
 			this.bonus=true;
 			this.Bonus();
 		}
