@@ -158,7 +158,7 @@ public class FurnitureTests : World
 
 		bombaMetal shot = MetalBomb(6);
 		EngineLoop.Tick(20);
-		var bullet = new GameObject("Pocisk", typeof(SphereCollider)) { layer = 21 };
+		var bullet = new GameObject("Pocisk", typeof(SphereCollider)) { layer = Scene.LayerShots };
 		bullet.GetComponent<SphereCollider>().isTrigger = true;
 		bullet.transform.position = shot.transform.position + Vector3.up * 0.2f;
 		EngineLoop.Tick(2);
@@ -189,7 +189,7 @@ public class FurnitureTests : World
 		var pieces = new Cos_new[4];
 		for (int h = 0; h < 4; h++)
 		{
-			float floor = -1.2f - 1.6f * h;
+			float floor = -1.2f - Scene.HouseLength * h;
 			police[h] = Police(new Vector3(TileX(2) - 0.3f, floor + 0.15f, 0));
 			pieces[h] = Piece<Cos_new>("Krzeslo", new Vector3(TileX(2) + 0.3f, floor + 0.15f, 0));
 			blasts[h] = (GameObject)UnityEngine.Object.Instantiate(blasts[h], new Vector3(TileX(2), floor, 0), Quaternion.identity);

@@ -23,7 +23,7 @@ public class RunTests : World
 		Assert.Same(org.PlayerWgrze, you.gameObject);
 		Assert.Same(you.transform, org.KamSkr.targetTrans);
 		Assert.Equal(5, org.numerPietra);
-		Assert.All(Enumerable.Range(0, 6), i => Assert.Equal(0.2f - 1.6f * i, org.DomyZestaw1[i].transform.position.y, 3));
+		Assert.All(Enumerable.Range(0, 6), i => Assert.Equal(0.2f - Scene.HouseLength * i, org.DomyZestaw1[i].transform.position.y, 3));
 		Assert.Equal(1, org.Life);
 		Assert.False(Load.LoadBoolArray("StorePlayerObj")[11]);
 	}
