@@ -37,29 +37,20 @@ public class HitCombo : MonoBehaviour {
     /// </summary>
     public virtual void LateUpdate()
     {
-        var @if = true;
-        if (obliczaj == @if)
+        var tak = true;
+        if (obliczaj == tak)
         {
             // Maps the world point through viewport space into the GUI camera, then copies only x
             // and y so the popup's own z is kept.
             Vector3 a = worldCamera.WorldToViewportPoint(TargetS);
             a = guiCamera.ViewportToWorldPoint(a);
-            float c = a.y;
             Vector3 d = trans.position;
-            float g;
-            Vector3 i;
-            Vector3 j;
-            float l;
-            d.y = l = c;
-            Vector3 r;
-            trans.position = r = d;
-            g = a.x;
+            d.y = a.y;
+            trans.position = d;
 
-            i = j = trans.position;
-            float s;
-            i.x = s = g;
-            Vector3 @as;
-            trans.position = @as = i;
+            Vector3 i = trans.position;
+            i.x = a.x;
+            trans.position = i;
 
         }
 

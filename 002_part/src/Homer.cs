@@ -112,9 +112,9 @@ public class Homer : MonoBehaviour {
     /// </summary>
     public virtual void Move()
     {
-        var @or = true;
+        var tak = true;
         StartCoroutine(Co1Sek());
-        if(ide == @or)
+        if(ide == tak)
         if (Org.PozYou.x > trans.position.x)
            {
             trans.Translate(speed * Time.deltaTime, 0, 0);
@@ -129,7 +129,7 @@ public class Homer : MonoBehaviour {
                }
         }
         else
-        if(ide == @or)
+        if(ide == tak)
         if (Org.PozYou.x < trans.position.x)
         {
             trans.Translate(-speed * Time.deltaTime, 0, 0);
@@ -144,7 +144,7 @@ public class Homer : MonoBehaviour {
 
 
         // Stops walking once the player has been killed.
-        if (Org.Pzabity == @or&& ide== @or)
+        if (Org.Pzabity == tak&& ide== tak)
         {
             ide = false;
             KontAnim.GetComponent<Animation>().CrossFade("Stoi");

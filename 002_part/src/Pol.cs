@@ -77,27 +77,19 @@ Move();
         // Movement stops while the enemy is dead (zabity) or attacking (zabijam).
         if (ideWprawo == prawda && !zabity && !zabijam)
         {
-            float noweX;
             // The bounds are checked against localPosition but the step is applied to world
             // position; the two only agree when the parent has no offset or scale.
-            noweX = trans.position.x + speed * Time.deltaTime;
             var pozycja = trans.position;
-            float ustawX;
-            pozycja.x = ustawX = noweX;
-            Vector3 ustawPoz;
-            trans.position = ustawPoz = pozycja;
+            pozycja.x = trans.position.x + speed * Time.deltaTime;
+            trans.position = pozycja;
         }
         else
         {
             if (!ideWprawo && !zabity && !zabijam)
             {
-                float noweX;
-                noweX = trans.position.x - speed * Time.deltaTime;
                 var pozycja = trans.position;
-                float ustawX;
-                pozycja.x = ustawX = noweX;
-                Vector3 ustawPoz;
-                trans.position = ustawPoz = pozycja;
+                pozycja.x = trans.position.x - speed * Time.deltaTime;
+                trans.position = pozycja;
             }
         }
         // AnimWPrawo keeps the flip from being applied again every frame; it changes only when the
@@ -105,43 +97,27 @@ Move();
         if (ideWprawo == prawda && !AnimWPrawo)
         {
             AnimWPrawo = true;
-            int katY;
-            katY = 180;
             var rotacja = animKont.localRotation;
-            float ustawY;
             // This writes 180 straight into the quaternion's y component, not an Euler angle;
             // Unity normalizes the quaternion when it is assigned.
-            rotacja.y = ustawY = katY;
-            Quaternion ustawRot;
-            animKont.localRotation = ustawRot = rotacja;
-            float czujnikX;
-            czujnikX = 0.2f;
+            rotacja.y = 180;
+            animKont.localRotation = rotacja;
             var pozCzujnika = this.czujnik.localPosition;
-            float ustawCzX;
             // The sensor is moved 0.2 units to the side the enemy is facing.
-            pozCzujnika.x = ustawCzX = czujnikX;
-            Vector3 ustawPozCz;
-            this.czujnik.localPosition = ustawPozCz = pozCzujnika;
+            pozCzujnika.x = 0.2f;
+            this.czujnik.localPosition = pozCzujnika;
         }
         else
         {
             if (!ideWprawo && AnimWPrawo == prawda)
             {
                 AnimWPrawo = false;
-                int katY;
-                katY = 0;
                 var rotacja = animKont.localRotation;
-                float ustawY;
-                rotacja.y = ustawY = katY;
-                Quaternion ustawRot;
-                animKont.localRotation = ustawRot = rotacja;
-                float czujnikX;
-                czujnikX = -0.2f;
+                rotacja.y = 0;
+                animKont.localRotation = rotacja;
                 var pozCzujnika = this.czujnik.localPosition;
-                float ustawCzX;
-                pozCzujnika.x = ustawCzX = czujnikX;
-                Vector3 ustawPozCz;
-                this.czujnik.localPosition = ustawPozCz = pozCzujnika;
+                pozCzujnika.x = -0.2f;
+                this.czujnik.localPosition = pozCzujnika;
             }
         }
     }

@@ -39,9 +39,9 @@ public class bomba3 : MonoBehaviour
 	}
 	public IEnumerator Move()
 	{
-		bool @as = true;
+		bool tak = true;
 		
-			while(start == @as)
+			while(start == tak)
 			{
 				// Blok resets the progress once per run; a second Move started while Blok is true
 				// continues from the current progress instead of restarting.
@@ -88,7 +88,7 @@ public class bomba3 : MonoBehaviour
 	  				kolider.localScale = Vector3.zero;
 	  			}
 	  			
-	  			if(Org.Reset == @as)//Wyłaczanie przez reset
+	  			if(Org.Reset == tak)//Wyłaczanie przez reset
 	  			{
 	  				start = false;
 					Blok = false;

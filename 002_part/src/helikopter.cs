@@ -93,12 +93,12 @@ public virtual void Trudnosc()
 }
 public virtual IEnumerator Move()
 {
-        var @if = true;
+        var tak = true;
         Trudnosc();
 
         // Keeps sinking only while the player is below, the intro flag is set and no post-shot
         // pause is running.
-        if (Org.PozYou.y < trans.position.y && Org.intro == @if && !dajFory)
+        if (Org.PozYou.y < trans.position.y && Org.intro == tak && !dajFory)
         {
             Vector3 c = trans.position;
             c.y = trans.position.y - speed * Time.deltaTime;
@@ -116,7 +116,7 @@ public virtual IEnumerator Move()
             }
 
         }
-         else if (Org.PozYou.y > trans.position.y && !strzelam && Org.intro == @if && !Org.wKasynie)
+         else if (Org.PozYou.y > trans.position.y && !strzelam && Org.intro == tak && !Org.wKasynie)
         {
             StartCoroutine(Strzelaj());
             StartCoroutine(Losuj());
@@ -124,7 +124,7 @@ public virtual IEnumerator Move()
         }
         // blokuj makes only the first of the per-frame coroutines wait; the others skip, so
         // dajFory clears once, fory seconds later.
-        if (dajFory == @if && !strzelam && !blokuj)
+        if (dajFory == tak && !strzelam && !blokuj)
         {
             blokuj = true;
             yield return new WaitForSeconds(fory);
