@@ -90,7 +90,6 @@ public class PowerUpTests : World
 		Assert.True(tub == null);
 		Assert.False(Org.Dopalacz || you.bombShild.activeSelf || you.GetComponent<Rigidbody>().isKinematic);
 		// The room placed again holds a new tub.
-		below.Wylacz();
 		Room(d => d.Wanna = true);
 		Assert.NotNull(Object.FindObjectOfType<wanna>());
 	}
