@@ -137,7 +137,7 @@ public class FurnitureTests : World
 	[Fact]
 	public void AMetalBombHissesAfterFiveKnocksOrOneShotThenBlowsUpThroughTheHitbox()
 	{
-		StartStill(17, 2, 3);
+		StartStill(17, 28, 3);
 		bombaMetal knocked = MetalBomb(3);
 		// Dropped twice across two tiles (a knock from each), then onto one.
 		foreach (float x in new[] { 2.5f, 2.5f, 3 })
@@ -163,7 +163,9 @@ public class FurnitureTests : World
 		bullet.transform.position = shot.transform.position + Vector3.up * 0.2f;
 		EngineLoop.Tick(2);
 		Assert.True(shot.Dym.activeSelf);
+		// Each blast counts once for the bomb mission and once, on its own counter, for the metal floor mission.
 		Assert.Equal(2, Org.instance.Mision17);
+		Assert.Equal(2, Org.instance.Mision28);
 		// A second shot into the hissing bomb counts nothing more.
 		UnityEngine.Object.Instantiate(bullet, bullet.transform.position, Quaternion.identity);
 		EngineLoop.Tick(2);

@@ -307,6 +307,7 @@ public class ObslMenu : MonoBehaviour {
 		Save.SaveInt("Mision5",Org.instance.Mision5);
 		Save.SaveInt("Mision16",Org.instance.Mision16);
 		Save.SaveInt("Mision17",Org.instance.Mision17);
+		Save.SaveInt("Mision28",Org.instance.Mision28);
 		Save.SaveInt("Mision24",Org.instance.Mision24);
 		Save.SaveInt("Mision27",Org.instance.Mision27);
 		Save.SaveInt("Mision30",Org.instance.Mision30);

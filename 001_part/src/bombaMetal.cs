@@ -63,8 +63,8 @@ public class bombaMetal : MonoBehaviour
 
 	public virtual void Mision28 ()
 	{
-		Org.instance.Mision17++;
-		if(Org.instance.Mision17>=8)
+		Org.instance.Mision28++;
+		if(Org.instance.Mision28>=8)
 		{
 		Achiv.instance.MisjeDoOsiag[28]=true;
 		Save.SaveBoolArray("MisjeDoOsiag",Achiv.instance.MisjeDoOsiag);

@@ -641,6 +641,7 @@ public class Org  : MonoBehaviour {
 	public int Mision14;
 	public int Mision16;
 	public int Mision17;
+	public int Mision28;
 	public int Mision22;
 	public int Mision23;
 	public int Mision24;
@@ -971,6 +972,7 @@ public class Org  : MonoBehaviour {
 		
 		Mision16 = Load.LoadInt("Mision16");
 		Mision17 = Load.LoadInt("Mision17");
+		Mision28 = Load.LoadInt("Mision28");
 		
 		Mision24 = Load.LoadInt("Mision24");
 		Mision27 = Load.LoadInt("Mision27");

@@ -53,7 +53,7 @@ public class bombaMetal : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// The mission is marked done and saved once the shared counter reaches 6.
+	/// The mission is marked done and saved once its counter reaches 6.
 	/// </summary>
 	public void Mision17()//Nienasiona
 	{
@@ -66,12 +66,12 @@ public class bombaMetal : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// This uses the same Org.instance.Mision17 counter with a goal of 8.
+	/// The mission is marked done and saved once its counter reaches 8.
 	/// </summary>
 	public void Mision28()//Bitwa o rojowisk
 	{
-		Org.instance.Mision17 ++;
-		if(Org.instance.Mision17 >= 8)
+		Org.instance.Mision28 ++;
+		if(Org.instance.Mision28 >= 8)
 		{
 			Achiv.instance.MisjeDoOsiag[28] = true;
 			Save.SaveBoolArray("MisjeDoOsiag",Achiv.instance.MisjeDoOsiag);
